@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Character__State__Standard : MyBehaviour
+{
+    public Character__State__Standard__Ground         ground;
+    public Character__State__Standard__Interact       interact;
+
+    public Character__State__Standard__Air            air;
+    public Character__State__Standard__Action         action;
+
+//      Init        //
+
+    public void Init()
+    {
+        ground.Init();
+        interact.Init();
+        air.Init();
+        action.Init();
+    }
+}
