@@ -1442,11 +1442,9 @@ public class Title : MyBehaviour {
 	void Background__Update () {
 		if (_bg.steps.Length > 0) {
 			if (MyBehaviour.Term_Timer(ref _bg.timer, _bg.time)) {
-				// Old and New are step indices used directly to index bgs. The shuffled _bg.steps
-				// order is built but not applied here, so the colours cycle in palette order.
-				int Old = _bg.step;
+				int Old = _bg.steps[_bg.step];
 				MyBehaviour.Add_Loop(ref _bg.step, 0, MyBehaviour.Last(_bg.steps.Length), 1, 1);
-				int New = _bg.step;
+				int New = _bg.steps[_bg.step];
 				//Color
 				_bg.animation.anims[_bg.animation.id._color][0] = AnimationCurve.Linear(
 					0f, bgs[Old]._color.r,	_bg.animation.time, bgs[New]._color.r

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// The host's part of a player's launch: it builds the scene the game asks for, runs its frames, and turns the typed
+/// commands into what the phone's touch screen, keys and keyboard would give the game.
+/// </summary>
+public class Host {
+	public static readonly Dictionary<string, Type> scenes = new Dictionary<string, Type> {
+		{ "Title", typeof(Title) },
+	};
+
+	readonly TextWriter output;
+	public Component root;
+	public string scene;
+	int android_Calls;
+
+	public Host(TextWriter output, int seed = 1) {
+		this.output = output;
+		android_Calls = AndroidJavaObject.calls.Count;
+		UnityEngine.Random.InitState(seed);
+		Load(Global._application_Level.title);
+	}
+
+	void Load(string name) {
+		if (!scenes.TryGetValue(name, out Type Root)) {
+			output.WriteLine("the game asked for the " + name + " scene, which is not built yet");
+			return;
+		}
+		Engine.Unload();
+		scene = name;
+		root = Scene.Build(Root);
+		output.WriteLine("scene " + name);
+	}
+
+	public void Frame() {
+		Engine.Frame();
+		while (android_Calls < AndroidJavaObject.calls.Count) {
+			output.WriteLine("android: " + AndroidJavaObject.calls[android_Calls++]);
+		}
+		if (SceneManager.requested != null) {
+			string Name = SceneManager.requested;
+			SceneManager.requested = null;
+			Load(Name);
+		}
+	}
+
+	public void Frames(int count) {
+		for (int i = 0; i < count; ++i) { Frame(); }
+	}
+
+	public T Find<T>() where T : Component {
+		foreach (MonoBehaviour M in Engine.behaviours) {
+			if (M is T t) { return t; }
+		}
+		return null;
+	}
+
+	public void Command(string line) {
+		string[] Words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (Words.Length == 0) { return; }
+		switch (Words[0]) {
+			case "frames": Frames(int.Parse(Words[1])); break;
+			case "touch": Input.Touch_Down(Vector2.zero); break;
+			case "back": Input.Key_Up(KeyCode.Escape); break;
+			case "press": Press(Words[1], Words, 2); break;
+			case "hold":
+				for (int i = int.Parse(Words[2]); i > 0; --i) {
+					Press(Words[1], Words, 3);
+					Frame();
+				}
+				break;
+			case "screen": output.Write(Screen()); break;
+			default: output.WriteLine("unknown command: " + line); break;
+		}
+	}
+
+	void Press(string target, string[] words, int start) {
+		string[] Parts = target.Split('.');
+		foreach (MonoBehaviour M in Engine.behaviours) {
+			if (M.GetType().Name != Parts[0]) { continue; }
+			foreach (MethodInfo Method in M.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)) {
+				ParameterInfo[] P = Method.GetParameters();
+				if (Method.Name != Parts[1] || P.Length != words.Length - start) { continue; }
+				object[] Args = new object[P.Length];
+				for (int i = 0; i < P.Length; ++i) {
+					Args[i] = Convert.ChangeType(words[start + i], P[i].ParameterType, CultureInfo.InvariantCulture);
+				}
+				Engine.Call(M, Method.Name, Args);
+				return;
+			}
+		}
+		output.WriteLine("nothing on the screen answers " + target);
+	}
+
+	public string Screen() {
+		StringBuilder Text = new StringBuilder();
+		foreach (GameObject G in Engine.Roots()) { Print(G, 0, Text); }
+		return Text.ToString();
+	}
+
+	static void Print(GameObject obj, int depth, StringBuilder text) {
+		if (!obj.activeSelf) { return; }
+		Transform T = obj.transform;
+		text.Append(new string(' ', depth * 2)).Append(obj.name).Append(" (").Append(F(T.localPosition.x)).Append(", ").Append(F(T.localPosition.y)).Append(')');
+		if (T.localScale.x != 1f || T.localScale.y != 1f) { text.Append(" scale ").Append(F(T.localScale.x)).Append('x').Append(F(T.localScale.y)); }
+		if (T.localEulerAngles.z != 0f) { text.Append(" angle ").Append(F(T.localEulerAngles.z)); }
+		foreach (Component C in obj.Components()) {
+			if (C is UISprite S) { text.Append(" sprite ").Append(S.spriteName ?? "-"); }
+			if (C is UIWidget W) {
+				text.Append(" colour ").Append(F(W.color.r)).Append(',').Append(F(W.color.g)).Append(',').Append(F(W.color.b)).Append(" alpha ").Append(F(W.alpha));
+			}
+			if (C is Camera K) { text.Append(" size ").Append(F(K.orthographicSize)); }
+		}
+		text.Append('\n');
+		foreach (Transform Child in T) { Print(Child.gameObject, depth + 1, text); }
+	}
+
+	static string F(float value) { return value.ToString("0.##", CultureInfo.InvariantCulture); }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Global {
+	static bool inited;
+
+	public static void Inited__Check () {
+		if (inited) { return; }
+		inited = true;
+		_Language.Init();
+		_Screen.Init();
+		_Sound.Init();
+		Setting__Load();
+		MyBehaviour.FPS_Fast();
+	}
+
+	public static void Application_Load_Level (string Level) {
+		SceneManager.LoadScene(Level);
+	}
+
+	public static _Application_Level _application_Level = new _Application_Level();
+	public class _Application_Level {
+		public readonly string title = "Title";
+		public readonly string main = "Main";
+	}
+
+	public static Setting setting = new Setting();
+	public class Setting {
+		public int language;
+
+		public Sound sound = new Sound();
+		public class Sound {
+			public Volume volume = new Volume();
+			public class Volume {
+				public float music;
+				public float se;
+			}
+		}
+	}
+
+	public static _Data_Name _data_Name = new _Data_Name();
+	public class _Data_Name {
+		public Setting setting = new Setting();
+		public class Setting {
+			public readonly string language = "Setting_Language";
+			public readonly string volume_Music = "Setting_Volume_Music";
+			public readonly string volume_Se = "Setting_Volume_Se";
+		}
+	}
+
+	static void Setting__Load () {
+		setting.language = PlayerPrefs.GetInt(_data_Name.setting.language, _Language.type.english.id);
+		setting.sound.volume.music = PlayerPrefs.GetFloat(_data_Name.setting.volume_Music, 1f);
+		setting.sound.volume.se = PlayerPrefs.GetFloat(_data_Name.setting.volume_Se, 1f);
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public static class MyExtension {
+	public static float Half (this float Value) {
+		return Value / 2f;
+	}
+	public static float Double (this float Value) {
+		return Value * 2f;
+	}
+	public static float Opposite (this float Value) {
+		return -Value;
+	}
+	public static float TiMe (this float Value) {
+		return Value * Time.deltaTime;
+	}
+	public static float PosX (this GameObject Obj) {
+		return Obj.transform.localPosition.x;
+	}
+	public static float PosY (this GameObject Obj) {
+		return Obj.transform.localPosition.y;
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public static class _Screen {
+	public static int width;
+	public static int height;
+
+	public static _Width _width = new _Width();
+	public class _Width {
+		public readonly int standard = 640;
+	}
+
+	public static __Height _height = new __Height();
+	public class __Height {
+		public readonly int standard = 360;
+		public readonly int max = 480;
+	}
+
+	public static void Init () {
+		width = _width.standard;
+		height = Mathf.CeilToInt(_width.standard * (float)Screen.height / Screen.width);
+	}
+
+	public static float Width_Get () {
+		return width;
+	}
+	public static float Height_Get () {
+		return height;
+	}
+	/// <summary>
+	/// 0 at the maximum height, 1 at the standard height, above 1 on screens wider than the standard.
+	/// </summary>
+	public static float Height_Ratio () {
+		return (float)(_height.max - height) / (_height.max - _height.standard);
+	}
+
+	public static void Root_Fit (UIRoot Root) {
+		Root.manualHeight = height;
+	}
+}

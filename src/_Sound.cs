@@ -1,0 +1,84 @@
+using UnityEngine;
+
+public static class _Sound {
+	public static _Id _id = new _Id();
+	public class _Id {
+		public Se se = new Se();
+		public class Se {
+			public int tile_Add;
+			public int tap;
+		}
+
+		public Bgm bgm = new Bgm();
+		public class Bgm {
+			public int title;
+		}
+	}
+
+	public static Source[] sources;
+	public class Source {
+		public bool is_Playing;
+		public bool loop;
+		public int count;
+		public float volume;
+
+		public Fade_ fade = new Fade_();
+		public class Fade_ {
+			public bool is_Active;
+			public float timer;
+			public float time;
+			public float from;
+			public float to;
+			public bool stop;
+		}
+	}
+
+	public static void Init () {
+		int Id = -1;
+		MyBehaviour.Order(ref Id, ref _id.se.tile_Add);
+		MyBehaviour.Order(ref Id, ref _id.se.tap);
+		MyBehaviour.Order(ref Id, ref _id.bgm.title);
+		sources = new Source[Id + 1];
+		for (int i = 0; i < sources.Length; ++i) {
+			sources[i] = new Source();
+		}
+	}
+
+	static bool Term_Bgm (int Id) {
+		return Id >= _id.bgm.title;
+	}
+
+	public static void Play (int Id, float Volume, bool Loop) {
+		Source S = sources[Id];
+		S.is_Playing = Loop;
+		S.loop = Loop;
+		++S.count;
+		S.volume = Volume * (Term_Bgm(Id) ? Global.setting.sound.volume.music : Global.setting.sound.volume.se);
+		S.fade.is_Active = false;
+	}
+
+	public static void Fade (int Id, float Time_, float From, float To, bool Stop_) {
+		Source.Fade_ F = sources[Id].fade;
+		F.is_Active = true;
+		F.timer = 0f;
+		F.time = Time_;
+		F.from = From;
+		F.to = To;
+		F.stop = Stop_;
+	}
+
+	public static void _Update () {
+		for (int i = 0; i < sources.Length; ++i) {
+			Source.Fade_ F = sources[i].fade;
+			if (F.is_Active) {
+				bool End = MyBehaviour.Term_Timer(ref F.timer, F.time, false);
+				float Volume = End ? F.to : F.from + (F.to - F.from) * F.timer / F.time;
+				sources[i].volume = Volume * (Term_Bgm(i) ? Global.setting.sound.volume.music : Global.setting.sound.volume.se);
+				if (End) {
+					F.is_Active = false;
+					if (F.stop) { sources[i].is_Playing = false; }
+				}
+			}
+		}
+	}
+}
