@@ -10,6 +10,7 @@ public static class Global {
 		_Language.Init();
 		_Screen.Init();
 		_Sound.Init();
+		User__Init();
 		Setting__Load();
 		MyBehaviour.FPS_Fast();
 	}
@@ -46,6 +47,13 @@ public static class Global {
 			public readonly string volume_Music = "Setting_Volume_Music";
 			public readonly string volume_Se = "Setting_Volume_Se";
 		}
+	}
+
+	static void User__Init () {
+		int Id = -1;
+		MyBehaviour.Order(ref Id, ref _User.gender._id.male);
+		MyBehaviour.Order(ref Id, ref _User.gender._id.female);
+		MyBehaviour.Order(ref Id, ref _User.gender._id.unknown);
 	}
 
 	static void Setting__Load () {

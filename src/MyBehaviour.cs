@@ -7,6 +7,12 @@ public class MyBehaviour : MonoBehaviour {
 	public const int right = 1;
 	public const int left = -1;
 
+	public const char chr_Comma = ',';
+	public const char chr_Colon = ':';
+	public const string str_Comma = ",";
+	public const string str_Colon = ":";
+	public const string str_Newline = "\n";
+
 /*
 	Value
 */
@@ -44,6 +50,12 @@ public class MyBehaviour : MonoBehaviour {
 	}
 	public static void String_Add (ref string Value, string Add) {
 		Value += Add;
+	}
+	public static string[] String_Resolve (string Value, char Split) {
+		return Value.Split(Split);
+	}
+	public static string String_Merge (string[] Values, string Split) {
+		return string.Join(Split, Values);
 	}
 
 /*

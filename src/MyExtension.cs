@@ -13,6 +13,9 @@ public static class MyExtension {
 	public static float TiMe (this float Value) {
 		return Value * Time.deltaTime;
 	}
+	public static bool Inside_Equal (this int Value, int Min, int Max) {
+		return Min <= Value && Value <= Max;
+	}
 	public static float PosX (this GameObject Obj) {
 		return Obj.transform.localPosition.x;
 	}

@@ -21,13 +21,12 @@ public class _Database : MyBehaviour
 
 		//[재료]*============================================================================================================================*
 		//Get "rows"
-		string[] row = data.text.Split(str_Newline[0]);
+		string[] row = data.text.Replace("\r", string.Empty).TrimEnd(str_Newline[0]).Split(str_Newline[0]);
 
 
 		//[재료]*============================================================================================================================*
 		//Create database
 		int n_Rows = row.Length - Head_Line;
-		// A trailing newline leaves a last row holding one empty cell.
 		Database = new string[n_Rows][];
 
 		for (int i = 0; i < n_Rows; i++)

@@ -1,4 +1,3 @@
-using photon;
 using UnityEngine;
 
 public partial class _Dressing : MyBehaviour

@@ -5,8 +5,8 @@ using UnityEngine.UI;
 /// Holds only nested lookup types of numeric identifiers; this component has no methods of its own
 /// shown, and every id field stays zero until something assigns it.
 /// </summary>
-public class _Tile : MonoBehaviour {
-	public class Id {
+public partial class _Tile : MonoBehaviour {
+	public partial class Id {
 		public class Text {
 			/// <summary>
 			/// Each nested table is created here, so a fresh Text instance never has null branches,

@@ -2,8 +2,7 @@ using UnityEngine;
 
 public class _User : MyBehaviour {
 	/// <summary>
-	/// Static, so every caller shares one table; the ids default to zero until assigned, and while
-	/// male and female are equal the female branches below can never match.
+	/// Static, so every caller shares one table; Global.Inited__Check numbers the ids.
 	/// </summary>
 	public static Gender gender = new Gender ();
 	public class Gender {

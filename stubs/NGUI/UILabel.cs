@@ -1,0 +1,4 @@
+// Stand-in for the NGUI label widget: it holds its text.
+public class UILabel : UIWidget {
+	public string text;
+}
