@@ -14,6 +14,7 @@ using UnityEngine.SceneManagement;
 public class Host {
 	public static readonly Dictionary<string, Type> scenes = new Dictionary<string, Type> {
 		{ "Title", typeof(Title) },
+		{ "Main", typeof(Main__Manager) },
 	};
 
 	readonly TextWriter output;
@@ -21,8 +22,13 @@ public class Host {
 	public string scene;
 	int android_Calls;
 
-	public Host(TextWriter output, int seed = 1) {
+	public Host(TextWriter output, int seed = 1, string folder = null) {
 		this.output = output;
+		if (folder != null) {
+			Directory.CreateDirectory(folder);
+			Application.persistentDataPath = folder;
+			PlayerPrefs.Open(Path.Combine(folder, "PlayerPrefs.txt"));
+		}
 		android_Calls = AndroidJavaObject.calls.Count;
 		UnityEngine.Random.InitState(seed);
 		Load(Global._application_Level.title);
@@ -69,6 +75,8 @@ public class Host {
 			case "frames": Frames(int.Parse(Words[1])); break;
 			case "touch": Input.Touch_Down(Vector2.zero); break;
 			case "back": Input.Key_Up(KeyCode.Escape); break;
+			case "type": if (TouchScreenKeyboard.current != null) { TouchScreenKeyboard.current.text = line.Trim().Substring(4).Trim(); } break;
+			case "done": if (TouchScreenKeyboard.current != null) { TouchScreenKeyboard.current.done = true; } break;
 			case "press": Press(Words[1], Words, 2); break;
 			case "hold":
 				for (int i = int.Parse(Words[2]); i > 0; --i) {
@@ -113,6 +121,7 @@ public class Host {
 		if (T.localEulerAngles.z != 0f) { text.Append(" angle ").Append(F(T.localEulerAngles.z)); }
 		foreach (Component C in obj.Components()) {
 			if (C is UISprite S) { text.Append(" sprite ").Append(S.spriteName ?? "-"); }
+			if (C is UILabel L) { text.Append(" label \"").Append(L.text).Append('"'); }
 			if (C is UIWidget W) {
 				text.Append(" colour ").Append(F(W.color.r)).Append(',').Append(F(W.color.g)).Append(',').Append(F(W.color.b)).Append(" alpha ").Append(F(W.alpha));
 			}

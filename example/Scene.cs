@@ -5,17 +5,28 @@ using UnityEngine;
 
 /// <summary>
 /// Builds a scene in code the way its scene file would fill it: the root component, then every serialized field of
-/// an engine object type that is still unset. Game components are one shared instance per type in the scene; a
-/// GameObject or widget field gets a new object, under the field named X_Root whose X starts its name, and a widget
-/// named X_Sprite (X_Label ...) sits on the object X_Obj where there is one. A field named X_Prefab is an asset
-/// holding the components that Prefabs names.
+/// an engine object type that is still unset, in the component and in the [Serializable] classes it holds. Game components
+/// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
+/// widget field gets a new object under the component's object: under its field `root` where it has one, or under
+/// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
+/// where there is one. A field named X_Prefab is an asset holding the components that `prefabs` names. Arrays are
+/// one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
+/// The objects that `hidden` names start inactive.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
 		{ "Title.cameras", 2 },
+		{ "Camera__Manager.cameras", 2 },
+		{ "Camera__Manager.root_Objs", 2 },
+		{ "UI__Loading.flower_Objs", 4 },
+		{ "UI__Loading.flower_Sprites", 4 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
+		{ "UI__Effect.input_Prefab", new[] { typeof(UISprite) } },
+	};
+	public static readonly HashSet<string> hidden = new HashSet<string> {
+		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root",
 	};
 	static readonly string[] widget_Suffixes = { "_Sprite", "_Label", "_Texture", "_Sprites", "_Labels", "_Textures" };
 
@@ -24,14 +35,16 @@ public static class Scene {
 		GameObject Root = new GameObject(root.Name);
 		Dictionary<Type, Component> Shared = new Dictionary<Type, Component>();
 		Component Main = Add(Root, root, Shared);
-		Fill(Main, Shared, Root);
+		Fill(Main, Main, Shared, Root, new HashSet<object>());
 		Engine.Awake_All();
 		return Main;
 	}
 
+	static bool Game(Type type) { return type.Assembly == typeof(MyBehaviour).Assembly; }
+
 	static Component Add(GameObject obj, Type type, Dictionary<Type, Component> shared) {
 		Component C = obj.AddComponent(type);
-		if (type.Assembly == typeof(MyBehaviour).Assembly) { shared[type] = C; }
+		if (Game(type)) { shared[type] = C; }
 		return C;
 	}
 
@@ -39,41 +52,49 @@ public static class Scene {
 		return (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && !f.IsLiteral;
 	}
 
-	static void Fill(Component owner, Dictionary<Type, Component> shared, GameObject scene) {
+	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen) {
+		if (!seen.Add(target)) { return; }
 		List<FieldInfo> Fields = new List<FieldInfo>();
-		for (Type T = owner.GetType(); T != typeof(MonoBehaviour) && T != null; T = T.BaseType) {
+		List<FieldInfo> Plain = new List<FieldInfo>();
+		for (Type T = target.GetType(); T != typeof(MonoBehaviour) && T != typeof(object) && T != null; T = T.BaseType) {
 			foreach (FieldInfo F in T.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 				Type E = F.FieldType.IsArray ? F.FieldType.GetElementType() : F.FieldType;
-				if (Serialized(F) && typeof(UnityEngine.Object).IsAssignableFrom(E)) { Fields.Add(F); }
+				if (!Serialized(F)) { continue; }
+				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E)) { Fields.Add(F); }
+				else if (E.IsSerializable && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
 			}
 		}
 		Dictionary<string, object> Made = new Dictionary<string, object>();
 		List<FieldInfo> Declared = new List<FieldInfo>(Fields);
 		Fields.Sort((a, b) => Order(a) != Order(b) ? Order(a).CompareTo(Order(b)) : Declared.IndexOf(a).CompareTo(Declared.IndexOf(b)));
 		foreach (FieldInfo F in Fields) {
-			object Value = F.GetValue(owner);
-			if (Value is UnityEngine.Object O && O != null) { Made[F.Name] = Value; continue; }
-			if (Value is Array A && A.Length > 0) { Made[F.Name] = Value; continue; }
+			object Value = F.GetValue(target);
+			if ((Value is UnityEngine.Object O && O != null) || (Value is Array A && A.Length > 0)) { Made[F.Name] = Value; continue; }
 			string Key = owner.GetType().Name + "." + F.Name;
 			if (F.FieldType.IsArray) {
 				Type E = F.FieldType.GetElementType();
-				Array Array_ = Array.CreateInstance(E, lengths.TryGetValue(Key, out int Length) ? Length : 1);
+				int Length = lengths.TryGetValue(Key, out int L) ? L : F.Name.ToLower().EndsWith("text_objs") || F.Name.ToLower().EndsWith("text_labels") ? 2 : 1;
+				Array Array_ = Array.CreateInstance(E, Length);
 				Array Objs = Holder(F.Name, Made) as Array;
-				for (int i = 0; i < Array_.Length; ++i) {
+				for (int i = 0; i < Length; ++i) {
 					GameObject On = Objs != null && i < Objs.Length ? Objs.GetValue(i) as GameObject : null;
-					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, owner.gameObject, scene, Made, shared), i);
+					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, owner.gameObject, scene, Made, shared, seen), i);
 				}
 				Value = Array_;
 			} else {
-				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, owner.gameObject, scene, Made, shared);
+				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
 			}
-			F.SetValue(owner, Value);
+			F.SetValue(target, Value);
 			Made[F.Name] = Value;
+		}
+		foreach (FieldInfo F in Plain) {
+			object Value = F.GetValue(target);
+			if (Value != null) { Fill(Value, owner, shared, scene, seen); }
 		}
 	}
 
 	static int Order(FieldInfo f) {
-		if (f.Name.EndsWith("Root")) { return 0; }
+		if (f.Name.ToLower().EndsWith("root")) { return 0; }
 		if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(GameObject[])) { return 1; }
 		return 2;
 	}
@@ -82,15 +103,14 @@ public static class Scene {
 		foreach (string Suffix in widget_Suffixes) {
 			if (name.EndsWith(Suffix)) {
 				string Base = name.Substring(0, name.Length - Suffix.Length);
-				string Objs = Suffix.EndsWith("s") ? "_Objs" : "_Obj";
-				if (made.TryGetValue(Base + Objs, out object Holder_)) { return Holder_; }
+				if (made.TryGetValue(Base + (Suffix.EndsWith("s") ? "_Objs" : "_Obj"), out object Holder_)) { return Holder_; }
 			}
 		}
 		return null;
 	}
 
-	static GameObject Parent(string name, GameObject scene, Dictionary<string, object> made) {
-		GameObject Parent_ = scene;
+	static GameObject Parent(string name, GameObject owner, Dictionary<string, object> made) {
+		GameObject Parent_ = name != "root" && made.TryGetValue("root", out object Root) ? (GameObject)Root : owner;
 		int Best = 0;
 		foreach (KeyValuePair<string, object> P in made) {
 			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : null;
@@ -102,25 +122,25 @@ public static class Scene {
 		return Parent_;
 	}
 
-	static UnityEngine.Object Make(Type type, string name, string key, GameObject on, GameObject owner, GameObject scene, Dictionary<string, object> made, Dictionary<Type, Component> shared) {
-		if (type.Assembly == typeof(MyBehaviour).Assembly && shared.TryGetValue(type, out Component Shared)) { return Shared; }
+	static UnityEngine.Object Make(Type type, string name, string key, GameObject on, GameObject owner, GameObject scene, Dictionary<string, object> made, Dictionary<Type, Component> shared, HashSet<object> seen) {
+		if (Game(type) && shared.TryGetValue(type, out Component Shared)) { return Shared; }
 		if (name.EndsWith("Prefab")) {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);
 			if (prefabs.TryGetValue(key, out Type[] Types)) {
 				foreach (Type T in Types) { Prefab.AddComponent(T); }
 			}
-			return type == typeof(GameObject) ? Prefab : Prefab.AddComponent(type);
+			return type == typeof(GameObject) ? Prefab : Prefab.GetComponent(type) ?? Prefab.AddComponent(type);
 		}
-		bool Game = type.Assembly == typeof(MyBehaviour).Assembly;
 		GameObject Obj = on;
 		if (Obj == null) {
-			Obj = new GameObject(Game ? type.Name : name);
-			Obj.transform.SetParent(Game ? scene.transform : Parent(name, owner, made).transform);
+			Obj = new GameObject(Game(type) ? type.Name : name);
+			Obj.transform.SetParent(Game(type) ? scene.transform : Parent(name, owner, made).transform, false);
+			Obj.SetActive(!hidden.Contains(key));
 		}
 		if (type == typeof(GameObject)) { return Obj; }
 		Component C = Add(Obj, type, shared);
-		if (Game) { Fill(C, shared, scene); }
+		if (Game(type)) { Fill(C, C, shared, scene, seen); }
 		return C;
 	}
 }

@@ -8,10 +8,12 @@ public static class Global {
 		if (inited) { return; }
 		inited = true;
 		_Language.Init();
+		_State.Init();
 		_Screen.Init();
 		_Sound.Init();
 		User__Init();
 		Setting__Load();
+		_Language.Setup();
 		MyBehaviour.FPS_Fast();
 	}
 
@@ -37,6 +39,16 @@ public static class Global {
 				public float se;
 			}
 		}
+	}
+
+	public static Layout layout = new Layout();
+	public class Layout {
+		public int direction = MyBehaviour.right;
+	}
+
+	public static Tutorial tutorial = new Tutorial();
+	public class Tutorial {
+		public bool is_Review;
 	}
 
 	public static _Data_Name _data_Name = new _Data_Name();

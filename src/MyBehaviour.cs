@@ -7,11 +7,19 @@ public class MyBehaviour : MonoBehaviour {
 	public const int right = 1;
 	public const int left = -1;
 
+	public const int forward = 1;
+	public const int backward = -1;
+
+	public static readonly int bitmap = _Language.font_Type.bitmap;
+	public static readonly int @dynamic = _Language.font_Type.@dynamic;
+
 	public const char chr_Comma = ',';
 	public const char chr_Colon = ':';
 	public const string str_Comma = ",";
 	public const string str_Colon = ":";
 	public const string str_Newline = "\n";
+	public const string str_BBCode_End = "[-]";
+	public const string str_Key_Number = "[Number]";
 
 /*
 	Value
@@ -51,6 +59,19 @@ public class MyBehaviour : MonoBehaviour {
 	public static void String_Add (ref string Value, string Add) {
 		Value += Add;
 	}
+	public static void String_Add_Length (ref string Value, int Number, int Length, string Pad) {
+		Value += Number.ToString().PadLeft(Length, Pad[0]);
+	}
+	/// <summary>
+	/// Keeps letters and digits, and spaces where Space is true.
+	/// </summary>
+	public static string String_Special_Character_Remove (string Value, bool Space) {
+		System.Text.StringBuilder Result = new System.Text.StringBuilder();
+		foreach (char C in Value) {
+			if (char.IsLetterOrDigit(C) || (Space && C == ' ')) { Result.Append(C); }
+		}
+		return Result.ToString();
+	}
 	public static string[] String_Resolve (string Value, char Split) {
 		return Value.Split(Split);
 	}
@@ -70,6 +91,19 @@ public class MyBehaviour : MonoBehaviour {
 		return false;
 	}
 
+	public static bool Term_Timer_Step (ref int Step, ref float Timer, float Time_, bool Reset = true) {
+		return Term_Timer_Step(ref Step, ref Timer, Time_, Time.deltaTime, Reset);
+	}
+	public static bool Term_Timer_Step (ref int Step, ref float Timer, float Time_, float Add, bool Reset = true) {
+		Timer += Add;
+		if (Timer >= Time_) {
+			++Step;
+			if (Reset) { Timer = 0f; }
+			return true;
+		}
+		return false;
+	}
+
 /*
 	Object
 */
@@ -79,10 +113,24 @@ public class MyBehaviour : MonoBehaviour {
 	public static void False (GameObject Obj) {
 		Obj.SetActive(false);
 	}
+	public static void Active (GameObject Obj, bool Active_ = true) {
+		Obj.SetActive(Active_);
+	}
+	public static void Falses (GameObject[] Objs) {
+		foreach (GameObject Obj in Objs) { Obj.SetActive(false); }
+	}
+	public static void Parent (GameObject Obj, GameObject Parent_) {
+		Obj.transform.parent = Parent_.transform;
+	}
+	public static void ObjReset (GameObject Obj) {
+		Obj.transform.localPosition = Vector3.zero;
+		Obj.transform.localScale = Vector3.one;
+		Obj.transform.localEulerAngles = Vector3.zero;
+	}
 	public static void ObjInstantiate (ref GameObject Obj, GameObject Prefab, GameObject Parent, string Name) {
 		Obj = Instantiate(Prefab);
 		Obj.name = Name;
-		Obj.transform.SetParent(Parent.transform);
+		Obj.transform.SetParent(Parent.transform, false);
 	}
 
 /*
@@ -90,6 +138,9 @@ public class MyBehaviour : MonoBehaviour {
 */
 	public static void PosSet (GameObject Obj, float X, float Y) {
 		Obj.transform.localPosition = new Vector3(X, Y, Obj.transform.localPosition.z);
+	}
+	public static void PosSet (GameObject Obj, Vector2 Position) {
+		PosSet(Obj, Position.x, Position.y);
 	}
 	public static void PosSetX (GameObject Obj, float X) {
 		PosSet(Obj, X, Obj.transform.localPosition.y);
@@ -132,6 +183,19 @@ public class MyBehaviour : MonoBehaviour {
 	public static void Sprites_Alpha (ref UISprite[] Sprites, float Alpha) {
 		for (int i = 0; i < Sprites.Length; ++i) { Sprite_Alpha(ref Sprites[i], Alpha); }
 	}
+	public static void Sprite_Alpha_Add (ref UISprite Sprite, float Alpha) {
+		Sprite.alpha += Alpha;
+	}
+	public static void Sprite_Depth (ref UISprite Sprite, int Depth) {
+		Sprite.depth = Depth;
+	}
+	public static void Sprites_Depth (ref UISprite[] Sprites, int Depth) {
+		for (int i = 0; i < Sprites.Length; ++i) { Sprite_Depth(ref Sprites[i], Depth); }
+	}
+	public static void Sprite_Size (ref UISprite Sprite, int Width, int Height) {
+		Sprite.width = Width;
+		Sprite.height = Height;
+	}
 	public static void Sprite_Color (ref UISprite Sprite, Color Color_) {
 		Sprite.color = Color_;
 	}
@@ -140,8 +204,36 @@ public class MyBehaviour : MonoBehaviour {
 	}
 
 /*
+	Label
+*/
+	public static void Label_Text (ref UILabel Label, string Text) {
+		Label.text = Text;
+	}
+	public static void Label_Depth (ref UILabel Label, int Depth) {
+		Label.depth = Depth;
+	}
+	public static void Labels_Depth (ref UILabel[] Labels, int Depth) {
+		for (int i = 0; i < Labels.Length; ++i) { Label_Depth(ref Labels[i], Depth); }
+	}
+	public static void Labels_Alpha (ref UILabel[] Labels, float Alpha) {
+		for (int i = 0; i < Labels.Length; ++i) { Labels[i].alpha = Alpha; }
+	}
+
+/*
 	Language
 */
+	/// <summary>
+	/// Objs and Labels hold one label a font type: the one of Type (by default the language's font) is shown
+	/// with the text, the others are hidden.
+	/// </summary>
+	public static void Language_Set (GameObject[] Objs, ref UILabel[] Labels, string Text, int Type = -1) {
+		int Type_ = Type < 0 ? _Language.font_Type.current : Type;
+		Language_Active(Objs, ref Labels, Type_);
+		Label_Text(ref Labels[Type_], Text);
+	}
+	public static void Language_Active (GameObject[] Objs, ref UILabel[] Labels, int Type) {
+		for (int i = 0; i < Objs.Length; ++i) { Active(Objs[i], i == Type); }
+	}
 	public static bool Term_Language_Japanese () {
 		return Global.setting.language == _Language.type.japanese__Kanji.id || Global.setting.language == _Language.type.japanese__Hiragana.id;
 	}

@@ -16,6 +16,12 @@ public static class MyExtension {
 	public static bool Inside_Equal (this int Value, int Min, int Max) {
 		return Min <= Value && Value <= Max;
 	}
+	public static float ScaleX (this GameObject Obj) {
+		return Obj.transform.localScale.x;
+	}
+	public static Vector2 PosXY (this GameObject Obj) {
+		return Obj.transform.localPosition;
+	}
 	public static float PosX (this GameObject Obj) {
 		return Obj.transform.localPosition.x;
 	}

@@ -252,8 +252,7 @@ public class UI__Loading : MyBehaviour {
 	public void Progress__Refresh () {
 		True(percentage_Obj);
 		// Percentage is progress over progress_Max, scaled to 100 and truncated toward zero; 3 of
-		// 7 gives 42. Progress__New defaults progress_Max to 0, so refreshing before a real
-		// maximum is set divides by zero.
+		// 7 gives 42.
 		Label_Text(ref percentage_Label, ((int)(((float)progress / (float)progress_Max)*100f)).ToString());
 	}
 	void Flower__New () {

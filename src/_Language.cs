@@ -37,6 +37,13 @@ public static class _Language {
 		public int id;
 	}
 
+	public static Font_Type font_Type = new Font_Type();
+	public class Font_Type {
+		public readonly int bitmap = 0;
+		public readonly int @dynamic = 1;
+		public int current;
+	}
+
 	public static void Init () {
 		int Id = -1;
 		MyBehaviour.Order(ref Id, ref type.arabic.id);
@@ -70,5 +77,21 @@ public static class _Language {
 		MyBehaviour.Order(ref Id, ref type.turkish.id);
 		MyBehaviour.Order(ref Id, ref type.ukranian.id);
 		MyBehaviour.Order(ref Id, ref type.vietnamese.id);
+	}
+
+	/// <summary>
+	/// Languages written in the Latin alphabet use the bitmap font; the others use the dynamic font, which holds
+	/// every script. Right-to-left languages lay the UI out from the right.
+	/// </summary>
+	public static void Setup () {
+		int Language_ = Global.setting.language;
+		bool Latin =
+			Language_ == type.czech.id || Language_ == type.danish.id || Language_ == type.dutch.id || Language_ == type.english.id ||
+			Language_ == type.finnish.id || Language_ == type.french.id || Language_ == type.german.id || Language_ == type.indonesian.id ||
+			Language_ == type.italian.id || Language_ == type.malaysian.id || Language_ == type.norwegian.id || Language_ == type.polish.id ||
+			Language_ == type.portuguese__Brazil.id || Language_ == type.portuguese__Portugal.id || Language_ == type.spanish__Latin_America.id ||
+			Language_ == type.spanish__Spain.id || Language_ == type.swedish.id || Language_ == type.turkish.id || Language_ == type.vietnamese.id;
+		font_Type.current = Latin ? font_Type.bitmap : font_Type.@dynamic;
+		Global.layout.direction = MyBehaviour.Term_Language_Align_Right() ? MyBehaviour.left : MyBehaviour.right;
 	}
 }

@@ -24,6 +24,8 @@ public static class _Palette {
 		}
 	}
 
+	public static Color white = Color.white;
+
 	public static _Blue _blue = new _Blue();
 	public class _Blue {
 		public Family a = new Family(0.2f, 0.55f, 1f);
@@ -40,6 +42,12 @@ public static class _Palette {
 	public class _Green {
 		public Family a = new Family(0.35f, 0.8f, 0.25f);
 		public Family b = new Family(0.2f, 0.6f, 0.3f);
+	}
+
+	public static _Brown _brown = new _Brown();
+	public class _Brown {
+		public Family a = new Family(0.6f, 0.4f, 0.2f);
+		public Family b = new Family(0.5f, 0.3f, 0.15f);
 	}
 
 	public static Family _greenblue = new Family(0.15f, 0.75f, 0.7f);

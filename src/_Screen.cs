@@ -15,9 +15,19 @@ public static class _Screen {
 		public readonly int max = 480;
 	}
 
+	public static Anchor _anchor = new Anchor();
+	public class Anchor {
+		public float height;
+		public float height_Half;
+		public float width_Half;
+	}
+
 	public static void Init () {
 		width = _width.standard;
 		height = Mathf.CeilToInt(_width.standard * (float)Screen.height / Screen.width);
+		_anchor.height = height;
+		_anchor.height_Half = MyExtension.Half(height);
+		_anchor.width_Half = MyExtension.Half(width);
 	}
 
 	public static float Width_Get () {

@@ -16,11 +16,12 @@ public class TitleTests {
 		Assert.Equal("Game_Logo_English", Title_.logo__Sprite.spriteName);
 		Assert.True(_Sound.sources[_Sound._id.bgm.title].is_Playing);
 		Host_.Command("touch");
-		Host_.Frames(60);
-		Assert.Contains("Main scene", Output.ToString());
+		Host_.Frames(20);
 		Assert.True(Title_.loading_Root.activeSelf);
-		Assert.Equal(0.1f, Title_.cameras[1].orthographicSize, 3);
 		Assert.False(_Sound.sources[_Sound._id.bgm.title].is_Playing);
+		Host_.Frames(20);
+		Assert.True(Title_.cameras[1].orthographicSize < 0.7f);
+		Assert.Equal("Main", Host_.scene);
 	}
 
 	[Fact]

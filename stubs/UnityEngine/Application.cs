@@ -8,6 +8,8 @@ namespace UnityEngine {
 	public static class Application {
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static int targetFrameRate;
+		public static string version = "1.0";
+		public static string persistentDataPath = System.IO.Directory.GetCurrentDirectory();
 	}
 
 	public static class Screen {

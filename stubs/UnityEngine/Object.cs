@@ -32,9 +32,9 @@ namespace UnityEngine {
 		}
 
 		public static T Instantiate<T>(T original) where T : Object {
-			if (original is GameObject g) { return Engine.Clone(g, null) as T; }
+			if (original is GameObject g) { return Engine.Clone(g) as T; }
 			if (original is Component c) {
-				GameObject Clone = Engine.Clone(c.gameObject, null);
+				GameObject Clone = Engine.Clone(c.gameObject);
 				return Clone.components[c.gameObject.components.IndexOf(c)] as T;
 			}
 			throw new ArgumentException("Instantiate: " + original);
@@ -157,11 +157,43 @@ namespace UnityEngine {
 		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
-		public void SetParent(Transform value) {
+		public void SetParent(Transform value) { SetParent(value, true); }
+		public void SetParent(Transform value, bool worldPositionStays) {
+			Vector3 Position = World_Point(Vector3.zero);
+			float Angle = World_Angle();
+			Vector3 Scale = World_Scale();
 			if (parent_ != null) { parent_.children.Remove(this); }
 			parent_ = value;
 			if (value != null) { value.children.Add(this); }
+			if (worldPositionStays) {
+				localPosition = value == null ? Position : value.Local_Point(Position);
+				localEulerAngles = new Vector3(euler.x, euler.y, value == null ? Angle : Angle - value.World_Angle());
+				Vector3 Parent_Scale = value == null ? Vector3.one : value.World_Scale();
+				localScale = new Vector3(Scale.x / Parent_Scale.x, Scale.y / Parent_Scale.y, Scale.z / Parent_Scale.z);
+			}
 			if (owner.activeInHierarchy) { Engine.Awake_Tree(owner); }
+		}
+
+		float World_Angle() { return euler.z + (parent_ == null ? 0f : parent_.World_Angle()); }
+		Vector3 World_Scale() {
+			Vector3 S = parent_ == null ? Vector3.one : parent_.World_Scale();
+			return new Vector3(S.x * localScale.x, S.y * localScale.y, S.z * localScale.z);
+		}
+		Vector3 World_Point(Vector3 point) {
+			Vector3 P = new Vector3(point.x * localScale.x, point.y * localScale.y, point.z * localScale.z);
+			P = Rotate(P, euler.z) + localPosition;
+			return parent_ == null ? P : parent_.World_Point(P);
+		}
+		Vector3 Local_Point(Vector3 world) {
+			Vector3 P = parent_ == null ? world : parent_.Local_Point(world);
+			P = Rotate(P - localPosition, -euler.z);
+			return new Vector3(P.x / localScale.x, P.y / localScale.y, P.z / localScale.z);
+		}
+		static Vector3 Rotate(Vector3 p, float degrees) {
+			double R = degrees * Math.PI / 180.0;
+			float C = (float)Math.Cos(R);
+			float S = (float)Math.Sin(R);
+			return new Vector3(p.x * C - p.y * S, p.x * S + p.y * C, p.z);
 		}
 	}
 }

@@ -5,8 +5,13 @@ using System.IO;
 
 namespace UnityEngine {
 	public static class PlayerPrefs {
-		public static string path = "PlayerPrefs.txt";
+		static string path = "PlayerPrefs.txt";
 		static Dictionary<string, string> values;
+
+		public static void Open(string file) {
+			path = file;
+			values = null;
+		}
 
 		static Dictionary<string, string> Values() {
 			if (values == null) {
@@ -26,6 +31,17 @@ namespace UnityEngine {
 		}
 		public static float GetFloat(string key, float defaultValue) {
 			return Values().TryGetValue(key, out string V) && float.TryParse(V, NumberStyles.Float, CultureInfo.InvariantCulture, out float F) ? F : defaultValue;
+		}
+		public static string GetString(string key, string defaultValue) {
+			return Values().TryGetValue(key, out string V) ? V : defaultValue;
+		}
+		public static void SetInt(string key, int value) { Set(key, value.ToString()); }
+		public static void SetString(string key, string value) { Set(key, value); }
+		static void Set(string key, string value) {
+			Values()[key] = value;
+			List<string> Lines = new List<string>();
+			foreach (KeyValuePair<string, string> P in values) { Lines.Add(P.Key + "\t" + P.Value); }
+			File.WriteAllLines(path, Lines);
 		}
 	}
 }

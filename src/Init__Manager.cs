@@ -1,0 +1,69 @@
+using UnityEngine;
+
+/// <summary>
+/// The main scene's init steps, one or more frames each, with the loading panels showing their progress.
+/// </summary>
+public class Init__Manager : MyBehaviour {
+	public Manager mag;
+
+	[System.NonSerialized] public bool active;
+	[System.NonSerialized] public int step;
+
+	public _Step _step = new _Step();
+	public class _Step {
+		public int loading;
+		public int resolution;
+		public int ui;
+		public int setup;
+		public int end;
+		public int data_New;
+	}
+
+	public _Text _text = new _Text();
+	public class _Text {
+		public string resolution = "RESOLUTION";
+		public string grid = "GRID";
+	}
+
+	public void _Start () {
+		int Id = -1;
+		Order(ref Id, ref _step.loading);
+		Order(ref Id, ref _step.resolution);
+		Order(ref Id, ref _step.ui);
+		Order(ref Id, ref _step.setup);
+		Order(ref Id, ref _step.end);
+		Order(ref Id, ref _step.data_New);
+		Set(ref step, _step.loading);
+		True(ref active);
+	}
+
+	public void _Update () {
+		int Step = step;
+		if (step == _step.loading) {
+			mag.ui.loading.Init();
+			mag.ui.loading.Progress__New(_step.end);
+			step++;
+		} else
+		if (step == _step.resolution) {
+			mag.camera.Init();
+			step++;
+		} else
+		if (step == _step.ui) {
+			mag.ui.Init_First();
+			step++;
+		} else
+		if (step == _step.setup) {
+			mag.ui.Init_Second();
+			step++;
+		} else
+		if (step == _step.end) {
+			mag.ui.loading.Out();
+			mag.main.State__Set(_State.gameplay.active);
+			False(ref active);
+		}
+		if (step != Step) {
+			mag.ui.loading.Progress__Set(step);
+		}
+		mag.ui.loading.Flower__Run__Init();
+	}
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// The main scene's start: it runs the init steps, then every frame the parts in their order, and holds the
+/// scene's state.
+/// </summary>
+public class Main__Manager : MyBehaviour {
+	public Manager mag;
+
+	[System.NonSerialized] public int state;
+	[System.NonSerialized] public int state_Prev;
+
+	void Awake () {
+		Global.Inited__Check();
+	}
+
+	void Start () {
+		mag.init._Start();
+	}
+
+	void Update () {
+		if (mag.init.active) {
+			mag.init._Update();
+			return;
+		}
+		_Sound._Update();
+		mag.ui._Update();
+	}
+
+	void OnApplicationPause (bool Pause_Status) {
+		if (Pause_Status) {
+			FPS_Stop();
+		} else {
+			FPS_Fast();
+		}
+	}
+
+	void OnApplicationFocus (bool Has_Focus) {
+		if (Has_Focus) {
+			FPS_Fast();
+		}
+	}
+
+	public void State__Set (int State) {
+		Set(ref state, State);
+	}
+	public bool Term__State (int State) {
+		return state == State;
+	}
+	public void State__Prev__Set__Main () {
+		Set(ref state_Prev, state);
+	}
+	public void State__Set__Prev () {
+		Set(ref state, state_Prev);
+	}
+}
