@@ -24,6 +24,7 @@ public class Host {
 
 	public Host(TextWriter output, int seed = 1, string folder = null) {
 		this.output = output;
+		Engine.Unload();
 		if (folder != null) {
 			Directory.CreateDirectory(folder);
 			Application.persistentDataPath = folder;

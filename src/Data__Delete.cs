@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Clears a slot before the main scene starts again: for a new world it stays empty, for a load it takes the
-/// chosen slot's world.
+/// chosen slot's world. The world left behind is not saved over it.
 /// </summary>
 public class Data__Delete : MyBehaviour {
 	public Manager mag;
@@ -14,7 +14,10 @@ public class Data__Delete : MyBehaviour {
 		public readonly int load = 1;
 	}
 
+	[System.NonSerialized] public bool active;
+
 	public void _Start (int Key, int State) {
+		True(ref active);
 		string Path_ = mag.data.File__Path(Key);
 		File.Delete(Path_);
 		if (State == __state.load) {

@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// The saved data: each world is kept in a slot's file of the game's data folder.
+/// The saved data: each world is kept in a slot's file of the game's data folder, a line a tile
+/// (x, y, id, toggle state, text), beside its weather file.
 /// </summary>
 public class Data__Manager : MyBehaviour {
 	public Manager mag;
@@ -21,5 +23,52 @@ public class Data__Manager : MyBehaviour {
 
 	public string File__Path (int Key) {
 		return Path.Combine(Application.persistentDataPath, "World_" + Key + ".txt");
+	}
+	public string File__Path__Weather (int Key) {
+		return Path.Combine(Application.persistentDataPath, "Weather_" + Key + ".txt");
+	}
+	public void File__Save__Int (int Value, string Path_) {
+		File.WriteAllText(Path_, Value.ToString());
+	}
+
+	public bool Term__World__Exist (int Key) {
+		return File.Exists(File__Path(Key));
+	}
+
+	/// <summary>
+	/// A new world: ground from the bottom of the world up to the horizon.
+	/// </summary>
+	public void World__New () {
+		int Id = _Tile.id.nature.element.land.plane.grass.light;
+		for (int x = 0; x < mag.tile.world_Size.width; x++) {
+			for (int y = 0; y < mag.tile.world_Size.horizon; y++) {
+				mag.tile.change.Add(new Vector2(x, y), Id, string.Empty);
+			}
+		}
+	}
+
+	public void World__Load (int Key) {
+		foreach (string Line in File.ReadAllLines(File__Path(Key))) {
+			string[] Cells = Line.Split(chr_Comma, 5);
+			int Id = int.Parse(Cells[2]);
+			Vector2 Position = new Vector2(int.Parse(Cells[0]), int.Parse(Cells[1]));
+			mag.tile.change.Add(Position, Id, Cells[4]);
+			Set(ref mag.tile.tiles[(int)Position.x, (int)Position.y, _Tile.tiles[Id].depth].toggle.state, int.Parse(Cells[3]));
+		}
+	}
+
+	public void World__Save (int Key) {
+		List<string> Lines = new List<string>();
+		for (int x = 0; x < mag.tile.world_Size.width; x++) {
+			for (int y = 0; y < mag.tile.world_Size.height; y++) {
+				for (int d = 0; d < _Tile.depth.number; d++) {
+					Tile__Manager.Tile Cell = mag.tile.tiles[x, y, d];
+					if (Cell.id != _Tile.id.empty) {
+						Lines.Add(x + str_Comma + y + str_Comma + Cell.id + str_Comma + Cell.toggle.state + str_Comma + Cell._string);
+					}
+				}
+			}
+		}
+		File.WriteAllLines(File__Path(Key), Lines);
 	}
 }

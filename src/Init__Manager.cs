@@ -13,10 +13,13 @@ public class Init__Manager : MyBehaviour {
 	public class _Step {
 		public int loading;
 		public int resolution;
+		public int tile_Id;
+		public int tile;
 		public int ui;
+		public int data_Load;
+		public int data_New;
 		public int setup;
 		public int end;
-		public int data_New;
 	}
 
 	public _Text _text = new _Text();
@@ -29,10 +32,13 @@ public class Init__Manager : MyBehaviour {
 		int Id = -1;
 		Order(ref Id, ref _step.loading);
 		Order(ref Id, ref _step.resolution);
+		Order(ref Id, ref _step.tile_Id);
+		Order(ref Id, ref _step.tile);
 		Order(ref Id, ref _step.ui);
+		Order(ref Id, ref _step.data_Load);
+		Order(ref Id, ref _step.data_New);
 		Order(ref Id, ref _step.setup);
 		Order(ref Id, ref _step.end);
-		Order(ref Id, ref _step.data_New);
 		Set(ref step, _step.loading);
 		True(ref active);
 	}
@@ -48,8 +54,28 @@ public class Init__Manager : MyBehaviour {
 			mag.camera.Init();
 			step++;
 		} else
+		if (step == _step.tile_Id) {
+			mag.tile_Id.Init();
+			step++;
+		} else
+		if (step == _step.tile) {
+			mag.tile.Init();
+			step++;
+		} else
 		if (step == _step.ui) {
 			mag.ui.Init_First();
+			step++;
+		} else
+		if (step == _step.data_Load) {
+			if (mag.data.Term__World__Exist(mag.data._key.id.auto_Save)) {
+				mag.data.World__Load(mag.data._key.id.auto_Save);
+				step += 2;
+			} else {
+				step++;
+			}
+		} else
+		if (step == _step.data_New) {
+			mag.data.World__New();
 			step++;
 		} else
 		if (step == _step.setup) {

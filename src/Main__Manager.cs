@@ -27,8 +27,17 @@ public class Main__Manager : MyBehaviour {
 		mag.ui._Update();
 	}
 
+	void OnDestroy () {
+		if (!mag.init.active && !mag.data.delete.active) {
+			mag.data.World__Save(mag.data._key.id.auto_Save);
+		}
+	}
+
 	void OnApplicationPause (bool Pause_Status) {
 		if (Pause_Status) {
+			if (!mag.init.active) {
+				mag.data.World__Save(mag.data._key.id.auto_Save);
+			}
 			FPS_Stop();
 		} else {
 			FPS_Fast();

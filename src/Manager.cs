@@ -10,6 +10,8 @@ public class Manager : MyBehaviour {
 	public Camera__Manager		camera;
 	public Sound__Manager		sound;
 	public Data__Manager		data;
+	public Init__Db__Tile__Id	tile_Id;
+	public Tile__Manager		tile;
 	public Network__Multiplayer	multi;
 	public Network__Manager		network;
 }

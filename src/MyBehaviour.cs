@@ -49,6 +49,10 @@ public class MyBehaviour : MonoBehaviour {
 	public static int Last (int Length) {
 		return Length - 1;
 	}
+	public static void Loop (ref int Value, int Length) {
+		Value %= Length;
+		if (Value < 0) { Value += Length; }
+	}
 	public static void Add_Loop (ref int Value, int Min, int Max, int Add = 1, int Count = 1) {
 		for (int i = 0; i < Count; ++i) {
 			Value += Add;
@@ -115,6 +119,9 @@ public class MyBehaviour : MonoBehaviour {
 	}
 	public static void Active (GameObject Obj, bool Active_ = true) {
 		Obj.SetActive(Active_);
+	}
+	public static void Falses (ref bool[] Values, int Start = 0) {
+		for (int i = Start; i < Values.Length; ++i) { Values[i] = false; }
 	}
 	public static void Falses (GameObject[] Objs) {
 		foreach (GameObject Obj in Objs) { Obj.SetActive(false); }

@@ -27,7 +27,12 @@ namespace UnityEngine {
 		public static void Destroy(Object o) {
 			if (o == null) { return; }
 			if (o is GameObject g) { g.Destroy_Tree(); }
-			else if (o is Component c) { c.gameObject.components.Remove(c); c.destroyed = true; Engine.behaviours.Remove(c as MonoBehaviour); }
+			else if (o is Component c) {
+				if (c is MonoBehaviour M && M.awoken) { Engine.Call(M, "OnDestroy"); }
+				c.gameObject.components.Remove(c);
+				c.destroyed = true;
+				Engine.behaviours.Remove(c as MonoBehaviour);
+			}
 			else { o.destroyed = true; }
 		}
 
@@ -112,8 +117,9 @@ namespace UnityEngine {
 			destroyed = true;
 			Engine.objects.Remove(this);
 			foreach (Component C in components) {
+				if (C is MonoBehaviour M && M.awoken) { Engine.Call(M, "OnDestroy"); }
 				C.destroyed = true;
-				if (C is MonoBehaviour M) { Engine.behaviours.Remove(M); }
+				Engine.behaviours.Remove(C as MonoBehaviour);
 			}
 			foreach (Transform Child in transform.children.ToArray()) { Child.owner.Destroy_Mark(); }
 		}
