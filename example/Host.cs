@@ -20,11 +20,13 @@ public class Host {
 	readonly TextWriter output;
 	public Component root;
 	public string scene;
+	public readonly string folder;
 	int android_Calls;
 
 	public Host(TextWriter output, int seed = 1, string folder = null) {
 		this.output = output;
 		Engine.Unload();
+		this.folder = folder;
 		if (folder != null) {
 			Directory.CreateDirectory(folder);
 			Application.persistentDataPath = folder;

@@ -7,5 +7,6 @@ public static class Program {
 		while ((Line = Console.ReadLine()) != null) {
 			Host_.Command(Line);
 		}
+		UnityEngine.Engine.Broadcast("OnApplicationPause", true);
 	}
 }

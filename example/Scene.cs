@@ -61,7 +61,7 @@ public static class Scene {
 				Type E = F.FieldType.IsArray ? F.FieldType.GetElementType() : F.FieldType;
 				if (!Serialized(F)) { continue; }
 				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E)) { Fields.Add(F); }
-				else if (E.IsSerializable && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
+				else if (E.IsDefined(typeof(SerializableAttribute), false) && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
 			}
 		}
 		Dictionary<string, object> Made = new Dictionary<string, object>();

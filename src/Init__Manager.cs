@@ -14,6 +14,7 @@ public class Init__Manager : MyBehaviour {
 		public int loading;
 		public int resolution;
 		public int tile_Id;
+		public int tile_Table;
 		public int tile;
 		public int ui;
 		public int data_Load;
@@ -33,6 +34,7 @@ public class Init__Manager : MyBehaviour {
 		Order(ref Id, ref _step.loading);
 		Order(ref Id, ref _step.resolution);
 		Order(ref Id, ref _step.tile_Id);
+		Order(ref Id, ref _step.tile_Table);
 		Order(ref Id, ref _step.tile);
 		Order(ref Id, ref _step.ui);
 		Order(ref Id, ref _step.data_Load);
@@ -56,7 +58,13 @@ public class Init__Manager : MyBehaviour {
 		} else
 		if (step == _step.tile_Id) {
 			mag.tile_Id.Init();
+			mag.tile_Table.Init();
 			step++;
+		} else
+		if (step == _step.tile_Table) {
+			if (mag.tile_Table.Progress()) {
+				step++;
+			}
 		} else
 		if (step == _step.tile) {
 			mag.tile.Init();

@@ -11,6 +11,7 @@ public class Manager : MyBehaviour {
 	public Sound__Manager		sound;
 	public Data__Manager		data;
 	public Init__Db__Tile__Id	tile_Id;
+	public Init__Db__Tile		tile_Table;
 	public Tile__Manager		tile;
 	public Network__Multiplayer	multi;
 	public Network__Manager		network;

@@ -18,6 +18,7 @@ public class MyBehaviour : MonoBehaviour {
 	public const string str_Comma = ",";
 	public const string str_Colon = ":";
 	public const string str_Newline = "\n";
+	public const string str_Underline = "_";
 	public const string str_BBCode_End = "[-]";
 	public const string str_Key_Number = "[Number]";
 

@@ -3,14 +3,16 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// Starts the game as a player's launch does, in a folder of its own, and reaches the main scene's gameplay.
+/// Starts the game as a player's launch does, in a folder of its own, and runs until the main scene's gameplay shows.
 /// </summary>
 public static class Play {
 	public static Host Start (StringWriter Output = null, string Folder = null) {
 		Host Host_ = new Host(Output ?? new StringWriter(), 1, Folder ?? Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString()));
 		Host_.Frames(90);
 		Host_.Command("touch");
-		Host_.Frames(60);
+		for (int i = 0; i < 2000 && !(Host_.root is Main__Manager M && M.mag.main.Term__State(_State.gameplay.active) && !M.mag.ui.loading.active); i++) {
+			Host_.Frame();
+		}
 		return Host_;
 	}
 

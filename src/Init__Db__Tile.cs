@@ -1,0 +1,173 @@
+using System.Globalization;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Reads the tile table into _Tile.tiles, a row per tile id in id order, and makes the tile atlases. A cell
+/// holding str_Underline leaves the default: white, scale 1, a sprite the tile's size. Atlas, interact and
+/// collider cells name their ids by path ("front.nature", "liquid.water;pick.up").
+/// </summary>
+public class Init__Db__Tile : MyBehaviour {
+	[System.NonSerialized] public string[][] db;
+	[System.NonSerialized] public int progress;
+
+	public readonly string path = "Tile/Tile";
+	public readonly int headline = 1;
+	public readonly int per_Frame = 500;
+
+	_Column _column = new _Column();
+	class _Column {
+		public int data_Name;
+		public int sprite_Name;
+		public int altas;
+		public Size size = new Size();
+		public class Size { public int width; public int height; }
+		public int type;
+		public int depth;
+		public int unlock;
+		public int editor;
+		public Sprite sprite = new Sprite();
+		public class Sprite { public int angle; public int x; public int y; public int width; public int height; public int scale_X; public int scale_Y; public int color; public int type; }
+		public int interacts;
+		public int colliders;
+	}
+
+	public void Init () {
+		Column_();
+		_Database.Read(ref db, path, headline, _Database._split.csv);
+		_Tile.tiles = new _Tile.Tiles[_Tile.id.number];
+		for (int i = 0; i < _Tile.tiles.Length; i++) {
+			_Tile.tiles[i] = new _Tile.Tiles();
+		}
+		_Tile.altas = new NGUIAtlas[_Tile.altas_Type.number];
+		for (int i = 0; i < _Tile.altas.Length; i++) {
+			_Tile.altas[i] = new NGUIAtlas();
+		}
+		Altas__Name(_Tile.altas_Type, string.Empty);
+		Zero(ref progress);
+	}
+
+	void Column_ () {
+		int i = -1;
+		Order(ref i, ref _column.data_Name);
+		Order(ref i, ref _column.sprite_Name);
+		Order(ref i, ref _column.altas);
+		Order(ref i, ref _column.size.width);
+		Order(ref i, ref _column.size.height);
+		Order(ref i, ref _column.type);
+		Order(ref i, ref _column.depth);
+		Order(ref i, ref _column.unlock);
+		Order(ref i, ref _column.editor);
+		Order(ref i, ref _column.sprite.angle);
+		Order(ref i, ref _column.sprite.x);
+		Order(ref i, ref _column.sprite.y);
+		Order(ref i, ref _column.sprite.width);
+		Order(ref i, ref _column.sprite.height);
+		Order(ref i, ref _column.sprite.scale_X);
+		Order(ref i, ref _column.sprite.scale_Y);
+		Order(ref i, ref _column.sprite.color);
+		Order(ref i, ref _column.sprite.type);
+		Order(ref i, ref _column.interacts);
+		Order(ref i, ref _column.colliders);
+	}
+
+	/// <summary>
+	/// Reads per_Frame rows a call; true once the last tile is read.
+	/// </summary>
+	public bool Progress () {
+		int n = System.Math.Min(progress + per_Frame, _Tile.tiles.Length);
+		for (; progress < n; progress++) {
+			Progress_(progress);
+		}
+		return progress >= _Tile.tiles.Length;
+	}
+
+	void Progress_ (int Id) {
+		string[] Row = db[Id];
+		_Tile.Tiles Tile = _Tile.tiles[Id];
+		String_Set(ref Tile.data_Name, Row[_column.data_Name]);
+		String_Set(ref Tile.sprite_Name, Row[_column.sprite_Name]);
+		Id_Set(ref Tile.altas, _Tile.altas_Type, Row[_column.altas]);
+		Int_Set(ref Tile.size.width, Row[_column.size.width]);
+		Int_Set(ref Tile.size.height, Row[_column.size.height]);
+		Id_Set(ref Tile.type, _Tile.type, Row[_column.type]);
+		Id_Set(ref Tile.depth, _Tile.depth, Row[_column.depth]);
+		Bool_Set(ref Tile.unlock, Row[_column.unlock]);
+		Bool_Set(ref Tile.toggle.editor, Row[_column.editor]);
+		Int_Set(ref Tile.sprite.angle, Row[_column.sprite.angle]);
+		Float_Set(ref Tile.sprite.position.x, Row[_column.sprite.x]);
+		Float_Set(ref Tile.sprite.position.y, Row[_column.sprite.y]);
+		Set(ref Tile.sprite.size.width, Tile.size.width);
+		Set(ref Tile.sprite.size.height, Tile.size.height);
+		Int_Set(ref Tile.sprite.size.width, Row[_column.sprite.width]);
+		Int_Set(ref Tile.sprite.size.height, Row[_column.sprite.height]);
+		Set(ref Tile.sprite.scale.x, 1f);
+		Set(ref Tile.sprite.scale.y, 1f);
+		Float_Set(ref Tile.sprite.scale.x, Row[_column.sprite.scale_X]);
+		Float_Set(ref Tile.sprite.scale.y, Row[_column.sprite.scale_Y]);
+		Set(ref Tile.sprite.color, Color.white);
+		Color_Set(ref Tile.sprite.color, Row[_column.sprite.color]);
+		Id_Set(ref Tile.sprite.type, _Tile.sprite_Type, Row[_column.sprite.type]);
+		Tile.interacts = Ids_Set(_Tile.interact, _Tile.interact.number, Row[_column.interacts]);
+		Tile.colliders = Ids_Set(_Tile.collider, _Tile.collider.number, Row[_column.colliders]);
+		if (Tile.sprite_Name.Length > 0) {
+			_Tile.altas[Tile.altas].sprites.Add(Tile.sprite_Name);
+		}
+	}
+
+	static bool Term_Empty (string Cell) {
+		return string.IsNullOrEmpty(Cell) || Cell == str_Underline;
+	}
+	static void String_Set (ref string Value, string Cell) {
+		if (!Term_Empty(Cell)) { Value = Cell; }
+	}
+	static void Int_Set (ref int Value, string Cell) {
+		if (!Term_Empty(Cell)) { Value = int.Parse(Cell, CultureInfo.InvariantCulture); }
+	}
+	static void Float_Set (ref float Value, string Cell) {
+		if (!Term_Empty(Cell)) { Value = float.Parse(Cell, CultureInfo.InvariantCulture); }
+	}
+	static void Bool_Set (ref bool Value, string Cell) {
+		if (!Term_Empty(Cell)) { Value = bool.Parse(Cell); }
+	}
+	/// <summary>
+	/// A colour cell is #RRGGBB.
+	/// </summary>
+	static void Color_Set (ref Color Value, string Cell) {
+		if (Term_Empty(Cell)) { return; }
+		int Rgb = int.Parse(Cell.TrimStart('#'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+		Value = new Color((Rgb >> 16 & 0xFF) / 255f, (Rgb >> 8 & 0xFF) / 255f, (Rgb & 0xFF) / 255f);
+	}
+	static void Id_Set (ref int Value, object Table, string Cell) {
+		if (!Term_Empty(Cell)) { Value = Id_Get(Table, Cell); }
+	}
+	static bool[] Ids_Set (object Table, int Number, string Cell) {
+		bool[] Values = new bool[Number];
+		if (!Term_Empty(Cell)) {
+			foreach (string Path in String_Resolve(Cell, ';')) {
+				Values[Id_Get(Table, Path)] = true;
+			}
+		}
+		return Values;
+	}
+	/// <summary>
+	/// The id a table holds under a path of its field names, such as "border.top.enable".
+	/// </summary>
+	static int Id_Get (object Table, string Path) {
+		object Value = Table;
+		foreach (string Name in String_Resolve(Path, '.')) {
+			Value = Value.GetType().GetField(Name).GetValue(Value);
+		}
+		return (int)Value;
+	}
+
+	void Altas__Name (object Table, string Path) {
+		foreach (FieldInfo Field in Table.GetType().GetFields()) {
+			if (Field.FieldType == typeof(int)) {
+				if (Field.Name != "number") { _Tile.altas[(int)Field.GetValue(Table)].name = Path + Field.Name; }
+			} else {
+				Altas__Name(Field.GetValue(Table), Path + Field.Name + ".");
+			}
+		}
+	}
+}
