@@ -18,6 +18,7 @@ public class MyBehaviour : MonoBehaviour {
 	public const string str_Comma = ",";
 	public const string str_Colon = ":";
 	public const string str_Newline = "\n";
+	public const string str_Underline = "_";
 	public const string str_BBCode_End = "[-]";
 	public const string str_Key_Number = "[Number]";
 
@@ -48,6 +49,10 @@ public class MyBehaviour : MonoBehaviour {
 	}
 	public static int Last (int Length) {
 		return Length - 1;
+	}
+	public static void Loop (ref int Value, int Length) {
+		Value %= Length;
+		if (Value < 0) { Value += Length; }
 	}
 	public static void Add_Loop (ref int Value, int Min, int Max, int Add = 1, int Count = 1) {
 		for (int i = 0; i < Count; ++i) {
@@ -115,6 +120,9 @@ public class MyBehaviour : MonoBehaviour {
 	}
 	public static void Active (GameObject Obj, bool Active_ = true) {
 		Obj.SetActive(Active_);
+	}
+	public static void Falses (ref bool[] Values, int Start = 0) {
+		for (int i = Start; i < Values.Length; ++i) { Values[i] = false; }
 	}
 	public static void Falses (GameObject[] Objs) {
 		foreach (GameObject Obj in Objs) { Obj.SetActive(false); }
