@@ -30,6 +30,7 @@ public class Host {
 			PlayerPrefs.Open(Path.Combine(folder, "PlayerPrefs.txt"));
 		}
 		android_Calls = AndroidJavaObject.calls.Count;
+		Ad_Video.end = Ad_Video.End.finished;
 		UnityEngine.Random.InitState(seed);
 		Load(Global._application_Level.title);
 	}
@@ -83,6 +84,10 @@ public class Host {
 					Press(Words[1], Words, 3);
 					Frame();
 				}
+				break;
+			case "ad":
+				if (Words.Length > 1 && Enum.TryParse(Words[1], out Ad_Video.End End) && Enum.IsDefined(End)) { Ad_Video.end = End; }
+				else { output.WriteLine("ad finished|skipped|failed|unready"); }
 				break;
 			case "screen": output.Write(Screen()); break;
 			default: output.WriteLine("unknown command: " + line); break;

@@ -26,7 +26,7 @@ public static class Scene {
 		{ "UI__Effect.input_Prefab", new[] { typeof(UISprite) } },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
-		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root",
+		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
 	};
 	static readonly string[] widget_Suffixes = { "_Sprite", "_Label", "_Texture", "_Sprites", "_Labels", "_Textures" };
 

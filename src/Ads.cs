@@ -126,7 +126,7 @@ public class Ads : MyBehaviour
     #region
     public void Finished()
     {
-        mag.ui.currency.Change(mag.ui.menu.get_Candy.candys.free, true);
+        mag.ui.currency.Change(get_Candy.candys.free, true);
 
         string word = mag.ui._candys.texts.get;
     String_Replace(ref word, str_Key_Number, get_Candy.candys.free.ToString());

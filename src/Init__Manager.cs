@@ -54,6 +54,7 @@ public class Init__Manager : MyBehaviour {
 		} else
 		if (step == _step.setup) {
 			mag.ui.Init_Second();
+			mag.ad.Init();
 			step++;
 		} else
 		if (step == _step.end) {

@@ -25,6 +25,7 @@ public class Main__Manager : MyBehaviour {
 		}
 		_Sound._Update();
 		mag.ui._Update();
+		mag.ads._Update();
 	}
 
 	void OnApplicationPause (bool Pause_Status) {

@@ -12,4 +12,6 @@ public class Manager : MyBehaviour {
 	public Data__Manager		data;
 	public Network__Multiplayer	multi;
 	public Network__Manager		network;
+	public Ads					ads;
+	public Ad_Manager			ad;
 }

@@ -256,4 +256,10 @@ public class MyBehaviour : MonoBehaviour {
 	public static void FPS_Stop () {
 		Application.targetFrameRate = 1;
 	}
+/*
+	Ads
+*/
+	public static void String_Replace (ref string Value, string Key, string Replace) {
+		Value = Value.Replace(Key, Replace);
+	}
 }

@@ -20,6 +20,11 @@ public class UI__Currency : MyBehaviour {
 		Label_Text(ref count_Label, shown.ToString());
 	}
 
+	public void Change (int Amount, bool Add) {
+		Set(ref candy, Add ? candy + Amount : candy - Amount);
+		PlayerPrefs.SetInt(data_Key, candy);
+	}
+
 	public void Currency_Update () {
 		if (shown != candy) {
 			shown += shown < candy ? 1 : -1;

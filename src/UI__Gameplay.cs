@@ -17,6 +17,7 @@ public class UI__Gameplay : MyBehaviour {
 	public UI__Gameplay__Playback playback;
 	public UI__Gameplay__Photo photo;
 	public UI__Gameplay__Update update;
+	public UI__Gameplay__Free_Candy free_Candy;
 
 	public Control control = new Control();
 	public class Control {

@@ -11,6 +11,8 @@ public class UI__Menu : MyBehaviour {
 	public GameObject[] title_Text_Objs;
 	public UILabel[] title_Text_Labels;
 
+	public UI__Menu__Get_Candy get_Candy;
+
 	public _Close _close = new _Close();
 	public class _Close {
 		public readonly float obj_Position_X = 280f;
