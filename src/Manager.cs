@@ -15,4 +15,6 @@ public class Manager : MyBehaviour {
 	public Tile__Manager		tile;
 	public Network__Multiplayer	multi;
 	public Network__Manager		network;
+	public Ads					ads;
+	public Ad_Manager			ad;
 }
