@@ -21,6 +21,7 @@ public class Host {
 	public Component root;
 	public string scene;
 	int android_Calls;
+	PhotonClient peer;
 
 	public Host(TextWriter output, int seed = 1, string folder = null) {
 		this.output = output;
@@ -30,6 +31,8 @@ public class Host {
 			PlayerPrefs.Open(Path.Combine(folder, "PlayerPrefs.txt"));
 		}
 		android_Calls = AndroidJavaObject.calls.Count;
+		PhotonServer.Reset();
+		peer = new PhotonClient(Peer__Callback);
 		UnityEngine.Random.InitState(seed);
 		Load(Global._application_Level.title);
 	}
@@ -46,6 +49,7 @@ public class Host {
 	}
 
 	public void Frame() {
+		PhotonServer.Dispatch();
 		Engine.Frame();
 		while (android_Calls < AndroidJavaObject.calls.Count) {
 			output.WriteLine("android: " + AndroidJavaObject.calls[android_Calls++]);
@@ -84,6 +88,7 @@ public class Host {
 					Frame();
 				}
 				break;
+			case "peer": if (Words.Length > 1) { Peer(Words); } break;
 			case "screen": output.Write(Screen()); break;
 			default: output.WriteLine("unknown command: " + line); break;
 		}
@@ -105,6 +110,48 @@ public class Host {
 			}
 		}
 		output.WriteLine("nothing on the screen answers " + target);
+	}
+
+	/// <summary>
+	/// The second client, standing in for another phone running the game: it makes its rooms as the game does, joins
+	/// the player's room, leaves, kicks (as the leader it kicks the player; in the player's room the player kicks it) and
+	/// sends room messages. What the server tells it is printed.
+	/// </summary>
+	void Peer(string[] words) {
+		switch (words[1]) {
+			case "create":
+				string Password = words.Length > 3 ? words[3] : string.Empty;
+				peer.Disconnect();
+				peer.Connect(PhotonServer.regions[0]);
+				peer.CreateRoom(words.Length > 2 ? words[2] : null, Network__Multiplayer.Room__Options(Password.Length > 0 ? Global.multiplayer.world.create.room._type._private : Global.multiplayer.world.create.room._type._public, Password));
+				break;
+			case "join":
+				if (PhotonNetwork.room == null || peer.room == PhotonNetwork.room) { output.WriteLine("peer: the player is in no room to join"); break; }
+				peer.Disconnect();
+				peer.Connect(PhotonNetwork.room.region);
+				peer.JoinRoom(PhotonNetwork.room.name);
+				break;
+			case "leave": peer.Disconnect(); break;
+			case "kick":
+				if (peer.room == null || peer.room != PhotonNetwork.room) { output.WriteLine("peer: not in the player's room"); }
+				else if (peer.room.master == peer.player) { peer.RPC("Receive__Kick", PhotonNetwork.player); }
+				else { PhotonNetwork.RPC("Receive__Kick", peer.player); }
+				break;
+			case "send":
+				object[] Args = new object[Math.Max(words.Length - 3, 0)];
+				for (int i = 0; i < Args.Length; ++i) {
+					string W = words[3 + i];
+					Args[i] = int.TryParse(W, out int I) ? I : float.TryParse(W, NumberStyles.Float, CultureInfo.InvariantCulture, out float F) ? F : (object)W;
+				}
+				if (words.Length < 3 || !peer.RPC(words[2], null, Args)) { output.WriteLine("peer: not in a room"); }
+				break;
+			default: output.WriteLine("unknown command: peer " + words[1]); break;
+		}
+	}
+
+	void Peer__Callback(string callback, object[] args) {
+		output.WriteLine("peer: " + callback + (args.Length > 0 ? " " + string.Join(" ", args) : string.Empty));
+		if (callback == "Receive__Kick") { peer.Disconnect(); }
 	}
 
 	public string Screen() {

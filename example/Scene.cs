@@ -9,7 +9,8 @@ using UnityEngine;
 /// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
-/// where there is one. A field named X_Prefab is an asset holding the components that `prefabs` names. Arrays are
+/// where there is one. A field named X_Prefab is an asset holding the components that `prefabs` names, a game
+/// component's own fields filled under the asset. Arrays are
 /// one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
 /// The objects that `hidden` names start inactive.
 /// </summary>
@@ -20,10 +21,16 @@ public static class Scene {
 		{ "Camera__Manager.root_Objs", 2 },
 		{ "UI__Loading.flower_Objs", 4 },
 		{ "UI__Loading.flower_Sprites", 4 },
+		{ "UI__Menu.button_3_Objs", 3 },
+		{ "UI__Menu.button_3_Sprites", 3 },
+		{ "UI__Menu.button_3_Labels", 3 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
 		{ "UI__Effect.input_Prefab", new[] { typeof(UISprite) } },
+		{ "Network__Single__Multiplayer__World__Create__Configure.room_Name_Prefab", new[] { typeof(Network__Single__Multiplayer__World__Create__Room_Name__Prefab) } },
+		{ "Network__Single__Multiplayer__World__Create__Configure.type_Prefab", new[] { typeof(Network__Single__Multiplayer__World__Create__Type__Prefab) } },
+		{ "Network__Multiplayer.setting_Prefab", new[] { typeof(Network__Multiplayer__Setting__Prefab) } },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root",
@@ -128,7 +135,10 @@ public static class Scene {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);
 			if (prefabs.TryGetValue(key, out Type[] Types)) {
-				foreach (Type T in Types) { Prefab.AddComponent(T); }
+				foreach (Type T in Types) {
+					Component P = Prefab.AddComponent(T);
+					if (Game(T)) { Fill(P, P, shared, scene, seen); }
+				}
 			}
 			return type == typeof(GameObject) ? Prefab : Prefab.GetComponent(type) ?? Prefab.AddComponent(type);
 		}

@@ -51,6 +51,28 @@ public static class Global {
 		public bool is_Review;
 	}
 
+	public static Multiplayer multiplayer = new Multiplayer();
+	public class Multiplayer {
+		public World world = new World();
+		public class World {
+			public Create create = new Create();
+			public class Create {
+				public Room room = new Room();
+				public class Room {
+					public string name;
+					public int type;
+					public string password;
+
+					public _Type _type = new _Type();
+					public class _Type {
+						public readonly int _public = 0;
+						public readonly int _private = 1;
+					}
+				}
+			}
+		}
+	}
+
 	public static _Data_Name _data_Name = new _Data_Name();
 	public class _Data_Name {
 		public Setting setting = new Setting();
@@ -58,6 +80,22 @@ public static class Global {
 			public readonly string language = "Setting_Language";
 			public readonly string volume_Music = "Setting_Volume_Music";
 			public readonly string volume_Se = "Setting_Volume_Se";
+		}
+
+		public Multiplayer multiplayer = new Multiplayer();
+		public class Multiplayer {
+			public World world = new World();
+			public class World {
+				public Create create = new Create();
+				public class Create {
+					public Room room = new Room();
+					public class Room {
+						public readonly string name = "Multiplayer_World_Create_Room_Name";
+						public readonly string type = "Multiplayer_World_Create_Room_Type";
+						public readonly string password = "Multiplayer_World_Create_Room_Password";
+					}
+				}
+			}
 		}
 	}
 
@@ -72,5 +110,8 @@ public static class Global {
 		setting.language = PlayerPrefs.GetInt(_data_Name.setting.language, _Language.type.english.id);
 		setting.sound.volume.music = PlayerPrefs.GetFloat(_data_Name.setting.volume_Music, 1f);
 		setting.sound.volume.se = PlayerPrefs.GetFloat(_data_Name.setting.volume_Se, 1f);
+		multiplayer.world.create.room.name = PlayerPrefs.GetString(_data_Name.multiplayer.world.create.room.name, string.Empty);
+		multiplayer.world.create.room.type = PlayerPrefs.GetInt(_data_Name.multiplayer.world.create.room.type, multiplayer.world.create.room._type._public);
+		multiplayer.world.create.room.password = PlayerPrefs.GetString(_data_Name.multiplayer.world.create.room.password, string.Empty);
 	}
 }

@@ -50,6 +50,7 @@ public class Init__Manager : MyBehaviour {
 		} else
 		if (step == _step.ui) {
 			mag.ui.Init_First();
+			mag.network.Init();
 			step++;
 		} else
 		if (step == _step.setup) {

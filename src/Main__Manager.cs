@@ -25,6 +25,15 @@ public class Main__Manager : MyBehaviour {
 		}
 		_Sound._Update();
 		mag.ui._Update();
+		if (Term__State(_State.network.single._multiplayer.world.create.room_Name.keyboard)) {
+			mag.network.single.multiplayer.world.create.configure.Room_Name__Keyboard__Update();
+		} else
+		if (Term__State(_State.network.single._multiplayer.world.create.type.keyboard)) {
+			mag.network.single.multiplayer.world.create.configure.Type__Keyboard__Update();
+		} else
+		if (Term__State(_State.network.single._multiplayer.world.join.select_Room.password)) {
+			mag.network.single.multiplayer.world.join.select_Room.Password__Keyboard__Update();
+		}
 	}
 
 	void OnApplicationPause (bool Pause_Status) {

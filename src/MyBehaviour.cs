@@ -256,4 +256,47 @@ public class MyBehaviour : MonoBehaviour {
 	public static void FPS_Stop () {
 		Application.targetFrameRate = 1;
 	}
+
+/*
+	Network
+*/
+	public const string str_Spacebar = " ";
+
+	/// <summary>
+	/// Makes the object from the prefab only when there is none (a destroyed one counts as none): true when it was made.
+	/// </summary>
+	public static bool Term__ObjInstantiate (ref GameObject Obj, GameObject Prefab, GameObject Parent, string Name) {
+		if (Obj != null) { return false; }
+		ObjInstantiate(ref Obj, Prefab, Parent, Name);
+		return true;
+	}
+	public static void String_Crop_Tail (ref string Value, int Length) {
+		if (Value.Length > Length) { Value = Value.Substring(0, Length); }
+	}
+	/// <summary>
+	/// The labels draw left to right, so a right-aligned language's word is turned around to read right to left.
+	/// </summary>
+	public static string String_Language_Fix (string Value) {
+		if (!Term_Language_Align_Right()) { return Value; }
+		char[] Chars = Value.ToCharArray();
+		System.Array.Reverse(Chars);
+		return new string(Chars);
+	}
+	/// <summary>
+	/// Front, middle, behind in the reading order of the layout's direction.
+	/// </summary>
+	public static string String_Combine_Layout_Direction (string Front, string Middle, string Behind) {
+		return Global.layout.direction == right ? Front + Middle + Behind : Behind + Middle + Front;
+	}
+	public static void Label_Language_Alignment (ref UILabel Label) {
+		Label.alignment = Term_Language_Align_Right() ? NGUIText.Alignment.Right : NGUIText.Alignment.Left;
+	}
+	public static void PlayerPrefs_Save (string Key, ref int Value, int Value_) {
+		Set(ref Value, Value_);
+		PlayerPrefs.SetInt(Key, Value_);
+	}
+	public static void PlayerPrefs_Save (string Key, ref string Value, string Value_) {
+		Set(ref Value, Value_);
+		PlayerPrefs.SetString(Key, Value_);
+	}
 }

@@ -186,9 +186,8 @@ public class Network__Single__Multiplayer__World__Create__Configure : MyBehaviou
 
     public void Room_Name__Input__Column()
     {
-        // The keyboard opens prefilled with the saved name, not with the current unsaved
-        // _room.name.
-        mag.ui.Keyboard__Open(_State.network.single._multiplayer.world.create.room_Name.keyboard, TouchScreenKeyboardType.Default, Global.multiplayer.world.create.room.name);
+        // The keyboard opens prefilled with the name on the page, so that done without an edit keeps it.
+        mag.ui.Keyboard__Open(_State.network.single._multiplayer.world.create.room_Name.keyboard, TouchScreenKeyboardType.Default, _room.name);
         mag.sound.Tap();
     }
     public void Room_Name__Keyboard__Update()

@@ -53,6 +53,55 @@ public static class _State {
 					public int data;
 				}
 			}
+
+			public _Multiplayer _multiplayer = new _Multiplayer();
+			public class _Multiplayer {
+				public World world = new World();
+				public class World {
+					public Create create = new Create();
+					public class Create {
+						public int process;
+
+						public Room_Name room_Name = new Room_Name();
+						public class Room_Name {
+							public int main;
+							public int keyboard;
+						}
+
+						public Type type = new Type();
+						public class Type {
+							public int main;
+							public int keyboard;
+						}
+
+						public Setting setting = new Setting();
+						public class Setting {
+							public int main;
+							public int confirm;
+							public int creating;
+							public int create_Fail;
+						}
+					}
+
+					public Join join = new Join();
+					public class Join {
+						public int process;
+
+						public Select_Room select_Room = new Select_Room();
+						public class Select_Room {
+							public int main;
+							public int password;
+							public int connecting;
+							public int join_Fail;
+						}
+					}
+
+					public Region region = new Region();
+					public class Region {
+						public int main;
+					}
+				}
+			}
 		}
 	}
 
@@ -70,5 +119,20 @@ public static class _State {
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.share.detail);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.detail);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.data);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.process);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.room_Name.main);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.room_Name.keyboard);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.type.main);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.type.keyboard);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.setting.main);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.setting.confirm);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.setting.creating);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.setting.create_Fail);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.join.process);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.join.select_Room.main);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.join.select_Room.password);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.join.select_Room.connecting);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.join.select_Room.join_Fail);
+		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.region.main);
 	}
 }

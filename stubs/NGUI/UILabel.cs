@@ -1,4 +1,5 @@
-// Stand-in for the NGUI label widget: it holds its text.
+// Stand-in for the NGUI label widget: it holds its text and alignment.
 public class UILabel : UIWidget {
 	public string text;
+	public NGUIText.Alignment alignment;
 }

@@ -58,6 +58,7 @@ namespace UnityEngine {
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int i) { return Math.Abs(i); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
+		public static int Min(int a, int b) { return Math.Min(a, b); }
 	}
 
 	public static class Random {

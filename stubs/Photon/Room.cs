@@ -1,0 +1,30 @@
+// Stand-in for the Photon client library's room types: what a room is made with, what the lobby lists of it, the room
+// itself with its players and leader (the master client), and a player. Plain data held by the in-process server.
+using System.Collections;
+using System.Collections.Generic;
+
+public class RoomOptions {
+	public int maxPlayers;
+	public Hashtable customRoomProperties = new Hashtable();
+}
+
+public class RoomInfo {
+	public string name;
+	public string region;
+	public int maxPlayers;
+	public Hashtable customProperties = new Hashtable();
+	public readonly List<Player> players = new List<Player>();
+
+	public int playerCount { get { return players.Count; } }
+}
+
+public class Room : RoomInfo {
+	public Player master;
+}
+
+public class Player {
+	public int ID;
+	internal PhotonClient client;
+
+	public override string ToString() { return "player " + ID; }
+}
