@@ -151,7 +151,7 @@ public class Host {
 
 	void Peer__Callback(string callback, object[] args) {
 		output.WriteLine("peer: " + callback + (args.Length > 0 ? " " + string.Join(" ", args) : string.Empty));
-		if (callback == "Receive__Kick") { peer.Disconnect(); }
+		if (callback == "Receive__Kick" && peer.room != null && peer.room.master != peer.player) { peer.Disconnect(); }
 	}
 
 	public string Screen() {
