@@ -11,6 +11,7 @@ public static class Global {
 		_State.Init();
 		_Screen.Init();
 		_Sound.Init();
+		_Image.Init();
 		User__Init();
 		Setting__Load();
 		_Language.Setup();

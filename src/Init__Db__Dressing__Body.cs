@@ -202,7 +202,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                 Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.cover.collar.waistcoat.shirt.trousers.White__Blue_A__Grey__Blue_B__Blue_B);
                 Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.cover.collar.waistcoat.shirt.trousers.White__Red__Grey__Red__Red);
                 Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.cover.collar.waistcoat.shirt.trousers.White__Pink__Grey__Pink__Pink);
-                Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.red__White__Red__Black);
+                Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.white__Red__White__Black);
                 Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.yellow__Orange_A__Yellow__Black);
                 Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.yellow__Orange_B__Yellow__Black);
                 Order (ref order, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.white__Green_A__White__Black);

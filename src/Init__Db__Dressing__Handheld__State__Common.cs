@@ -60,7 +60,7 @@ public class Init__Db__Dressing__Handheld__State__Common : MyBehaviour
         //その他
         MyBehaviour.Order(ref order, ref _Dressing._id._handheld.state.common.japanese_Reign_Title);
 
-        // This takes the count after the last id: 21 ids, 0 to 20, give 21.
+        // This takes the count after the last id: 22 ids, 0 to 21, give 22.
         MyBehaviour.Order(ref order, ref _Dressing._id._handheld.state.common.number);
     }
 

@@ -1,4 +1,3 @@
-using MyClass;
 using UnityEngine;
 using UnityEngine.U2D;
 using UnityEngine.UI;

@@ -12,4 +12,5 @@ public class Manager : MyBehaviour {
 	public Data__Manager		data;
 	public Network__Multiplayer	multi;
 	public Network__Manager		network;
+	public Init__Database		db;
 }

@@ -256,4 +256,26 @@ public class MyBehaviour : MonoBehaviour {
 	public static void FPS_Stop () {
 		Application.targetFrameRate = 1;
 	}
+
+/*
+	Database
+*/
+	public const int negative = -1;
+
+	public const string str_Underline = "_";
+
+	public static void Orders (ref int Id, ref int[] Values) {
+		for (int i = 0; i < Values.Length; ++i) { Order(ref Id, ref Values[i]); }
+	}
+	public static void Falses (ref bool[] Values, int Start) {
+		for (int i = Start; i < Values.Length; ++i) { Values[i] = false; }
+	}
+	/// <summary>
+	/// A table's number, written with a point whatever the language; a cell that is not a number gives 0.
+	/// </summary>
+	public static float String__To__Float (string Value) {
+		float Result;
+		float.TryParse(Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Result);
+		return Result;
+	}
 }
