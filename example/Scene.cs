@@ -20,6 +20,9 @@ public static class Scene {
 		{ "Camera__Manager.root_Objs", 2 },
 		{ "UI__Loading.flower_Objs", 4 },
 		{ "UI__Loading.flower_Sprites", 4 },
+		{ "Init__Db__Dressing.altas_Hair", 7 },
+		{ "Init__Db__Dressing.altas_Hat", 6 },
+		{ "Player__Image__Head.hat_Upper_Objs", 2 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -60,7 +63,7 @@ public static class Scene {
 			foreach (FieldInfo F in T.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 				Type E = F.FieldType.IsArray ? F.FieldType.GetElementType() : F.FieldType;
 				if (!Serialized(F)) { continue; }
-				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E)) { Fields.Add(F); }
+				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E) || E == typeof(NGUIAtlas)) { Fields.Add(F); }
 				else if (E.IsSerializable && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
 			}
 		}
@@ -124,6 +127,7 @@ public static class Scene {
 
 	static UnityEngine.Object Make(Type type, string name, string key, GameObject on, GameObject owner, GameObject scene, Dictionary<string, object> made, Dictionary<Type, Component> shared, HashSet<object> seen) {
 		if (Game(type) && shared.TryGetValue(type, out Component Shared)) { return Shared; }
+		if (type == typeof(NGUIAtlas)) { return new NGUIAtlas { name = name }; }
 		if (name.EndsWith("Prefab")) {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);

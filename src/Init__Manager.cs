@@ -13,10 +13,24 @@ public class Init__Manager : MyBehaviour {
 	public class _Step {
 		public int loading;
 		public int resolution;
+		public Db db = new Db();
 		public int ui;
 		public int setup;
 		public int end;
 		public int data_New;
+
+		/// <summary>
+		/// The dressing catalogue: its ids, then a step a table in the order the tables need each other, then the
+		/// default outfit.
+		/// </summary>
+		public class Db {
+			public int dressing;
+			public int eyes, eyes_Plus, eyes_Parts, brow, nose, face_Plus, beard, mouth, face;
+			public int head, hat, body, foot;
+			public int state__Common, state__Plus, handheld;
+			public int color;
+			public int dressing_Default;
+		}
 	}
 
 	public _Text _text = new _Text();
@@ -29,6 +43,25 @@ public class Init__Manager : MyBehaviour {
 		int Id = -1;
 		Order(ref Id, ref _step.loading);
 		Order(ref Id, ref _step.resolution);
+		Order(ref Id, ref _step.db.dressing);
+		Order(ref Id, ref _step.db.eyes);
+		Order(ref Id, ref _step.db.eyes_Plus);
+		Order(ref Id, ref _step.db.eyes_Parts);
+		Order(ref Id, ref _step.db.brow);
+		Order(ref Id, ref _step.db.nose);
+		Order(ref Id, ref _step.db.face_Plus);
+		Order(ref Id, ref _step.db.beard);
+		Order(ref Id, ref _step.db.mouth);
+		Order(ref Id, ref _step.db.face);
+		Order(ref Id, ref _step.db.head);
+		Order(ref Id, ref _step.db.hat);
+		Order(ref Id, ref _step.db.body);
+		Order(ref Id, ref _step.db.foot);
+		Order(ref Id, ref _step.db.state__Common);
+		Order(ref Id, ref _step.db.state__Plus);
+		Order(ref Id, ref _step.db.handheld);
+		Order(ref Id, ref _step.db.color);
+		Order(ref Id, ref _step.db.dressing_Default);
 		Order(ref Id, ref _step.ui);
 		Order(ref Id, ref _step.setup);
 		Order(ref Id, ref _step.end);
@@ -48,6 +81,70 @@ public class Init__Manager : MyBehaviour {
 			mag.camera.Init();
 			step++;
 		} else
+		if (step == _step.db.dressing) {
+			// The catalogue is static and read once a run: Init__Db__Dressing.Init drops the key table it reads.
+			if (_Dressing._data_Key != null) {
+				mag.db.dressing.Init();
+				step++;
+			} else {
+				Set(ref step, _step.db.dressing_Default + 1);
+			}
+		} else
+		if (step == _step.db.eyes) {
+			Db__Run(mag.db.dressing._face.eyes.Init, mag.db.dressing._face.eyes.Progress);
+		} else
+		if (step == _step.db.eyes_Plus) {
+			Db__Run(mag.db.dressing._face.eyes_Plus.Init, mag.db.dressing._face.eyes_Plus.Progress);
+		} else
+		if (step == _step.db.eyes_Parts) {
+			Db__Run(mag.db.dressing._face.eyes_Parts.Init, mag.db.dressing._face.eyes_Parts.Progress);
+		} else
+		if (step == _step.db.brow) {
+			Db__Run(mag.db.dressing._face.brow.Init, mag.db.dressing._face.brow.Progress);
+		} else
+		if (step == _step.db.nose) {
+			Db__Run(mag.db.dressing._face.nose.Init, mag.db.dressing._face.nose.Progress);
+		} else
+		if (step == _step.db.face_Plus) {
+			Db__Run(mag.db.dressing._face.face_Plus.Init, mag.db.dressing._face.face_Plus.Progress);
+		} else
+		if (step == _step.db.beard) {
+			Db__Run(mag.db.dressing._face.beard.Init, mag.db.dressing._face.beard.Progress);
+		} else
+		if (step == _step.db.mouth) {
+			Db__Run(mag.db.dressing._face.mouth.Init, mag.db.dressing._face.mouth.Progress);
+		} else
+		if (step == _step.db.face) {
+			Db__Run(mag.db.dressing._face.Init, mag.db.dressing._face.Progress);
+		} else
+		if (step == _step.db.head) {
+			Db__Run(mag.db.dressing._head.Init, mag.db.dressing._head.Progress);
+		} else
+		if (step == _step.db.hat) {
+			Db__Run(mag.db.dressing._hat.Init, mag.db.dressing._hat.Progress);
+		} else
+		if (step == _step.db.body) {
+			Db__Run(mag.db.dressing._body.Init, mag.db.dressing._body.Progress);
+		} else
+		if (step == _step.db.foot) {
+			Db__Run(mag.db.dressing._foot.Init, mag.db.dressing._foot.Progress);
+		} else
+		if (step == _step.db.state__Common) {
+			Db__Run(mag.db.dressing._handheld.state__Common.Init, mag.db.dressing._handheld.state__Common.Progress);
+		} else
+		if (step == _step.db.state__Plus) {
+			Db__Run(mag.db.dressing._handheld.state__Plus.Init, mag.db.dressing._handheld.state__Plus.Progress);
+		} else
+		if (step == _step.db.handheld) {
+			Db__Run(mag.db.dressing._handheld.Init, mag.db.dressing._handheld.Progress);
+		} else
+		if (step == _step.db.color) {
+			Db__Run(mag.db.dressing._color.Init, mag.db.dressing._color.Progress);
+		} else
+		if (step == _step.db.dressing_Default) {
+			mag.db.dressing.Default();
+			step++;
+		} else
 		if (step == _step.ui) {
 			mag.ui.Init_First();
 			step++;
@@ -65,5 +162,12 @@ public class Init__Manager : MyBehaviour {
 			mag.ui.loading.Progress__Set(step);
 		}
 		mag.ui.loading.Flower__Run__Init();
+	}
+
+	/// <summary>
+	/// The step moves on once its table's last row is read.
+	/// </summary>
+	void Db__Run (System.Action Init, System.Action Progress) {
+		if (mag.db.Run(Init, Progress)) { step++; }
 	}
 }

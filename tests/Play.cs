@@ -10,7 +10,7 @@ public static class Play {
 		Host Host_ = new Host(Output ?? new StringWriter(), 1, Folder ?? Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString()));
 		Host_.Frames(90);
 		Host_.Command("touch");
-		Host_.Frames(60);
+		Host_.Frames(150);
 		return Host_;
 	}
 
