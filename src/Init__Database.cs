@@ -107,7 +107,7 @@ public class Init__Database : MyBehaviour {
 /*
 	Cell
 */
-	public static bool Term_Empty (string Cell) {
+	static bool Term_Empty (string Cell) {
 		return string.IsNullOrEmpty(Cell) || Cell == str_Underline;
 	}
 	public bool Term_True (string Cell) {
@@ -133,7 +133,7 @@ public class Init__Database : MyBehaviour {
 		if (Hex.Length == 6) { Rgba = (Rgba << 8) | 0xFF; }
 		Set(ref Value, new Color((Rgba >> 24 & 0xFF) / 255f, (Rgba >> 16 & 0xFF) / 255f, (Rgba >> 8 & 0xFF) / 255f, (Rgba & 0xFF) / 255f));
 	}
-	public void Float_Set (ref float Value, string Cell) {
+	void Float_Set (ref float Value, string Cell) {
 		float Value_;
 		if (Term_Empty(Cell) || !float.TryParse(Cell, NumberStyles.Float, CultureInfo.InvariantCulture, out Value_)) { return; }
 		Set(ref Value, Value_);
