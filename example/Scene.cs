@@ -9,8 +9,8 @@ using UnityEngine;
 /// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
-/// where there is one. A field named X_Prefab is an asset holding the components that `prefabs` names, a game
-/// component's own fields filled under the asset. Arrays are
+/// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab is an asset
+/// holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays are
 /// one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
 /// The objects that `hidden` names start inactive.
 /// </summary>
@@ -24,6 +24,9 @@ public static class Scene {
 		{ "UI__Menu.button_3_Objs", 3 },
 		{ "UI__Menu.button_3_Sprites", 3 },
 		{ "UI__Menu.button_3_Labels", 3 },
+		{ "Init__Db__Dressing.altas_Hair", 7 },
+		{ "Init__Db__Dressing.altas_Hat", 6 },
+		{ "Player__Image__Head.hat_Upper_Objs", 2 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -67,7 +70,7 @@ public static class Scene {
 			foreach (FieldInfo F in T.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 				Type E = F.FieldType.IsArray ? F.FieldType.GetElementType() : F.FieldType;
 				if (!Serialized(F)) { continue; }
-				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E)) { Fields.Add(F); }
+				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E) || E == typeof(NGUIAtlas)) { Fields.Add(F); }
 				else if (E.IsDefined(typeof(SerializableAttribute), false) && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
 			}
 		}
@@ -131,6 +134,7 @@ public static class Scene {
 
 	static UnityEngine.Object Make(Type type, string name, string key, GameObject on, GameObject owner, GameObject scene, Dictionary<string, object> made, Dictionary<Type, Component> shared, HashSet<object> seen) {
 		if (Game(type) && shared.TryGetValue(type, out Component Shared)) { return Shared; }
+		if (type == typeof(NGUIAtlas)) { return new NGUIAtlas { name = name }; }
 		if (name.EndsWith("Prefab")) {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);

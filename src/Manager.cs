@@ -17,4 +17,5 @@ public class Manager : MyBehaviour {
 	public Network__Manager		network;
 	public Ads					ads;
 	public Ad_Manager			ad;
+	public Init__Database		db;
 }

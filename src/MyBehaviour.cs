@@ -313,4 +313,21 @@ public class MyBehaviour : MonoBehaviour {
 		Set(ref Value, Value_);
 		PlayerPrefs.SetString(Key, Value_);
 	}
+
+/*
+	Database
+*/
+	public const int negative = -1;
+
+	public static void Orders (ref int Id, ref int[] Values) {
+		for (int i = 0; i < Values.Length; ++i) { Order(ref Id, ref Values[i]); }
+	}
+	/// <summary>
+	/// A table's number, written with a point whatever the language; a cell that is not a number gives 0.
+	/// </summary>
+	public static float String__To__Float (string Value) {
+		float Result;
+		float.TryParse(Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Result);
+		return Result;
+	}
 }
