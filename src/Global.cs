@@ -16,6 +16,15 @@ public static class Global {
 		Setting__Load();
 		_Language.Setup();
 		MyBehaviour.FPS_Fast();
+		calendar.day = System.DateTime.Now.Day;
+	}
+
+	/// <summary>
+	/// The phone's date, as the calendar tiles show it.
+	/// </summary>
+	public static Calendar calendar = new Calendar();
+	public class Calendar {
+		public int day;
 	}
 
 	public static void Application_Load_Level (string Level) {
@@ -31,6 +40,11 @@ public static class Global {
 	public static Setting setting = new Setting();
 	public class Setting {
 		public int language;
+
+		public Graphic graphic = new Graphic();
+		public class Graphic {
+			public bool is_Light = true;
+		}
 
 		public Sound sound = new Sound();
 		public class Sound {

@@ -18,4 +18,12 @@ public class Manager : MyBehaviour {
 	public Ads					ads;
 	public Ad_Manager			ad;
 	public Init__Database		db;
+	public Tile_Sprite__Manager	tile_Sprite;
+	public Graphic__Manager		graphic;
+	public Grid__Manager		grid;
+	public Converter__Manager	converter;
+	public Background__Manager	bg;
+	public Physics__Manager		physics;
+	public Player__Manager		player;
+	public Objects__Manager		objects;
 }

@@ -330,4 +330,294 @@ public class MyBehaviour : MonoBehaviour {
 		float.TryParse(Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Result);
 		return Result;
 	}
+
+/*
+	Tile sprites
+*/
+	public const int on = 1;
+	public const int off = 0;
+	public const int Same = 0;
+	public const int axis_X = 0;
+	public const int axis_Y = 1;
+	public const int increase_int = 1;
+	public const int decrease_int = -1;
+
+	public const float time_Interval_Action = 0.1f;
+
+	/// <summary>
+	/// The parts of sprite names, each added after the name it follows.
+	/// </summary>
+	public const string str_1 = "_1";
+	public const string str_1x = "_1x";
+	public const string str_2 = "_2";
+	public const string str_2x = "_2x";
+	public const string str_3 = "_3";
+	public const string str_4 = "_4";
+	public const string str_5 = "_5";
+	public const string str_A = "_A";
+	public const string str_Add = "_Add";
+	public const string str_B = "_B";
+	public const string str_Back = "_Back";
+	public const string str_Black = "_Black";
+	public const string str_Blue = "_Blue";
+	public const string str_Board = "_Board";
+	public const string str_Body = "_Body";
+	public const string str_Border = "_Border";
+	public const string str_Bottom = "_Bottom";
+	public const string str_Brown = "_Brown";
+	public const string str_C = "_C";
+	public const string str_Circle = "_Circle";
+	public const string str_Close = "_Close";
+	public const string str_Color = "_Color";
+	public const string str_Corner = "_Corner";
+	public const string str_D = "_D";
+	public const string str_Dark = "_Dark";
+	public const string str_Desert = "_Desert";
+	public const string str_Door = "_Door";
+	public const string str_Double = "_Double";
+	public const string str_Down = "_Down";
+	public const string str_E = "_E";
+	public const string str_End = "_End";
+	public const string str_Eyes = "_Eyes";
+	public const string str_F = "_F";
+	public const string str_Fire = "_Fire";
+	public const string str_Flag = "_Flag";
+	public const string str_Foot = "_Foot";
+	public const string str_Forest = "_Forest";
+	public const string str_Front = "_Front";
+	public const string str_Full = "_Full";
+	public const string str_Furcal = "_Furcal";
+	public const string str_Glass = "_Glass";
+	public const string str_Golden = "_Golden";
+	public const string str_Graphic = "_Graphic";
+	public const string str_Grass = "_Grass";
+	public const string str_Green = "_Green";
+	public const string str_Grey = "_Grey";
+	public const string str_Half = "_Half";
+	public const string str_Handle = "_Handle";
+	public const string str_Head = "_Head";
+	public const string str_Horizontal = "_Horizontal";
+	public const string str_Joint = "_Joint";
+	public const string str_Large = "_Large";
+	public const string str_Left = "_Left";
+	public const string str_Light = "_Light";
+	public const string str_Line = "_Line";
+	public const string str_Main = "_Main";
+	public const string str_Middle = "_Middle";
+	public const string str_Off = "_Off";
+	public const string str_On = "_On";
+	public const string str_Open = "_Open";
+	public const string str_Orange = "_Orange";
+	public const string str_Pendulum = "_Pendulum";
+	public const string str_Pink = "_Pink";
+	public const string str_Plane = "_Plane";
+	public const string str_Platform = "_Platform";
+	public const string str_Purple = "_Purple";
+	public const string str_Quarter = "_Quarter";
+	public const string str_Quilt = "_Quilt";
+	public const string str_Red = "_Red";
+	public const string str_Right = "_Right";
+	public const string str_Rope = "_Rope";
+	public const string str_Shadow = "_Shadow";
+	public const string str_Shell = "_Shell";
+	public const string str_Side = "_Side";
+	public const string str_Silver = "_Silver";
+	public const string str_Single = "_Single";
+	public const string str_Sit = "_Sit";
+	public const string str_Skin = "_Skin";
+	public const string str_Slope = "_Slope";
+	public const string str_Small = "_Small";
+	public const string str_Solid = "_Solid";
+	public const string str_Soul = "_Soul";
+	public const string str_Space = "_Space";
+	public const string str_Square = "_Square";
+	public const string str_Snow = "_Snow";
+	public const string str_Stair = "_Stair";
+	public const string str_Standard = "_Standard";
+	public const string str_Start = "_Start";
+	public const string str_Static = "_Static";
+	public const string str_Stone = "_Stone";
+	public const string str_Step = "_Step";
+	public const string str_Subtract = "_Subtract";
+	public const string str_Tail = "_Tail";
+	public const string str_Top = "_Top";
+	public const string str_Transparent = "_Transparent";
+	public const string str_Turn = "_Turn";
+	public const string str_Up = "_Up";
+	public const string str_Vertical = "_Vertical";
+	public const string str_Volcano = "_Volcano";
+	public const string str_Water = "_Water";
+	public const string str_White = "_White";
+	public const string str_Wood = "_Wood";
+	public const string str_Yellow = "_Yellow";
+
+	public static void One (ref int Value) {
+		Value = 1;
+	}
+	public static float Opposite (float Value) {
+		return -Value;
+	}
+	public static float TiMe (float Value) {
+		return Value * Time.deltaTime;
+	}
+	public static bool Inside_Equal (int Value, int Min, int Max) {
+		return Min <= Value && Value <= Max;
+	}
+	/// <summary>
+	/// Hides the objects from Start; End 0 runs to the last object, any other End is the last index.
+	/// </summary>
+	public static void Falses (GameObject[] Objs, int Start, int End) {
+		int Last_ = End == 0 ? Last(Objs.Length) : End;
+		for (int i = Start; i <= Last_ && i < Objs.Length; ++i) { False(Objs[i]); }
+	}
+	public static void Active (ref bool Value, bool Active_) {
+		Value = Active_;
+	}
+	public static void Check_Target_Bigger (ref float Target, float Value, float Min) {
+		Target = Value > Min ? Value : Min;
+	}
+	/// <summary>
+	/// End 0 runs to the last entry; any other End is the last index filled.
+	/// </summary>
+	public static void Sets (ref string[] Values, string Value, int Start = 0, int End = 0) {
+		int Last_ = End == 0 ? Last(Values.Length) : End;
+		for (int i = Start; i <= Last_ && i < Values.Length; ++i) { Values[i] = Value; }
+	}
+	/// <summary>
+	/// Adds Add, then the number when it is not 0.
+	/// </summary>
+	public static void String_Add (ref string Value, string Add, int Number) {
+		Value += Add;
+		if (Number != 0) { Value += str_Underline + Number; }
+	}
+	/// <summary>
+	/// Adds to every entry from Start; End 0 runs to the last entry, any other End is the last index.
+	/// </summary>
+	public static void Strings_Add (ref string[] Values, string Add, int Start = 0, int End = 0) {
+		int Last_ = End == 0 ? Last(Values.Length) : End;
+		for (int i = Start; i <= Last_ && i < Values.Length; ++i) { Values[i] += Add; }
+	}
+	/// <summary>
+	/// Takes Length characters off the front of Source into Value: false when Source is shorter.
+	/// </summary>
+	public static bool Term_String_Get_Length (ref string Value, ref string Source, int Length) {
+		if (Source.Length < Length) { return false; }
+		Value = Source.Substring(0, Length);
+		Source = Source.Substring(Length);
+		return true;
+	}
+	/// <summary>
+	/// As Term_Timer, and each time it runs out the step moves on, from Max back to Min.
+	/// </summary>
+	public static bool Term_Timer_Step_Loop (ref int Step, int Min, int Max, ref float Timer, float Time_, bool Reset = true) {
+		if (Term_Timer(ref Timer, Time_, Reset)) {
+			Add_Loop(ref Step, Min, Max);
+			return true;
+		}
+		return false;
+	}
+
+	public static void PosAdd (ref Vector2 Position, Vector2 Add) {
+		Position += Add;
+	}
+	public static void PosAdd (GameObject Obj, float X, float Y) {
+		PosSet(Obj, Obj.transform.localPosition.x + X, Obj.transform.localPosition.y + Y);
+	}
+	public static void PosAdds (GameObject[] Objs, Vector2 Add, int Start = 0) {
+		for (int i = Start; i < Objs.Length; ++i) { PosAdd(Objs[i], Add.x, Add.y); }
+	}
+	public static void PosAddsX (GameObject[] Objs, float X) {
+		foreach (GameObject Obj in Objs) { PosAddX(Obj, X); }
+	}
+	public static void PosSets (GameObject[] Objs, Vector2 Position, int Start = 0) {
+		for (int i = Start; i < Objs.Length; ++i) { PosSet(Objs[i], Position); }
+	}
+	public static void AngleSet (GameObject Obj, float Angle) {
+		Vector3 Angles = Obj.transform.localEulerAngles;
+		Obj.transform.localEulerAngles = new Vector3(Angles.x, Angles.y, Angle);
+	}
+	public static void AngleSets (GameObject[] Objs, float Angle) {
+		foreach (GameObject Obj in Objs) { AngleSet(Obj, Angle); }
+	}
+	public static void AnglesZero (GameObject[] Objs) {
+		AngleSets(Objs, 0f);
+	}
+	public static void ScaleSetY (GameObject Obj, float Y) {
+		Obj.transform.localScale = new Vector3(Obj.transform.localScale.x, Y, Obj.transform.localScale.z);
+	}
+	public static void ScaleSetXY (GameObject Obj, float X, float Y) {
+		Obj.transform.localScale = new Vector3(X, Y, Obj.transform.localScale.z);
+	}
+	public static void ScaleMultiplyX (GameObject Obj, float X) {
+		ScaleSetX(Obj, Obj.transform.localScale.x * X);
+	}
+	public static void ScaleMultiplyY (GameObject Obj, float Y) {
+		ScaleSetY(Obj, Obj.transform.localScale.y * Y);
+	}
+	public static void ScaleMultiplysX (GameObject[] Objs, float X) {
+		foreach (GameObject Obj in Objs) { ScaleMultiplyX(Obj, X); }
+	}
+
+	/// <summary>
+	/// Shows the sprite's name again after its transform changed.
+	/// </summary>
+	public static void Sprite_Refresh (ref UISprite Sprite) {
+		Sprite_Refresh(ref Sprite, Sprite.spriteName);
+	}
+	/// <summary>
+	/// Each sprite takes the name of its index, as far as both arrays reach.
+	/// </summary>
+	public static void Sprites_Refresh (ref UISprite[] Sprites, string[] Names, int Step = 0) {
+		for (int i = 0; i < Sprites.Length && i < Names.Length; ++i) { Sprite_Refresh(ref Sprites[i], Names[i], Step); }
+	}
+	/// <summary>
+	/// A grey of Value with Alpha.
+	/// </summary>
+	public static void Sprite_Color (ref UISprite Sprite, float Value, float Alpha) {
+		Sprite.color = new Color(Value, Value, Value, Alpha);
+	}
+	/// <summary>
+	/// Each sprite from Start takes the depth of its index; End 0 runs to the last sprite, any other End is the last index.
+	/// </summary>
+	public static void Sprites_Depth (ref UISprite[] Sprites, int[] Depths, int Start = 0, int End = 0) {
+		int Last_ = End == 0 ? Last(Sprites.Length) : End;
+		for (int i = Start; i <= Last_ && i < Sprites.Length && i < Depths.Length; ++i) { Sprite_Depth(ref Sprites[i], Depths[i]); }
+	}
+	public static void Sprites_Size (ref UISprite[] Sprites, int Width, int Height, int Start = 0, int End = 0) {
+		int Last_ = End == 0 ? Last(Sprites.Length) : End;
+		for (int i = Start; i <= Last_ && i < Sprites.Length; ++i) { Sprite_Size(ref Sprites[i], Width, Height); }
+	}
+	public static void Sprite_Size (ref UISprite Sprite, int Size) {
+		Sprite_Size(ref Sprite, Size, Size);
+	}
+	public static void Sprites_Atlas (ref UISprite[] Sprites, NGUIAtlas Atlas) {
+		for (int i = 0; i < Sprites.Length; ++i) { Sprites[i].atlas = Atlas; }
+	}
+	public static void Sprite_Type (ref UISprite Sprite, UIBasicSprite.Type Type) {
+		Sprite.type = Type;
+	}
+	public static void Sprite_Fill (ref UISprite Sprite) {
+		Sprite_Fill_Amount(ref Sprite, 1f);
+	}
+	public static void Sprite_Fill_Amount (ref UISprite Sprite, float Amount) {
+		Sprite.fillAmount = Amount;
+	}
+	public static void Sprite_Fill_Direction (ref UISprite Sprite, UIBasicSprite.FillDirection Direction) {
+		Sprite.fillDirection = Direction;
+	}
+	public static void Sprite_Invert (ref UISprite Sprite, bool Invert) {
+		Sprite.invert = Invert;
+	}
+	public static void Label_Color (ref UILabel Label, Color Color_) {
+		Label.color = Color_;
+	}
+	public static void Label_Alpha (ref UILabel Label, float Alpha) {
+		Label.alpha = Alpha;
+	}
+	/// <summary>
+	/// The text in the label of every font type.
+	/// </summary>
+	public static void Language_Text (ref UILabel[] Labels, string Text) {
+		for (int i = 0; i < Labels.Length; ++i) { Label_Text(ref Labels[i], Text); }
+	}
 }

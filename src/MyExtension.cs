@@ -28,4 +28,32 @@ public static class MyExtension {
 	public static float PosY (this GameObject Obj) {
 		return Obj.transform.localPosition.y;
 	}
+
+/*
+	Tile sprites
+*/
+	public static float Half (this int Value) {
+		return Value / 2f;
+	}
+	public static int Opposite (this int Value) {
+		return -Value;
+	}
+	/// <summary>
+	/// Tiles to pixels: a tile is _Tile.pixel_Size pixels wide.
+	/// </summary>
+	public static int TPS (this int Value) {
+		return Value * _Tile.pixel_Size;
+	}
+	public static float TPS (this float Value) {
+		return Value * _Tile.pixel_Size;
+	}
+	public static Vector2 TPS (this Vector2 Value) {
+		return Value * _Tile.pixel_Size;
+	}
+	public static float AngleX (this GameObject Obj) {
+		return Obj.transform.localEulerAngles.x;
+	}
+	public static float AngleY (this GameObject Obj) {
+		return Obj.transform.localEulerAngles.y;
+	}
 }

@@ -9,9 +9,39 @@ public class Sound__Manager : MyBehaviour {
 	public _Volume _volume = new _Volume();
 	public class _Volume {
 		public readonly float tap = 0.1f;
+		public readonly float tile = 0.5f;
+		public readonly float inertia_Ball = 0.25f;
 	}
+
+	/// <summary>
+	/// A sound placed in the world is heard fully on the player and fades out over this distance in pixels.
+	/// </summary>
+	public readonly float hearing_Distance = 320f;
 
 	public void Tap () {
 		_Sound.Play(_Sound._id.se.tap, _volume.tap, false);
+	}
+
+	/// <summary>
+	/// The tiles' sounds: those of running machines and fires loop until Stop, the others play once.
+	/// </summary>
+	public void Play (int Id) {
+		_Sound.Play(Id, _volume.tile, Term__Loop(Id));
+	}
+	public void Play (int Id, Vector2 Position_World) {
+		float Distance = Mathf.Abs(Position_World.x - mag.player.phy.position.world.x) + Mathf.Abs(Position_World.y - mag.player.phy.position.world.y);
+		if (Distance < hearing_Distance) {
+			_Sound.Play(Id, _volume.tile * (1f - Distance / hearing_Distance), Term__Loop(Id));
+		}
+	}
+	public void Stop (int Id) {
+		_Sound.Stop(Id);
+	}
+	bool Term__Loop (int Id) {
+		return Id.Inside_Equal(_Sound._id.se.clock_Pendulum, _Sound._id.se.washer);
+	}
+
+	public void Inertia_Ball () {
+		_Sound.Play(_Sound._id.se.inertia_Ball, _volume.inertia_Ball, false);
 	}
 }

@@ -1694,7 +1694,7 @@ public class Tile_Sprite__Fantasy : MyBehaviour {
 	/// Writes the collider across the whole tile width, starting at X and going right. A size 2
 	/// flag therefore covers both of its columns. Width comes from the tile table for this id.
 	/// </summary>
-	void Flag__Standard__Collider_ (int X, int Y, int Depth, int Id, bool[] Collider) {
+	void Flag__Standard__Collider_ (int X, int Y, int Depth, int Id, int Collider) {
 		for(int J = 0; J < _Tile.tiles[Id].size.width; J++) {
 			int x = X + J;
 			mag.tile.Collider__Set (x, Y, Depth, Collider);

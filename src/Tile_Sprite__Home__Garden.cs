@@ -1,7 +1,4 @@
 using UnityEngine;
-using Extension;
-using Extension_UI;
-using Terrain;
 
 public class Tile_Sprite__Home__Garden : MyBehaviour
 {

@@ -25,6 +25,7 @@ public class Tile__Change : MyBehaviour {
 				Collider__Set(x, Y + j, Id);
 			}
 		}
+		mag.graphic.Refresh_Now();
 	}
 
 	public void Remove (Vector2 Position, int Depth) {
@@ -45,6 +46,7 @@ public class Tile__Change : MyBehaviour {
 				mag.tile.Collider__Set(x, Origin_Y + j, Depth, mag.tile._collider.empty);
 			}
 		}
+		mag.graphic.Refresh_Now();
 	}
 
 	/// <summary>

@@ -9,6 +9,18 @@ public class Tile__Manager : MyBehaviour {
 	public Manager mag;
 
 	public Tile__Change change;
+	public Tile__Toggle toggle;
+	public Tile__Standard standard;
+
+	/// <summary>
+	/// The display: a grid of display_Size cells made from tile_Prefab under root, each drawing the world tile that
+	/// the graphic puts on it.
+	/// </summary>
+	public GameObject root;
+	public Tile__Prefab tile_Prefab;
+	[System.NonSerialized] public GameObject[,] objs;
+	[System.NonSerialized] public Tile__Prefab[,] clss;
+	[System.NonSerialized] public int display_Row;
 
 	[System.NonSerialized] public Tile[,,] tiles;
 	[System.NonSerialized] public bool[,][] colliders;
@@ -115,6 +127,25 @@ public class Tile__Manager : MyBehaviour {
 				}
 			}
 		}
+	}
+
+	/// <summary>
+	/// Makes a row of display cells a call: true once every row is made.
+	/// </summary>
+	public bool Init__Display () {
+		if (objs == null) {
+			objs = new GameObject[display_Size.width, display_Size.height];
+			clss = new Tile__Prefab[display_Size.width, display_Size.height];
+			Zero(ref display_Row);
+		}
+		int J = display_Row;
+		for (int I = 0; I < display_Size.width; I++) {
+			ObjInstantiate(ref objs[I, J], tile_Prefab.gameObject, root, "Tile");
+			PosSet(objs[I, J], MyExtension.TPS(I), MyExtension.TPS(J));
+			clss[I, J] = objs[I, J].GetComponent<Tile__Prefab>();
+		}
+		display_Row++;
+		return display_Row >= display_Size.height;
 	}
 
 	public bool Inside__World__X (int X) {

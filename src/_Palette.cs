@@ -25,11 +25,32 @@ public static class _Palette {
 	}
 
 	public static Color white = Color.white;
+	public static Color black = Color.black;
+	public static Color red = new Color(1f, 0f, 0f);
+	public static Color yellow = new Color(1f, 0.92f, 0.016f);
+	public static Color skin = new Color(1f, 0.86f, 0.72f);
+
+	public static Family _red = new Family(0.9f, 0.15f, 0.15f);
+	public static Family _yellow = new Family(1f, 0.85f, 0.1f);
+
+	/// <summary>
+	/// Greys by their darkness in percent: _5 is nearly white, _95 nearly black.
+	/// </summary>
+	public static Grey _grey = new Grey();
+	public class Grey {
+		public Color _5 = Step(5f), _10 = Step(10f), _15 = Step(15f), _20 = Step(20f), _25 = Step(25f), _30 = Step(30f), _35 = Step(35f), _40 = Step(40f), _45 = Step(45f), _50 = Step(50f), _52_5 = Step(52.5f), _55 = Step(55f), _60 = Step(60f), _65 = Step(65f), _70 = Step(70f), _75 = Step(75f), _80 = Step(80f), _85 = Step(85f), _90 = Step(90f), _95 = Step(95f);
+
+		static Color Step (float Darkness) {
+			float Value = 1f - Darkness / 100f;
+			return new Color(Value, Value, Value);
+		}
+	}
 
 	public static _Blue _blue = new _Blue();
 	public class _Blue {
 		public Family a = new Family(0.2f, 0.55f, 1f);
 		public Family b = new Family(0.25f, 0.35f, 0.85f);
+		public Color light = new Color(0.6f, 0.85f, 1f);
 	}
 
 	public static _Orange _orange = new _Orange();
@@ -42,6 +63,7 @@ public static class _Palette {
 	public class _Green {
 		public Family a = new Family(0.35f, 0.8f, 0.25f);
 		public Family b = new Family(0.2f, 0.6f, 0.3f);
+		public Color light = new Color(0.7f, 1f, 0.6f);
 	}
 
 	public static _Brown _brown = new _Brown();
@@ -56,6 +78,12 @@ public static class _Palette {
 	public class _Purple {
 		public Family a = new Family(0.6f, 0.35f, 0.9f);
 		public Family b = new Family(0.45f, 0.25f, 0.7f);
+		public Color light = new Color(0.85f, 0.7f, 1f);
+
+		public Light _light = new Light();
+		public class Light {
+			public Color _1 = new Color(0.78f, 0.6f, 1f);
+		}
 	}
 
 	public static _Pink _pink = new _Pink();

@@ -7,6 +7,18 @@ public static class _Sound {
 		public class Se {
 			public int tile_Add;
 			public int tap;
+
+			public int clock_Pendulum;
+			public int cooker;
+			public int exhaust_Fan;
+			public int fan;
+			public int fire_Burn;
+			public int gear;
+			public int microwave;
+			public int washer;
+			public int swing;
+			public int flush_Toilet;
+			public int inertia_Ball;
 		}
 
 		public Bgm bgm = new Bgm();
@@ -37,6 +49,17 @@ public static class _Sound {
 		int Id = -1;
 		MyBehaviour.Order(ref Id, ref _id.se.tile_Add);
 		MyBehaviour.Order(ref Id, ref _id.se.tap);
+		MyBehaviour.Order(ref Id, ref _id.se.clock_Pendulum);
+		MyBehaviour.Order(ref Id, ref _id.se.cooker);
+		MyBehaviour.Order(ref Id, ref _id.se.exhaust_Fan);
+		MyBehaviour.Order(ref Id, ref _id.se.fan);
+		MyBehaviour.Order(ref Id, ref _id.se.fire_Burn);
+		MyBehaviour.Order(ref Id, ref _id.se.gear);
+		MyBehaviour.Order(ref Id, ref _id.se.microwave);
+		MyBehaviour.Order(ref Id, ref _id.se.washer);
+		MyBehaviour.Order(ref Id, ref _id.se.swing);
+		MyBehaviour.Order(ref Id, ref _id.se.flush_Toilet);
+		MyBehaviour.Order(ref Id, ref _id.se.inertia_Ball);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {
@@ -55,6 +78,11 @@ public static class _Sound {
 		++S.count;
 		S.volume = Volume * (Term_Bgm(Id) ? Global.setting.sound.volume.music : Global.setting.sound.volume.se);
 		S.fade.is_Active = false;
+	}
+
+	public static void Stop (int Id) {
+		sources[Id].is_Playing = false;
+		sources[Id].fade.is_Active = false;
 	}
 
 	public static void Fade (int Id, float Time_, float From, float To, bool Stop_) {

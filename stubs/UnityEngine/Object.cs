@@ -49,7 +49,7 @@ namespace UnityEngine {
 	public class GameObject : Object {
 		public readonly Transform transform;
 		internal readonly List<Component> components = new List<Component>();
-		internal bool active = true;
+		internal bool active_ = true;
 		internal bool asset;
 
 		public GameObject() : this("New Game Object") {}
@@ -62,11 +62,12 @@ namespace UnityEngine {
 		}
 
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return active; } }
+		public bool activeSelf { get { return active_; } }
+		public bool active { get { return active_; } set { SetActive(value); } }
 		public bool activeInHierarchy {
 			get {
 				for (Transform T = transform; T != null; T = T.parent) {
-					if (!T.owner.active) { return false; }
+					if (!T.owner.active_) { return false; }
 				}
 				return !asset && !Root().asset;
 			}
@@ -78,8 +79,8 @@ namespace UnityEngine {
 		}
 
 		public void SetActive(bool value) {
-			if (active == value) { return; }
-			active = value;
+			if (active_ == value) { return; }
+			active_ = value;
 			if (value) { Engine.Awake_Tree(this); }
 		}
 
