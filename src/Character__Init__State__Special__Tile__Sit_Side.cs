@@ -1,6 +1,4 @@
 using UnityEngine ;
-using static state ;
-using MyBox ;
 public class Character__Init__State__Special__Tile__Sit_Side : MyBehaviour
 {
     public    Character__Manager           chr ;

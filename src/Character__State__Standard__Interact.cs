@@ -1,4 +1,3 @@
-using MyClass;
 using UnityEngine;
 
 public class Character__State__Standard__Interact : MyBehaviour

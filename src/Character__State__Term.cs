@@ -1,4 +1,3 @@
-using MyClass;
 using UnityEngine;
 
 public class Character__State__Term : MyBehaviour

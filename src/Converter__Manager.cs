@@ -22,4 +22,11 @@ public class Converter__Manager : MyBehaviour {
 	public void Position__Tile_Display__To__Tile_World (ref int World_X, ref int World_Y, int Display_X, int Display_Y) {
 		mag.graphic.Tile_Loop(ref World_X, ref World_Y, Display_X, Display_Y, (int)mag.graphic.tile.world.bottom_Left.x, (int)mag.graphic.tile.world.bottom_Left.y);
 	}
+
+	/// <summary>
+	/// The world place (in pixels) of a point on the view: the view's centre is the player's tile's corner.
+	/// </summary>
+	public Vector2 Position__Input__To__World (Vector2 Position) {
+		return MyExtension.TPS(mag.player.phy.position.tile) + Position;
+	}
 }

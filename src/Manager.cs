@@ -26,4 +26,7 @@ public class Manager : MyBehaviour {
 	public Physics__Manager		physics;
 	public Player__Manager		player;
 	public Objects__Manager		objects;
+	public Character__Manager	character;
+	public Dressing__Manager	dressing;
+	public Effect__Manager		effect;
 }

@@ -620,4 +620,117 @@ public class MyBehaviour : MonoBehaviour {
 	public static void Language_Text (ref UILabel[] Labels, string Text) {
 		for (int i = 0; i < Labels.Length; ++i) { Label_Text(ref Labels[i], Text); }
 	}
+
+/*
+	Characters
+*/
+	/// <summary>
+	/// The parts of a figure's sprite names, after str_Player.
+	/// </summary>
+	public const string str_Player = "Player";
+	public const string str_Arm = "_Arm";
+	public const string str_Beard = "_Beard";
+	public const string str_Brow = "_Brow";
+	public const string str_Clothe = "_Clothe";
+	public const string str_Eat = "_Eat";
+	public const string str_Face = "_Face";
+	public const string str_Fly = "_Fly";
+	public const string str_Hair = "_Hair";
+	public const string str_Hand = "_Hand";
+	public const string str_Hat = "_Hat";
+	public const string str_Leg = "_Leg";
+	public const string str_Lower = "_Lower";
+	public const string str_Mouth = "_Mouth";
+	public const string str_Neck = "_Neck";
+	public const string str_Nose = "_Nose";
+	public const string str_Parts = "_Parts";
+	public const string str_Plus = "_Plus";
+	public const string str_Slide = "_Slide";
+	public const string str_Sweep = "_Sweep";
+	public const string str_Upper = "_Upper";
+	public static float Half (float Value) {
+		return Value / 2f;
+	}
+	public static void Loop (ref float Value, float Length) {
+		Value %= Length;
+		if (Value < 0f) { Value += Length; }
+	}
+	public static void Check_Target_Smaller (ref float Target, float Value, float Max) {
+		Target = Value < Max ? Value : Max;
+	}
+	/// <summary>
+	/// The way an angle in degrees points, in radians.
+	/// </summary>
+	public static float AngleMoveAngle (float Angle) {
+		return Angle * (float)System.Math.PI / 180f;
+	}
+	/// <summary>
+	/// Length along the way Radian points.
+	/// </summary>
+	public static Vector2 AngleMove (float Length, float Radian) {
+		return new Vector2(Length * (float)System.Math.Cos(Radian), Length * (float)System.Math.Sin(Radian));
+	}
+	public static float AngleZ (GameObject Obj) {
+		return Obj.transform.localEulerAngles.z;
+	}
+	public static void PosZero (GameObject Obj) {
+		PosSet(Obj, 0f, 0f);
+	}
+	public static void ScaleOne (GameObject Obj) {
+		ScaleSet(Obj, 1f);
+	}
+	public static void ScaleSet (GameObject Obj, Vector2 Scale) {
+		ScaleSetXY(Obj, Scale.x, Scale.y);
+	}
+	public static void ScaleAdd (GameObject Obj, float Add) {
+		ScaleSetXY(Obj, Obj.transform.localScale.x + Add, Obj.transform.localScale.y + Add);
+	}
+	public static void Trues (GameObject[] Objs) {
+		foreach (GameObject Obj in Objs) { True(Obj); }
+	}
+	public static void Actives (GameObject[] Objs, bool Active_) {
+		foreach (GameObject Obj in Objs) { Active(Obj, Active_); }
+	}
+	public static void Sprite_Atlas (ref UISprite Sprite, NGUIAtlas Atlas) {
+		Sprite.atlas = Atlas;
+	}
+	/// <summary>
+	/// Sizes the sprite; its object moves half a pixel on an odd side, so the sprite's edges stay on pixels.
+	/// </summary>
+	public static void Sprite_Size (GameObject Obj, ref UISprite Sprite, Vector2 Size) {
+		Sprite_Size(ref Sprite, (int)Size.x, (int)Size.y);
+		PosSet(Obj, (int)Size.x % 2 / 2f, (int)Size.y % 2 / 2f);
+	}
+	/// <summary>
+	/// Each sprite's depth is Depth and its index.
+	/// </summary>
+	public static void Sprites_Depth_Add (ref UISprite[] Sprites, int Depth) {
+		for (int i = 0; i < Sprites.Length; ++i) { Sprite_Depth(ref Sprites[i], Depth + i); }
+	}
+	/// <summary>
+	/// Numbers the int fields of a table, each int of its int arrays, and those of the tables it holds, in the order
+	/// they are declared, going on from Id.
+	/// </summary>
+	public static void Orders__Fields (ref int Id, object Table) {
+		foreach (System.Reflection.FieldInfo Field in Table.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)) {
+			if (Field.IsInitOnly) { continue; }
+			if (Field.FieldType == typeof(int)) {
+				int Value = 0;
+				Order(ref Id, ref Value);
+				Field.SetValue(Table, Value);
+			} else if (Field.FieldType == typeof(int[])) {
+				int[] Values = (int[])Field.GetValue(Table);
+				Orders(ref Id, ref Values);
+			} else if (Field.FieldType.IsClass && Field.FieldType != typeof(string) && !Field.FieldType.IsArray && !Field.FieldType.IsGenericType) {
+				Orders__Fields(ref Id, Field.GetValue(Table));
+			}
+		}
+	}
+	/// <summary>
+	/// Numbers a table's ints from 0.
+	/// </summary>
+	public static void Orders__Fields (object Table) {
+		int Id = -1;
+		Orders__Fields(ref Id, Table);
+	}
 }

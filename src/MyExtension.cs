@@ -56,4 +56,7 @@ public static class MyExtension {
 	public static float AngleY (this GameObject Obj) {
 		return Obj.transform.localEulerAngles.y;
 	}
+	public static float AngleZ (this GameObject Obj) {
+		return Obj.transform.localEulerAngles.z;
+	}
 }

@@ -36,4 +36,12 @@ public class Physics__Manager : MyBehaviour {
 			}
 		}
 	}
+
+	/// <summary>
+	/// A place beside a body: Offset in front of it (turned with the way it faces, then by Sign_X) and above it
+	/// (by Sign_Y).
+	/// </summary>
+	public Vector2 Position_Offset (Physics Phy, Vector2 Offset, int Sign_X = 1, int Sign_Y = 1) {
+		return Phy.position.world + new Vector2(Offset.x * Phy.direction * Sign_X, Offset.y * Sign_Y);
+	}
 }

@@ -19,6 +19,7 @@ public static class _Sound {
 			public int swing;
 			public int flush_Toilet;
 			public int inertia_Ball;
+			public int climb;
 		}
 
 		public Bgm bgm = new Bgm();
@@ -60,6 +61,7 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.swing);
 		MyBehaviour.Order(ref Id, ref _id.se.flush_Toilet);
 		MyBehaviour.Order(ref Id, ref _id.se.inertia_Ball);
+		MyBehaviour.Order(ref Id, ref _id.se.climb);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {
