@@ -12,7 +12,8 @@ using UnityEngine;
 /// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab is an asset
 /// holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays are
 /// one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
-/// The objects that `hidden` names start inactive.
+/// An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root. The objects that `hidden` names
+/// start inactive.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -27,6 +28,36 @@ public static class Scene {
 		{ "Init__Db__Dressing.altas_Hair", 7 },
 		{ "Init__Db__Dressing.altas_Hat", 6 },
 		{ "Player__Image__Head.hat_Upper_Objs", 2 },
+		{ "Player__Image__Head.hat_Upper_Sprites", 2 },
+		{ "Player__Image__Head.hat_Lower_Sprites", 2 },
+		{ "Player__Image__Head.hair_Upper_Back_Sprites", 2 },
+		{ "Player__Image__Head.hair_Upper_Front_Sprites", 2 },
+		{ "Player__Image__Head.hair_Lower_Back_Sprites", 2 },
+		{ "Player__Image__Head.hair_Lower_Front_Sprites", 2 },
+		{ "Player__Image__Head.hair_Back_Sprites", 2 },
+		{ "Player__Image__Head.eyes_Parts_Pivots", 3 },
+		{ "Player__Image__Head.eyes_Parts_Objs", 3 },
+		{ "Player__Image__Head.eyes_Parts_Sprites", 3 },
+		{ "Player__Image__Head.brow_Roots", 2 },
+		{ "Player__Image__Head.brow_Objs", 2 },
+		{ "Player__Image__Head.brow_Sprites", 2 },
+		{ "Player__Image__Head.face_Plus_Upper_Roots", 2 },
+		{ "Player__Image__Head.face_Plus_Upper_Objs", 2 },
+		{ "Player__Image__Head.face_Plus_Upper_Sprites", 2 },
+		{ "Player__Image.body_Upper_Sprites", 5 },
+		{ "Player__Image.body_Lower_Sprites", 2 },
+		{ "Player__Image.arm_Right_Upper_Sprites", 2 },
+		{ "Player__Image.arm_Right_Lower_Sprites", 2 },
+		{ "Player__Image.arm_Left_Upper_Sprites", 2 },
+		{ "Player__Image.arm_Left_Lower_Sprites", 2 },
+		{ "Player__Image.hand_Right_Sprites", 2 },
+		{ "Player__Image.hand_Left_Sprites", 2 },
+		{ "Player__Image.leg_Right_Sprites", 2 },
+		{ "Player__Image.leg_Left_Sprites", 2 },
+		{ "Player__Image.handheld_Objs", 6 },
+		{ "Player__Image.handheld_Sprites", 6 },
+		{ "Tile_Sprite__Manager.init_Objs", 4 },
+		{ "Tile_Sprite__Manager.init_Sprites", 4 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -34,10 +65,22 @@ public static class Scene {
 		{ "Network__Single__Multiplayer__World__Create__Configure.room_Name_Prefab", new[] { typeof(Network__Single__Multiplayer__World__Create__Room_Name__Prefab) } },
 		{ "Network__Single__Multiplayer__World__Create__Configure.type_Prefab", new[] { typeof(Network__Single__Multiplayer__World__Create__Type__Prefab) } },
 		{ "Network__Multiplayer.setting_Prefab", new[] { typeof(Network__Multiplayer__Setting__Prefab) } },
+		{ "Tile__Manager.tile_Prefab", new[] { typeof(Tile__Prefab) } },
+		{ "Tile_Sprite__Effect.prefab", new[] { typeof(Tile__Effect) } },
+		{ "Grid__Manager.prefab", new[] { typeof(UISprite) } },
+		{ "Effect__Manager.effect_Prefab", new[] { typeof(Effect__Prefab) } },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
+		"Tile__Prefab.color_Obj", "Tile__Prefab.string_Obj",
 	};
+	static Scene() {
+		foreach (string Layer in new[] { "back", "middle", "front", "text", "collider", "display", "wire_1", "wire_2" }) {
+			lengths["Tile__Prefab." + Layer + "_Objs"] = 4;
+			lengths["Tile__Prefab." + Layer + "_Sprites"] = 4;
+			hidden.Add("Tile__Prefab." + Layer + "_Objs");
+		}
+	}
 	static readonly string[] widget_Suffixes = { "_Sprite", "_Label", "_Texture", "_Sprites", "_Labels", "_Textures" };
 
 	public static Component Build(Type root) {
@@ -123,8 +166,8 @@ public static class Scene {
 		GameObject Parent_ = name != "root" && made.TryGetValue("root", out object Root) ? (GameObject)Root : owner;
 		int Best = 0;
 		foreach (KeyValuePair<string, object> P in made) {
-			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : null;
-			if (Prefix != null && Prefix.Length > Best && name != P.Key && name.StartsWith(Prefix) && P.Value is GameObject G) {
+			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : P.Key.EndsWith("_Pivot") ? P.Key.Substring(0, P.Key.Length - 6) : null;
+			if (Prefix != null && (Prefix.Length > Best || Prefix.Length == Best && P.Key.EndsWith("_Pivot")) && name != P.Key && name.StartsWith(Prefix) && P.Value is GameObject G) {
 				Parent_ = G;
 				Best = Prefix.Length;
 			}
@@ -135,7 +178,7 @@ public static class Scene {
 	static UnityEngine.Object Make(Type type, string name, string key, GameObject on, GameObject owner, GameObject scene, Dictionary<string, object> made, Dictionary<Type, Component> shared, HashSet<object> seen) {
 		if (Game(type) && shared.TryGetValue(type, out Component Shared)) { return Shared; }
 		if (type == typeof(NGUIAtlas)) { return new NGUIAtlas { name = name }; }
-		if (name.EndsWith("Prefab")) {
+		if (name.EndsWith("Prefab") || name == "prefab") {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);
 			if (prefabs.TryGetValue(key, out Type[] Types)) {

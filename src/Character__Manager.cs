@@ -105,6 +105,7 @@ public class Character__Manager : MyBehaviour {
 	}
 
 	public void Init () {
+		sprite.Init();
 		sprite.part.Init();
 		sprite.handheld.Init();
 		state.Init();

@@ -17,10 +17,16 @@ public class Init__Manager : MyBehaviour {
 		public int tile_Id;
 		public int tile_Table;
 		public int tile;
+		public int grid;
+		public int tile_Display;
+		public int tile_Sprite;
+		public int character;
 		public int ui;
 		public int data_Load;
 		public int data_New;
 		public int setup;
+		public int player;
+		public int graphic;
 		public int end;
 
 		/// <summary>
@@ -69,10 +75,16 @@ public class Init__Manager : MyBehaviour {
 		Order(ref Id, ref _step.tile_Id);
 		Order(ref Id, ref _step.tile_Table);
 		Order(ref Id, ref _step.tile);
+		Order(ref Id, ref _step.grid);
+		Order(ref Id, ref _step.tile_Display);
+		Order(ref Id, ref _step.tile_Sprite);
+		Order(ref Id, ref _step.character);
 		Order(ref Id, ref _step.ui);
 		Order(ref Id, ref _step.data_Load);
 		Order(ref Id, ref _step.data_New);
 		Order(ref Id, ref _step.setup);
+		Order(ref Id, ref _step.player);
+		Order(ref Id, ref _step.graphic);
 		Order(ref Id, ref _step.end);
 		Set(ref step, _step.loading);
 		True(ref active);
@@ -167,6 +179,24 @@ public class Init__Manager : MyBehaviour {
 			mag.tile.Init();
 			step++;
 		} else
+		if (step == _step.grid) {
+			mag.grid.Init_Run();
+		} else
+		if (step == _step.tile_Display) {
+			if (mag.tile.Init__Display()) {
+				step++;
+			}
+		} else
+		if (step == _step.tile_Sprite) {
+			mag.tile_Sprite.Init();
+			step++;
+		} else
+		if (step == _step.character) {
+			mag.bg.Init();
+			mag.effect.Init();
+			mag.character.Init();
+			step++;
+		} else
 		if (step == _step.ui) {
 			mag.ui.Init_First();
 			mag.network.Init();
@@ -187,6 +217,15 @@ public class Init__Manager : MyBehaviour {
 		if (step == _step.setup) {
 			mag.ui.Init_Second();
 			mag.ad.Init();
+			step++;
+		} else
+		if (step == _step.player) {
+			mag.player.Init();
+			step++;
+		} else
+		if (step == _step.graphic) {
+			mag.graphic.Init();
+			mag.grid.Enable();
 			step++;
 		} else
 		if (step == _step.end) {

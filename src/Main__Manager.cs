@@ -26,6 +26,15 @@ public class Main__Manager : MyBehaviour {
 		_Sound._Update();
 		mag.ui._Update();
 		mag.ads._Update();
+		if (Term__State(_State.gameplay.active)) {
+			mag.player._Update();
+			mag.tile_Sprite.animation._Update(mag.tile.tiles);
+			mag.tile_Sprite.state._Update(mag.tile.tiles);
+			mag.tile_Sprite.effect._Update();
+			mag.effect._Update();
+			mag.graphic.Refresh();
+			mag.graphic.Tile_Disable_Update();
+		}
 		if (Term__State(_State.network.single._multiplayer.world.create.room_Name.keyboard)) {
 			mag.network.single.multiplayer.world.create.configure.Room_Name__Keyboard__Update();
 		} else

@@ -75,4 +75,9 @@ public class Player__Image__Head : MyBehaviour {
 			public string[] lowers = new string[0];
 		}
 	}
+
+	void Awake () {
+		sprite_Name.hat.uppers = new string[hat_Upper_Sprites.Length];
+		sprite_Name.hat.lowers = new string[hat_Upper_Sprites.Length];
+	}
 }
