@@ -403,12 +403,12 @@ public class Character__Init__State__Special__Tile__Kneel : MyBehaviour {
             ref chr._states[state._id.kneel.sneeze.ready].handheld.depth,
             state._handheld.depth.tile
         );
-        // The ready state uses the drink ready item, while the sneeze end states use the tissue
-        // item.
+        // The ready state holds the tissue ready, as every other sneeze-ready pose does; the
+        // sneeze end states use the tissue item.
         init.Handheld__State(
             state._id.kneel.sneeze.ready,
             _Dressing._handheld.__state.type.plus,
-            _Dressing._handheld.__state.plus._id.drink.ready
+            _Dressing._handheld.__state.plus._id.tissue.sneeze.standard.ready
         );
     }
     /// <summary>

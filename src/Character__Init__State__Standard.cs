@@ -49,8 +49,7 @@ public class Character__Init__State__Standard : MyBehaviour {
         Squat__Fart__Ready                              (                                        );
         Squat__Fart__Action                             (                                        );
         {
-        // All ready frames are written into the single ready._static state id, one call per image
-        // in the ready array.
+        // The static and animated ready states take frames 0 and 1 of the ready array.
         Squat__Rock_Paper_Scissors__Ready               (                                        );
         Squat__Rock_Paper_Scissors                      (state._id.squat.rock_Paper_Scissors.rock
             ,                                              _Image.state.squat.rock_Paper_Scissors.rock);
@@ -343,10 +342,10 @@ public class Character__Init__State__Standard : MyBehaviour {
     }
 
     void Squat__Rock_Paper_Scissors__Ready () {
-        for (int i = 0; i < _Image.state.squat.rock_Paper_Scissors.ready.Length; i++) {
-            Squat__Rock_Paper_Scissors(state._id.squat.rock_Paper_Scissors.ready._static
-            , _Image.state.squat.rock_Paper_Scissors.ready[i]);
-        }
+        Squat__Rock_Paper_Scissors(state._id.squat.rock_Paper_Scissors.ready._static
+        , _Image.state.squat.rock_Paper_Scissors.ready[0]);
+        Squat__Rock_Paper_Scissors(state._id.squat.rock_Paper_Scissors.ready.animation
+        , _Image.state.squat.rock_Paper_Scissors.ready[1]);
     }
 
     /// <summary>

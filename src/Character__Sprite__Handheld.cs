@@ -59,7 +59,7 @@ public class Character__Sprite__Handheld : MyBehaviour {
             Broom(ref Image, _Id, State);
         }
         else if (mag.dressing.handheld.term.Umberlla__Close(_Id)) {
-            Umberlla__Close(ref Image, _Id);
+            Umberlla__Close(ref Image, _Id, State);
         } else if (mag.dressing.handheld.term.Umberlla__Open(_Id)) {
             Umberlla__Open(ref Image, _Id, State);
         }
@@ -298,8 +298,7 @@ public class Character__Sprite__Handheld : MyBehaviour {
     }
 
     /// <summary>
-    /// Checks the step_2 ids, not step_1 ones, so a step_1 flower is only tinted where its id
-    /// equals one of those values; otherwise parts stay white.
+    /// Tints the flower part by the step_1 colour; any other id keeps its parts white.
     /// </summary>
     private void Flower__Step_1(ref Player__Image Image, int Id) {
         Sprite__Init(ref Image, Id, 2, _flower.sprite_Name.step_1, true);
@@ -307,15 +306,15 @@ public class Character__Sprite__Handheld : MyBehaviour {
         _Sprite_Color(ref Image, _Palette.white);
 
         int I = 1;
-        if (Id == _Dressing._id.handheld.flower.step_2.yellow) {
+        if (Id == _Dressing._id.handheld.flower.step_1.yellow) {
             _Sprite_Color(ref Image, _Palette.yellow, I);
-        } else if (Id == _Dressing._id.handheld.flower.step_2.red) {
+        } else if (Id == _Dressing._id.handheld.flower.step_1.red) {
             _Sprite_Color(ref Image, _Palette.red, I);
-        } else if (Id == _Dressing._id.handheld.flower.step_2.green) {
+        } else if (Id == _Dressing._id.handheld.flower.step_1.green) {
             _Sprite_Color(ref Image, _Palette._green.b._3, I);
-        } else if (Id == _Dressing._id.handheld.flower.step_2.blue) {
+        } else if (Id == _Dressing._id.handheld.flower.step_1.blue) {
             _Sprite_Color(ref Image, _Palette._blue.a._3, I);
-        } else if (Id == _Dressing._id.handheld.flower.step_2.white) {
+        } else if (Id == _Dressing._id.handheld.flower.step_1.white) {
             _Sprite_Color(ref Image, _Palette.white, I);
         }
     }
@@ -391,7 +390,7 @@ public class Character__Sprite__Handheld : MyBehaviour {
         } else if (Id == _Dressing._id.handheld.cup.glass_Long.brown_B) {
             _Sprite_Color(ref Image, _Palette._brown.b._3, _Palette._brown.b._2, I);
         } else if (Id == _Dressing._id.handheld.cup.glass_Long.red) {
-            _Sprite_Color(ref Image, _Palette._brown.b._3, _Palette._brown.b._2, I);
+            _Sprite_Color(ref Image, _Palette.red, _Palette._red._2, I);
         } else if (Id == _Dressing._id.handheld.cup.glass_Long.orange_B) {
             _Sprite_Color(ref Image, _Palette._orange.b._3, _Palette._orange.b._2, I);
         } else if (Id == _Dressing._id.handheld.cup.glass_Long.yellow) {
@@ -1140,8 +1139,7 @@ public class Character__Sprite__Handheld : MyBehaviour {
     }
 
     /// <summary>
-    /// State defaults to 0 and Sprite__Set passes none, so the change check here depends only on
-    /// what state 0 means.
+    /// A closed umbrella being opened or closed (the change states) shows the change art.
     /// </summary>
     private void Umberlla__Close(ref Player__Image Image, int Id, int State = 0) {
         if (mag.character.state.term.standard.action.Umberlla__Change(State))

@@ -380,8 +380,8 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
         }
         /// <summary>
         /// A closed door (state 0) goes through the toggle's own collider call, so it blocks
-        /// movement. An open door becomes a platform, and the tile below it is cleared to empty.
-        /// That clearing assumes Y - 1 is inside the grid, so a door on row 0 would pass -1.
+        /// movement. An open door becomes a platform, and the tile below it is cleared to empty
+        /// where that row is inside the world (a door on row 0 has none).
         /// </summary>
         void Door__Standard(Tile__Manager.Tile [,,] Tiles , int Depth , int X , int Y , int I , int J , int Id) {
             if (Tiles[X,Y,Depth].toggle.state == 0) {
@@ -389,7 +389,9 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
             }
             else {
                 mag.tile.Collider__Set(X , Y , Depth , mag.tile._collider.platform);
-                mag.tile.Collider__Set(X , Y - 1 , Depth , mag.tile._collider.empty);
+                if (mag.tile.Inside__World__Y(Y - 1)) {
+                    mag.tile.Collider__Set(X , Y - 1 , Depth , mag.tile._collider.empty);
+                }
             }
 
             // The sprites are drawn after the collider is set, using the tile's stored state and

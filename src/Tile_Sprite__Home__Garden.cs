@@ -1150,8 +1150,8 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 		ts._Sprite_Refresh( 0 );
 		Coat_Hanger__Hanger__Color( Id );
 		// Hanger sprites are shifted by half a tile on X. For the single-sprite empty hanger only
-		// the root object moves. The clothing variants move every object in ts.tp.objs.
-		PosAddX( ts.tp.obj , _coat_Hanger.position.offset_X );
+		// its one object moves. The clothing variants move every object in ts.tp.objs.
+		PosAddX( ts.tp.objs[0] , _coat_Hanger.position.offset_X );
 	}
 
 	public bool Term__Coat_Hanger__Shirt( int Id )

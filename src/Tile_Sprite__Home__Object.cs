@@ -347,7 +347,8 @@ public class Tile_Sprite__Home__Object : MyBehaviour
  }
  /// <summary>
  /// Sprite layout: 0 body, 1 pendulum, 2 hour hand, 3 minute hand. This is the reverse hand order
- /// of the standard clock, and the angle lines below index accordingly.
+ /// of the standard clock, and the angle lines below index accordingly: objs[2] takes the hour
+ /// angle and objs[3] the minute angle.
  /// </summary>
  void Clock__Old__Set(int Id, int Step = 1)
  {
@@ -383,10 +384,10 @@ public class Tile_Sprite__Home__Object : MyBehaviour
    // The hand offset is added to every object from index 2 on, moving both hands onto the dial
    // face.
    MyBehaviour.PosAdds(ts.tp.objs, _clock.hand_Position.old.hang, 2);
-   // objs[2] holds the hour-hand sprite here but gets the minute angle, and objs[3] gets the hour
-   // angle, using the same formulas as the standard clock.
-   MyBehaviour.AngleSet(ts.tp.objs[2], (_clock.minute     * 360).Opposite());
-   MyBehaviour.AngleSet(ts.tp.objs[3], (_clock.hour * 360 + _clock.minute * 30).Opposite());
+   // objs[2] holds the hour-hand sprite here and gets the hour angle, objs[3] the minute angle,
+   // using the same formulas as the standard clock.
+   MyBehaviour.AngleSet(ts.tp.objs[2], (_clock.hour * 360 + _clock.minute * 30).Opposite());
+   MyBehaviour.AngleSet(ts.tp.objs[3], (_clock.minute     * 360).Opposite());
    ts._Sprites_Color(_Palette.white, 0, 1);
    ts._Sprites_Color(_Palette._grey._95, 2, 0);
   }
@@ -427,8 +428,8 @@ public class Tile_Sprite__Home__Object : MyBehaviour
    ts.tp.sprites[3].width = hand_Scale;
    ts.tp.sprites[3].height = hand_Scale;
    MyBehaviour.PosAdds(ts.tp.objs, _clock.hand_Position.old.upright, 2);
-   MyBehaviour.AngleSet(ts.tp.objs[2], (_clock.minute     * 360).Opposite());
-   MyBehaviour.AngleSet(ts.tp.objs[3], (_clock.hour * 360 + _clock.minute * 30).Opposite());
+   MyBehaviour.AngleSet(ts.tp.objs[2], (_clock.hour * 360 + _clock.minute * 30).Opposite());
+   MyBehaviour.AngleSet(ts.tp.objs[3], (_clock.minute     * 360).Opposite());
    ts._Sprites_Color(_Palette.white, 0, 1);
    ts._Sprites_Color(_Palette._grey._95, 2, 0);
   }

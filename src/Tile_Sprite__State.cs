@@ -116,9 +116,9 @@ public class Tile_Sprite__State : MyBehaviour {
             Set(ref new_Step, mag.character.state.special.tile._swing.step_Max);
         }
 
-        if (Tiles[x, y, depth].state.step != new_Step) {
-            // The stored step is one less than new_Step, so it is 0-based while new_Step is
-            // 1-based.
+        // The stored step is one less than new_Step, so it is 0-based while new_Step is 1-based;
+        // the change is tested in the stored form.
+        if (Tiles[x, y, depth].state.step != new_Step - 1) {
             Set(ref Tiles[x, y, depth].state.step, new_Step - 1);
             ts._Set(Tiles, depth, x, y, i, j);
 

@@ -13,8 +13,8 @@ public class Tile__Change : MyBehaviour {
 		for (int i = 0; i < _Tile.tiles[Id].size.width; i++) {
 			for (int j = 0; j < _Tile.tiles[Id].size.height; j++) {
 				int x = mag.tile.X__Loop(X + i);
-				if (!mag.tile.Inside__World__Y(Y + j)) { continue; }
-				Tile__Manager.Tile Cell = mag.tile.tiles[x, Y + j, Depth];
+				if (!mag.tile.Inside__World__Y(Y - j)) { continue; }
+				Tile__Manager.Tile Cell = mag.tile.tiles[x, Y - j, Depth];
 				True(ref Cell.exist);
 				Set(ref Cell.id, i == 0 && j == 0 ? Id : _Tile.id.empty);
 				Set(ref Cell.origin.x, X);
@@ -22,7 +22,7 @@ public class Tile__Change : MyBehaviour {
 				Set(ref Cell._string, String_);
 				Set(ref Cell.toggle.state, _Tile.tiles[Id].toggle.state.init);
 				Set(ref Cell.state.id, mag.tile.__state.id._null);
-				Collider__Set(x, Y + j, Id);
+				Collider__Set(x, Y - j, Id);
 			}
 		}
 		mag.graphic.Refresh_Now();
@@ -36,14 +36,14 @@ public class Tile__Change : MyBehaviour {
 		for (int i = 0; i < _Tile.tiles[Origin.id].size.width; i++) {
 			for (int j = 0; j < _Tile.tiles[Origin.id].size.height; j++) {
 				int x = mag.tile.X__Loop(Origin_X + i);
-				if (!mag.tile.Inside__World__Y(Origin_Y + j)) { continue; }
-				Tile__Manager.Tile Cell = mag.tile.tiles[x, Origin_Y + j, Depth];
+				if (!mag.tile.Inside__World__Y(Origin_Y - j)) { continue; }
+				Tile__Manager.Tile Cell = mag.tile.tiles[x, Origin_Y - j, Depth];
 				False(ref Cell.exist);
 				Set(ref Cell.id, _Tile.id.empty);
 				Set(ref Cell._string, string.Empty);
 				Set(ref Cell.toggle.state, 0);
 				Set(ref Cell.state.id, mag.tile.__state.id._null);
-				mag.tile.Collider__Set(x, Origin_Y + j, Depth, mag.tile._collider.empty);
+				mag.tile.Collider__Set(x, Origin_Y - j, Depth, mag.tile._collider.empty);
 			}
 		}
 		mag.graphic.Refresh_Now();

@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The world: a grid of cells by x, y and depth layer, wrapping around horizontally and bounded vertically.
-/// A tile larger than one cell stands on its origin cell (its bottom-left one); the other cells it covers
-/// exist without an id and point at the origin. Each cell also holds the collider flags that physics reads.
+/// A tile larger than one cell stands on its origin cell, its top-left one (the display draws a tile from the
+/// top-left corner of its cell); the other cells it covers exist without an id and point at the origin. Each cell
+/// also holds the collider flags that physics reads.
 /// </summary>
 public class Tile__Manager : MyBehaviour {
 	public Manager mag;

@@ -87,11 +87,11 @@ public class WorldTests {
 		int Door = _Tile.id.home.door.standard.a.grey;
 		int Depth = _Tile.tiles[Door].depth;
 		mag.tile.change.Add(new Vector2(X, Y), Door, string.Empty);
-		Tile__Manager._Origin Origin = mag.tile.Origin(new Vector2(X, Y + 1), Depth);
+		Tile__Manager._Origin Origin = mag.tile.Origin(new Vector2(X, Y - 1), Depth);
 		Assert.Equal(Door, Origin.id);
 		Assert.Equal(new Vector2(X, Y), Origin.position);
-		Assert.Equal(_Tile.id.empty, mag.tile.tiles[X, Y + 1, Depth].id);
-		mag.tile.change.Remove(new Vector2(X, Y + 1), Depth);
+		Assert.Equal(_Tile.id.empty, mag.tile.tiles[X, Y - 1, Depth].id);
+		mag.tile.change.Remove(new Vector2(X, Y - 1), Depth);
 		Assert.False(mag.tile.tiles[X, Y, Depth].exist);
 	}
 }
