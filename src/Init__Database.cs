@@ -17,10 +17,12 @@ public class Init__Database : MyBehaviour {
 	public _Progress _progress = new _Progress();
 	public class _Progress {
 		public int per_Frame = 20;
+		public int per_Frame__Tile = 500;
 	}
 
 	public _Path _path = new _Path();
 	public class _Path {
+		public readonly string tile = "Tile/Tile";
 		public Dressing dressing = new Dressing();
 		public class Dressing {
 			public readonly string
@@ -59,6 +61,7 @@ public class Init__Database : MyBehaviour {
 	/// </summary>
 	public _Headline _headline = new _Headline();
 	public class _Headline {
+		public readonly int tile = 1;
 		public Dressing dressing = new Dressing();
 		public class Dressing {
 			public readonly int face = 1, head = 1, hat = 1, body = 1, foot = 1, handheld = 1, color = 1;
@@ -107,7 +110,7 @@ public class Init__Database : MyBehaviour {
 /*
 	Cell
 */
-	static bool Term_Empty (string Cell) {
+	public static bool Term_Empty (string Cell) {
 		return string.IsNullOrEmpty(Cell) || Cell == str_Underline;
 	}
 	public bool Term_True (string Cell) {
@@ -133,7 +136,7 @@ public class Init__Database : MyBehaviour {
 		if (Hex.Length == 6) { Rgba = (Rgba << 8) | 0xFF; }
 		Set(ref Value, new Color((Rgba >> 24 & 0xFF) / 255f, (Rgba >> 16 & 0xFF) / 255f, (Rgba >> 8 & 0xFF) / 255f, (Rgba & 0xFF) / 255f));
 	}
-	void Float_Set (ref float Value, string Cell) {
+	public void Float_Set (ref float Value, string Cell) {
 		float Value_;
 		if (Term_Empty(Cell) || !float.TryParse(Cell, NumberStyles.Float, CultureInfo.InvariantCulture, out Value_)) { return; }
 		Set(ref Value, Value_);

@@ -8,12 +8,7 @@ using UnityEngine;
 /// collider cells name their ids by path ("front.nature", "liquid.water;pick.up").
 /// </summary>
 public class Init__Db__Tile : MyBehaviour {
-	[System.NonSerialized] public string[][] db;
-	[System.NonSerialized] public int progress;
-
-	public readonly string path = "Tile/Tile";
-	public readonly int headline = 1;
-	public readonly int per_Frame = 500;
+	public Init__Database db;
 
 	_Column _column = new _Column();
 	class _Column {
@@ -34,7 +29,7 @@ public class Init__Db__Tile : MyBehaviour {
 
 	public void Init () {
 		Column_();
-		_Database.Read(ref db, path, headline, _Database._split.csv);
+		_Database.Read(ref db.db, db._path.tile, db._headline.tile, _Database._split.csv);
 		_Tile.tiles = new _Tile.Tiles[_Tile.id.number];
 		for (int i = 0; i < _Tile.tiles.Length; i++) {
 			_Tile.tiles[i] = new _Tile.Tiles();
@@ -44,7 +39,7 @@ public class Init__Db__Tile : MyBehaviour {
 			_Tile.altas[i] = new NGUIAtlas();
 		}
 		Altas__Name(_Tile.altas_Type, string.Empty);
-		Zero(ref progress);
+		db.Progress__Start(_Tile.id.number);
 	}
 
 	void Column_ () {
@@ -71,42 +66,40 @@ public class Init__Db__Tile : MyBehaviour {
 		Order(ref i, ref _column.colliders);
 	}
 
-	/// <summary>
-	/// Reads per_Frame rows a call; true once the last tile is read.
-	/// </summary>
-	public bool Progress () {
-		int n = System.Math.Min(progress + per_Frame, _Tile.tiles.Length);
-		for (; progress < n; progress++) {
-			Progress_(progress);
+	public void Progress () {
+		int i = db.progress;
+		int n = i + db._progress.per_Frame__Tile;
+		for (int I = i; I < n; I++) {
+			Progress_(I);
+			if (db.Progress__Check_Length()) { break; }
 		}
-		return progress >= _Tile.tiles.Length;
 	}
 
 	void Progress_ (int Id) {
-		string[] Row = db[Id];
+		string[] Row = db.db[Id];
 		_Tile.Tiles Tile = _Tile.tiles[Id];
-		String_Set(ref Tile.data_Name, Row[_column.data_Name]);
-		String_Set(ref Tile.sprite_Name, Row[_column.sprite_Name]);
+		db.String_Set(ref Tile.data_Name, Row[_column.data_Name]);
+		db.String_Set(ref Tile.sprite_Name, Row[_column.sprite_Name]);
 		Id_Set(ref Tile.altas, _Tile.altas_Type, Row[_column.altas]);
 		Int_Set(ref Tile.size.width, Row[_column.size.width]);
 		Int_Set(ref Tile.size.height, Row[_column.size.height]);
 		Id_Set(ref Tile.type, _Tile.type, Row[_column.type]);
 		Id_Set(ref Tile.depth, _Tile.depth, Row[_column.depth]);
-		Bool_Set(ref Tile.unlock, Row[_column.unlock]);
-		Bool_Set(ref Tile.toggle.editor, Row[_column.editor]);
+		db.Bool_Set(ref Tile.unlock, Row[_column.unlock]);
+		db.Bool_Set(ref Tile.toggle.editor, Row[_column.editor]);
 		Int_Set(ref Tile.sprite.angle, Row[_column.sprite.angle]);
-		Float_Set(ref Tile.sprite.position.x, Row[_column.sprite.x]);
-		Float_Set(ref Tile.sprite.position.y, Row[_column.sprite.y]);
+		db.Float_Set(ref Tile.sprite.position.x, Row[_column.sprite.x]);
+		db.Float_Set(ref Tile.sprite.position.y, Row[_column.sprite.y]);
 		Set(ref Tile.sprite.size.width, Tile.size.width);
 		Set(ref Tile.sprite.size.height, Tile.size.height);
 		Int_Set(ref Tile.sprite.size.width, Row[_column.sprite.width]);
 		Int_Set(ref Tile.sprite.size.height, Row[_column.sprite.height]);
 		Set(ref Tile.sprite.scale.x, 1f);
 		Set(ref Tile.sprite.scale.y, 1f);
-		Float_Set(ref Tile.sprite.scale.x, Row[_column.sprite.scale_X]);
-		Float_Set(ref Tile.sprite.scale.y, Row[_column.sprite.scale_Y]);
+		db.Float_Set(ref Tile.sprite.scale.x, Row[_column.sprite.scale_X]);
+		db.Float_Set(ref Tile.sprite.scale.y, Row[_column.sprite.scale_Y]);
 		Set(ref Tile.sprite.color, Color.white);
-		Color_Set(ref Tile.sprite.color, Row[_column.sprite.color]);
+		db.Color_Set(ref Tile.sprite.color, Row[_column.sprite.color]);
 		Id_Set(ref Tile.sprite.type, _Tile.sprite_Type, Row[_column.sprite.type]);
 		Tile.interacts = Ids_Set(_Tile.interact, _Tile.interact.number, Row[_column.interacts]);
 		Tile.colliders = Ids_Set(_Tile.collider, _Tile.collider.number, Row[_column.colliders]);
@@ -115,35 +108,15 @@ public class Init__Db__Tile : MyBehaviour {
 		}
 	}
 
-	static bool Term_Empty (string Cell) {
-		return string.IsNullOrEmpty(Cell) || Cell == str_Underline;
-	}
-	static void String_Set (ref string Value, string Cell) {
-		if (!Term_Empty(Cell)) { Value = Cell; }
-	}
 	static void Int_Set (ref int Value, string Cell) {
-		if (!Term_Empty(Cell)) { Value = int.Parse(Cell, CultureInfo.InvariantCulture); }
-	}
-	static void Float_Set (ref float Value, string Cell) {
-		if (!Term_Empty(Cell)) { Value = float.Parse(Cell, CultureInfo.InvariantCulture); }
-	}
-	static void Bool_Set (ref bool Value, string Cell) {
-		if (!Term_Empty(Cell)) { Value = bool.Parse(Cell); }
-	}
-	/// <summary>
-	/// A colour cell is #RRGGBB.
-	/// </summary>
-	static void Color_Set (ref Color Value, string Cell) {
-		if (Term_Empty(Cell)) { return; }
-		int Rgb = int.Parse(Cell.TrimStart('#'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-		Value = new Color((Rgb >> 16 & 0xFF) / 255f, (Rgb >> 8 & 0xFF) / 255f, (Rgb & 0xFF) / 255f);
+		if (!Init__Database.Term_Empty(Cell)) { Value = int.Parse(Cell, CultureInfo.InvariantCulture); }
 	}
 	static void Id_Set (ref int Value, object Table, string Cell) {
-		if (!Term_Empty(Cell)) { Value = Id_Get(Table, Cell); }
+		if (!Init__Database.Term_Empty(Cell)) { Value = Id_Get(Table, Cell); }
 	}
 	static bool[] Ids_Set (object Table, int Number, string Cell) {
 		bool[] Values = new bool[Number];
-		if (!Term_Empty(Cell)) {
+		if (!Init__Database.Term_Empty(Cell)) {
 			foreach (string Path in String_Resolve(Cell, ';')) {
 				Values[Id_Get(Table, Path)] = true;
 			}

@@ -155,13 +155,10 @@ public class Init__Manager : MyBehaviour {
 		} else
 		if (step == _step.tile_Id) {
 			mag.tile_Id.Init();
-			mag.tile_Table.Init();
 			step++;
 		} else
 		if (step == _step.tile_Table) {
-			if (mag.tile_Table.Progress()) {
-				step++;
-			}
+			Db__Run(mag.tile_Table.Init, mag.tile_Table.Progress);
 		} else
 		if (step == _step.tile) {
 			mag.tile.Init();
