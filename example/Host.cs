@@ -108,10 +108,14 @@ public class Host {
 			if (M.GetType().Name != Parts[0]) { continue; }
 			foreach (MethodInfo Method in M.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)) {
 				ParameterInfo[] P = Method.GetParameters();
-				if (Method.Name != Parts[1] || P.Length != words.Length - start) { continue; }
+				int Count = 0;
+				foreach (ParameterInfo Q in P) { Count += Q.ParameterType == typeof(Vector2) ? 2 : 1; }
+				if (Method.Name != Parts[1] || Count != words.Length - start) { continue; }
 				object[] Args = new object[P.Length];
-				for (int i = 0; i < P.Length; ++i) {
-					Args[i] = Convert.ChangeType(words[start + i], P[i].ParameterType, CultureInfo.InvariantCulture);
+				for (int i = 0, w = start; i < P.Length; ++i, ++w) {
+					Args[i] = P[i].ParameterType == typeof(Vector2)
+						? new Vector2(float.Parse(words[w], CultureInfo.InvariantCulture), float.Parse(words[++w], CultureInfo.InvariantCulture))
+						: Convert.ChangeType(words[w], P[i].ParameterType, CultureInfo.InvariantCulture);
 				}
 				Engine.Call(M, Method.Name, Args);
 				return;

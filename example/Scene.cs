@@ -10,8 +10,8 @@ using UnityEngine;
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
 /// where there is one. A field named X_Prefab is an asset holding the components that `prefabs` names, a game
-/// component's own fields filled under the asset. Arrays are
-/// one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
+/// component's own fields filled under the asset. Arrays, of [Serializable] classes too (each element's root named
+/// after the array), are one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
 /// The objects that `hidden` names start inactive.
 /// </summary>
 public static class Scene {
@@ -24,6 +24,7 @@ public static class Scene {
 		{ "UI__Menu.button_3_Objs", 3 },
 		{ "UI__Menu.button_3_Sprites", 3 },
 		{ "UI__Menu.button_3_Labels", 3 },
+		{ "UI__Gameplay__Penguin_Trap__Prefab.ice_Cubes", 37 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -31,6 +32,7 @@ public static class Scene {
 		{ "Network__Single__Multiplayer__World__Create__Configure.room_Name_Prefab", new[] { typeof(Network__Single__Multiplayer__World__Create__Room_Name__Prefab) } },
 		{ "Network__Single__Multiplayer__World__Create__Configure.type_Prefab", new[] { typeof(Network__Single__Multiplayer__World__Create__Type__Prefab) } },
 		{ "Network__Multiplayer.setting_Prefab", new[] { typeof(Network__Multiplayer__Setting__Prefab) } },
+		{ "UI__Gameplay__Penguin_Trap.prefab", new[] { typeof(UI__Gameplay__Penguin_Trap__Prefab) } },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
@@ -59,7 +61,7 @@ public static class Scene {
 		return (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && !f.IsLiteral;
 	}
 
-	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen) {
+	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null) {
 		if (!seen.Add(target)) { return; }
 		List<FieldInfo> Fields = new List<FieldInfo>();
 		List<FieldInfo> Plain = new List<FieldInfo>();
@@ -68,7 +70,7 @@ public static class Scene {
 				Type E = F.FieldType.IsArray ? F.FieldType.GetElementType() : F.FieldType;
 				if (!Serialized(F)) { continue; }
 				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E)) { Fields.Add(F); }
-				else if (E.IsDefined(typeof(SerializableAttribute), false) && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
+				else if (E.IsDefined(typeof(SerializableAttribute), false) && Game(E) && E.IsClass) { Plain.Add(F); }
 			}
 		}
 		Dictionary<string, object> Made = new Dictionary<string, object>();
@@ -91,12 +93,21 @@ public static class Scene {
 			} else {
 				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
 			}
+			if (name != null && F.Name == "root") { ((GameObject)Value).name = name; }
 			F.SetValue(target, Value);
 			Made[F.Name] = Value;
 		}
 		foreach (FieldInfo F in Plain) {
 			object Value = F.GetValue(target);
-			if (Value != null) { Fill(Value, owner, shared, scene, seen); }
+			if (F.FieldType.IsArray && (Value == null || ((Array)Value).Length == 0)) {
+				Type E = F.FieldType.GetElementType();
+				Array Array_ = Array.CreateInstance(E, lengths.TryGetValue(owner.GetType().Name + "." + F.Name, out int L) ? L : 1);
+				for (int i = 0; i < Array_.Length; ++i) { Array_.SetValue(Activator.CreateInstance(E), i); }
+				F.SetValue(target, Value = Array_);
+			}
+			if (Value is Array Items) {
+				for (int i = 0; i < Items.Length; ++i) { Fill(Items.GetValue(i), owner, shared, scene, seen, F.Name + "_" + i); }
+			} else if (Value != null) { Fill(Value, owner, shared, scene, seen); }
 		}
 	}
 
@@ -131,7 +142,7 @@ public static class Scene {
 
 	static UnityEngine.Object Make(Type type, string name, string key, GameObject on, GameObject owner, GameObject scene, Dictionary<string, object> made, Dictionary<Type, Component> shared, HashSet<object> seen) {
 		if (Game(type) && shared.TryGetValue(type, out Component Shared)) { return Shared; }
-		if (name.EndsWith("Prefab")) {
+		if (name.EndsWith("Prefab") || name == "prefab") {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);
 			if (prefabs.TryGetValue(key, out Type[] Types)) {

@@ -34,7 +34,11 @@ public class Main__Manager : MyBehaviour {
 		} else
 		if (Term__State(_State.network.single._multiplayer.world.join.select_Room.password)) {
 			mag.network.single.multiplayer.world.join.select_Room.Password__Keyboard__Update();
+		} else
+		if (Term__State(_State.gameplay.penguin_Trap)) {
+			mag.ui.gameplay.penguin_Trap._Update();
 		}
+		mag.ui.gameplay.penguin_Trap.Ice_Cube__Input__Update__Start();
 	}
 
 	void OnDestroy () {

@@ -313,4 +313,66 @@ public class MyBehaviour : MonoBehaviour {
 		Set(ref Value, Value_);
 		PlayerPrefs.SetString(Key, Value_);
 	}
+
+/*
+	Penguin Trap
+*/
+	public const char chr_Semicolon = ';';
+	public const string str_Semicolon = ";";
+	public const string str_White = "_White";
+	public const string str_Blue = "_Blue";
+
+	public const float time_Interval_Action = 0.1f;
+
+	public static void One (ref int Value) {
+		Value = 1;
+	}
+	public static void Zeros (ref int[] Values) {
+		for (int i = 0; i < Values.Length; ++i) { Values[i] = 0; }
+	}
+	public static float Opposite (float Value) {
+		return -Value;
+	}
+	public static float TiMe (float Value) {
+		return Value * Time.deltaTime;
+	}
+	public static float PosY (GameObject Obj) {
+		return Obj.transform.localPosition.y;
+	}
+	public static void AngleSet (GameObject Obj, float Angle) {
+		Vector3 Angles = Obj.transform.localEulerAngles;
+		Obj.transform.localEulerAngles = new Vector3(Angles.x, Angles.y, Angle);
+	}
+	public static void AngleSets (GameObject[] Objs, float Angle) {
+		foreach (GameObject Obj in Objs) { AngleSet(Obj, Angle); }
+	}
+	/// <summary>
+	/// As Term_Timer, and each time it runs out the step moves on, from Max back to Min.
+	/// </summary>
+	public static bool Term_Timer_Step_Loop (ref int Step, int Min, int Max, ref float Timer, float Time_, bool Reset = true) {
+		if (Term_Timer(ref Timer, Time_, Reset)) {
+			Add_Loop(ref Step, Min, Max);
+			return true;
+		}
+		return false;
+	}
+	public static string Bool__To__String (bool Value) {
+		return Value ? "1" : "0";
+	}
+	public static bool String__To__Bool (string Value) {
+		return Value == "1";
+	}
+	public static int String__To__Int (string Value) {
+		int Result;
+		int.TryParse(Value, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out Result);
+		return Result;
+	}
+	/// <summary>
+	/// A number written with a point whatever the language; text that is not a number gives 0.
+	/// </summary>
+	public static float String__To__Float (string Value) {
+		float Result;
+		float.TryParse(Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Result);
+		return Result;
+	}
 }

@@ -8,6 +8,7 @@ public class Network__Multiplayer : MyBehaviour {
 	public Manager mag;
 
 	public Network__Chat chat;
+	public Network__Passage passage;
 
 	public GameObject setting_Prefab;
 	GameObject setting_Obj;

@@ -18,6 +18,7 @@ public class UI__Gameplay : MyBehaviour {
 	public UI__Gameplay__Photo photo;
 	public UI__Gameplay__Update update;
 	public UI__Gameplay__Free_Candy free_Candy;
+	public UI__Gameplay__Penguin_Trap penguin_Trap;
 
 	public Control control = new Control();
 	public class Control {
@@ -30,6 +31,7 @@ public class UI__Gameplay : MyBehaviour {
 
 	public void Init_First () {
 		playback.Init();
+		penguin_Trap.Init();
 		False(voice_Text_Root);
 	}
 

@@ -128,6 +128,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
             public int step;
             public float timer;
             public float time;
+            public readonly float time_Blink = 6; // the characters' blink wait (Character__State__Common._blink.time)
         }
         public Sprite sprite = new Sprite();
 
@@ -517,7 +518,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
     void State__Ready__Update() {
         if (state == __state._id.ready) { 
             if (Term_Timer(ref table_Game.__state.ready.timer, table_Game.__state.ready.time)) {
-                State__Stay();
+                State__Start();
             }
         }
     }
@@ -891,7 +892,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
     void Dinosaur__Blink__Start() {
         One(ref _dinosaur.sprite.step);
         Zero(ref _dinosaur.sprite.timer);
-        Set(ref _dinosaur.sprite.time, mag.character.state.common._blink.time);
+        Set(ref _dinosaur.sprite.time, _dinosaur.sprite.time_Blink);
     }
     void Dinosaur__Update() {
         if (state == __state._id.stay) {
@@ -899,7 +900,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
                 Sprite_Refresh(ref cls.dinosaur__Main__Sprite, _dinosaur._sprite_Name.idle, _dinosaur.sprite.step);
 
                 if (_dinosaur.sprite.step == 1) {
-                    Set(ref _dinosaur.sprite.time, mag.character.state.common._blink.time);
+                    Set(ref _dinosaur.sprite.time, _dinosaur.sprite.time_Blink);
                 }
                 else {
                     Set(ref _dinosaur.sprite.time, time_Interval_Action);
@@ -1478,9 +1479,9 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
             J++;
             Set(ref Ice_Cube_Datas[I][J], Bool__To__String(ice_Cubes[I].exist));
             J++;
-            Set(ref Ice_Cube_Datas[I][J], ice_Cubes[I].hp.ToString());
+            Set(ref Ice_Cube_Datas[I][J], ice_Cubes[I].hp.ToString(System.Globalization.CultureInfo.InvariantCulture));
             J++;
-            Set(ref Ice_Cube_Datas[I][J], ice_Cubes[I].angle.ToString());
+            Set(ref Ice_Cube_Datas[I][J], ice_Cubes[I].angle.ToString(System.Globalization.CultureInfo.InvariantCulture));
             J++;
         }
 

@@ -7,6 +7,15 @@ public static class _Sound {
 		public class Se {
 			public int tile_Add;
 			public int tap;
+			public int trigger;
+
+			public Penguin_Trap penguin_Trap = new Penguin_Trap();
+			public class Penguin_Trap {
+				public int ice_Cube_Appear;
+				public int ice_Cube_Hit;
+				public int penguin_Fall;
+				public int penguin_Fly;
+			}
 		}
 
 		public Bgm bgm = new Bgm();
@@ -37,6 +46,11 @@ public static class _Sound {
 		int Id = -1;
 		MyBehaviour.Order(ref Id, ref _id.se.tile_Add);
 		MyBehaviour.Order(ref Id, ref _id.se.tap);
+		MyBehaviour.Order(ref Id, ref _id.se.trigger);
+		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.ice_Cube_Appear);
+		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.ice_Cube_Hit);
+		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.penguin_Fall);
+		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.penguin_Fly);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {

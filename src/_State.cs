@@ -9,6 +9,7 @@ public static class _State {
 	public static Gameplay gameplay = new Gameplay();
 	public class Gameplay {
 		public int active;
+		public int penguin_Trap;
 	}
 
 	public static Menu menu = new Menu();
@@ -109,6 +110,7 @@ public static class _State {
 		int Id = -1;
 		MyBehaviour.Order(ref Id, ref loading_Animation);
 		MyBehaviour.Order(ref Id, ref gameplay.active);
+		MyBehaviour.Order(ref Id, ref gameplay.penguin_Trap);
 		MyBehaviour.Order(ref Id, ref menu.texture);
 		MyBehaviour.Order(ref Id, ref menu.photo);
 		MyBehaviour.Order(ref Id, ref menu._world.save);

@@ -9,6 +9,9 @@ public static class PhotonNetwork {
 	public static string[] regions { get { return PhotonServer.regions; } }
 	public static Room room { get { return client.room; } }
 	public static Player player { get { return client.player; } }
+	public static Player[] otherPlayers {
+		get { return client.room == null ? new Player[0] : client.room.players.FindAll(P => P != client.player).ToArray(); }
+	}
 	public static bool isMasterClient { get { return client.room != null && client.room.master == client.player; } }
 
 	public static bool ConnectToRegion(string region) { return client.Connect(region); }

@@ -47,6 +47,10 @@ namespace UnityEngine {
 		public Color(float r, float g, float b) : this(r, g, b, 1f) {}
 		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
 		public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
+		public static Color Lerp(Color a, Color b, float t) {
+			t = Math.Clamp(t, 0f, 1f);
+			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
+		}
 		public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
 		public static bool operator !=(Color x, Color y) { return !(x == y); }
 		public override bool Equals(object o) { return o is Color C && this == C; }

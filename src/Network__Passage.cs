@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Passes the table games' moves to the players at the table: each sender reaches the Receive__* of the same name
+/// with the same arguments, on the others in the room as room messages, and on this phone where the game shows
+/// its own move through the receiver. With no room joined only this phone's receiver runs.
+/// </summary>
+public class Network__Passage : MyBehaviour {
+	public Manager mag;
+
+	//Penguin Trap
+	public void Penguin_Trap__Ready__Request (Vector2 Position) {
+		Send__Others("Receive__Ready__Request", PhotonNetwork.player.ID.ToString(), Position);
+	}
+	public void Penguin_Trap__Ready__Send (string Sender, int State, string Ice_Cube_Data, float Wheel_Angle) {
+		foreach (Player Player_ in PhotonNetwork.otherPlayers) {
+			if (Player_.ID.ToString() == Sender) {
+				PhotonNetwork.RPC("Receive__Ready__Send", Player_, State, Ice_Cube_Data, Wheel_Angle);
+			}
+		}
+	}
+	public void Penguin_Trap__State__Start (Vector2 Position, string Ice_Cube_Data) {
+		Send__Others("Receive__State__Start", Position, Ice_Cube_Data);
+	}
+	public void Penguin_Trap__State__End (Vector2 Position) {
+		Send__Others("Receive__State__End", Position);
+	}
+	public void Penguin_Trap__Ice_Cube__Input_Effect (Vector2 Position, int Id) {
+		mag.ui.gameplay.penguin_Trap.Receive__Ice_Cube__Input_Effect(Position, Id);
+		Send__Others("Receive__Ice_Cube__Input_Effect", Position, Id);
+	}
+	public void Penguin_Trap__Ice_Cube__Hit (Vector2 Position, int Id, float Hp, float Angle) {
+		Send__Others("Receive__Ice_Cube__Hit", Position, Id, Hp, Angle);
+	}
+	public void Penguin_Trap__Ice_Cube__Drop (Vector2 Position, int Id, float Angle) {
+		Send__Others("Receive__Ice_Cube__Drop", Position, Id, Angle);
+	}
+	public void Penguin_Trap__Wheel__Rotate (Vector2 Position, float Time_, float Speed) {
+		Send__Others("Receive__Wheel__Rotate", Position, Time_, Speed);
+	}
+	public void Penguin_Trap__Wheel__Angle (Vector2 Position, float Angle) {
+		Send__Others("Receive__Wheel__Angle", Position, Angle);
+	}
+
+	void Send__Others (string Method, params object[] Args) {
+		foreach (Player Player_ in PhotonNetwork.otherPlayers) {
+			PhotonNetwork.RPC(Method, Player_, Args);
+		}
+	}
+}
