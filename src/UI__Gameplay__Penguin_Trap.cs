@@ -518,7 +518,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
     void State__Ready__Update() {
         if (state == __state._id.ready) { 
             if (Term_Timer(ref table_Game.__state.ready.timer, table_Game.__state.ready.time)) {
-                State__Start();
+                State__Stay();
             }
         }
     }
