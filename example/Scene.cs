@@ -9,9 +9,10 @@ using UnityEngine;
 /// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
-/// where there is one. A field named X_Prefab is an asset holding the components that `prefabs` names, a game
-/// component's own fields filled under the asset. Arrays, of [Serializable] classes too (each element's root named
-/// after the array), are one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
+/// where there is one. A field named X_Prefab (or prefab) is an asset holding the components that `prefabs` names, a
+/// game component's own fields filled under the asset. Arrays, of [Serializable] classes too (each element's root
+/// named after the array), are one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs,
+/// X_Text_Labels) is two long.
 /// The objects that `hidden` names start inactive.
 /// </summary>
 public static class Scene {
