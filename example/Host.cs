@@ -162,7 +162,9 @@ public class Host {
 	}
 
 	void Peer__Callback(string callback, object[] args) {
-		output.WriteLine("peer: " + callback + (args.Length > 0 ? " " + string.Join(" ", args) : string.Empty));
+		object[] Words = new object[args.Length];
+		for (int i = 0; i < args.Length; ++i) { Words[i] = args[i] is Array A ? A.GetType().GetElementType().Name + "[" + A.Length + "]" : args[i]; }
+		output.WriteLine("peer: " + callback + (Words.Length > 0 ? " " + string.Join(" ", Words) : string.Empty));
 		if (callback == "Receive__Kick" && peer.room != null && peer.room.master != peer.player) { peer.Disconnect(); }
 	}
 

@@ -19,7 +19,7 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float deltaTime = 1f / 30f;
-		public static int frameCount;
+		public static float time;
 	}
 
 	public static class Debug {
