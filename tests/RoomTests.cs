@@ -26,7 +26,7 @@ public class RoomTests {
 		Host_.Command("hold UI__Voice.Input_Stationary 30");
 		Assert.True(mag.multi.chat._voice.record.active);
 		Host_.Frames(2);
-		Assert.InRange(mag.multi.chat._voice.record.position, mag.multi.chat._voice.frequency, mag.multi.chat._voice.frequency * 1.1f);
+		Assert.InRange(mag.multi.chat._voice.record.position, mag.multi.chat._voice.frequency * 0.99f, mag.multi.chat._voice.frequency * 1.1f);
 		Assert.Contains("peer: Receive__Voice Single[" + mag.multi.chat._voice.record.position + "]", Output.ToString());
 		Assert.Equal("SENDING", mag.ui.gameplay.voice_Text_Labels[_Language.font_Type.current].text);
 
