@@ -32,6 +32,7 @@ public class Host {
 			Directory.CreateDirectory(folder);
 			Application.persistentDataPath = folder;
 			PlayerPrefs.Open(Path.Combine(folder, "PlayerPrefs.txt"));
+			World_Cloud.folder = Path.Combine(folder, "World_Cloud");
 		}
 		android_Calls = AndroidJavaObject.calls.Count;
 		Ad_Video.end = Ad_Video.End.finished;
@@ -97,6 +98,7 @@ public class Host {
 				else { output.WriteLine("ad finished|skipped|failed|unready"); }
 				break;
 			case "peer": if (Words.Length > 1) { Peer(Words); } break;
+			case "cloud": Cloud(Words); break;
 			case "screen": output.Write(Screen()); break;
 			default: output.WriteLine("unknown command: " + line); break;
 		}
@@ -168,6 +170,19 @@ public class Host {
 		if (callback == "Receive__Kick" && peer.room != null && peer.room.master != peer.player) { peer.Disconnect(); }
 	}
 
+	/// <summary>
+	/// Another player shares a world on the world-sharing server: the player's auto-saved world (empty where there is
+	/// none) under the name given, with a blank screenshot of the size given.
+	/// </summary>
+	void Cloud(string[] words) {
+		if (words.Length < 4 || !int.TryParse(words[2], out int Width) || !int.TryParse(words[3], out int Height)) {
+			output.WriteLine("cloud NAME WIDTH HEIGHT");
+			return;
+		}
+		string World = Path.Combine(Application.persistentDataPath, "World_0.txt");
+		World_Cloud.Share(words[1], File.Exists(World) ? File.ReadAllText(World) : string.Empty, new Texture2D(Width, Height).EncodeToPNG());
+	}
+
 	public string Screen() {
 		StringBuilder Text = new StringBuilder();
 		foreach (GameObject G in Engine.Roots()) { Print(G, 0, Text); }
@@ -185,6 +200,10 @@ public class Host {
 			if (C is UILabel L) { text.Append(" label \"").Append(L.text).Append('"'); }
 			if (C is UIWidget W) {
 				text.Append(" colour ").Append(F(W.color.r)).Append(',').Append(F(W.color.g)).Append(',').Append(F(W.color.b)).Append(" alpha ").Append(F(W.alpha));
+			}
+			if (C is UITexture X) {
+				text.Append(" size ").Append(X.width).Append('x').Append(X.height);
+				if (X.mainTexture != null) { text.Append(" texture ").Append(X.mainTexture.width).Append('x').Append(X.mainTexture.height); }
 			}
 			if (C is Camera K) { text.Append(" size ").Append(F(K.orthographicSize)); }
 		}

@@ -27,6 +27,9 @@ public class Data__Manager : MyBehaviour {
 	public string File__Path__Weather (int Key) {
 		return Path.Combine(Application.persistentDataPath, "Weather_" + Key + ".txt");
 	}
+	public string File__Path__Snapshot (int Key) {
+		return Path.Combine(Application.persistentDataPath, "Snapshot_" + Key + ".png");
+	}
 	public void File__Save__Int (int Value, string Path_) {
 		File.WriteAllText(Path_, Value.ToString());
 	}

@@ -53,5 +53,6 @@ public class Network__Manager : MyBehaviour {
 	public void Init () {
 		single.multiplayer.world.join.Init();
 		single.multiplayer.world.region.Init();
+		single.world_Cloud.download.Init();
 	}
 }

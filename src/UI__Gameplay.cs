@@ -41,5 +41,6 @@ public class UI__Gameplay : MyBehaviour {
 
 	public void _Update () {
 		mag.ui.voice._Update();
+		photo._Update();
 	}
 }

@@ -14,6 +14,7 @@ public class UI__Menu : MyBehaviour {
 	public UILabel[] title_Text_Labels;
 
 	public UI__Menu__Get_Candy get_Candy;
+	public UI__Menu__World worlds;
 	public GameObject page_Root;
 	public GameObject item_Page_Root;
 
@@ -43,6 +44,7 @@ public class UI__Menu : MyBehaviour {
 	public __Id _id = new __Id();
 	public class __Id {
 		public int button_3;
+		public int photo;
 
 		public Multiplayer multiplayer = new Multiplayer();
 		public class Multiplayer {
@@ -118,10 +120,12 @@ public class UI__Menu : MyBehaviour {
 		PosSetX(close_Obj, _close.obj_Position_X * Global.layout.direction);
 		int Id = -1;
 		Order(ref Id, ref _id.button_3);
+		Order(ref Id, ref _id.photo);
 		Order(ref Id, ref _id.multiplayer.setting);
 		Order(ref Id, ref _id.multiplayer.world.create.process);
 		Order(ref Id, ref _id.multiplayer.world.create.room_Name);
 		Order(ref Id, ref _id.multiplayer.world.create.type);
+		worlds.Init();
 	}
 
 	public void Init_Second () {
@@ -142,6 +146,7 @@ public class UI__Menu : MyBehaviour {
 	public void Close (bool Sound) {
 		False(root);
 		False(mag.ui.color_Root);
+		mag.ui.currency.Enable();
 		mag.main.State__Set(_State.gameplay.active);
 		if (Sound) {
 			mag.sound.Tap();

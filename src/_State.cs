@@ -50,6 +50,7 @@ public static class _State {
 
 				public Download download = new Download();
 				public class Download {
+					public int select;
 					public int detail;
 					public int data;
 				}
@@ -119,6 +120,7 @@ public static class _State {
 		MyBehaviour.Order(ref Id, ref network.multiplayer.client.disconnect.message);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.share.select);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.share.detail);
+		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.select);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.detail);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.data);
 		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.process);
