@@ -32,6 +32,7 @@ public class Host {
 			Directory.CreateDirectory(folder);
 			Application.persistentDataPath = folder;
 			PlayerPrefs.Open(Path.Combine(folder, "PlayerPrefs.txt"));
+			World_Cloud.folder = Path.Combine(folder, "World_Cloud");
 		}
 		android_Calls = AndroidJavaObject.calls.Count;
 		Ad_Video.end = Ad_Video.End.finished;
@@ -97,6 +98,7 @@ public class Host {
 				else { output.WriteLine("ad finished|skipped|failed|unready"); }
 				break;
 			case "peer": if (Words.Length > 1) { Peer(Words); } break;
+			case "cloud": Cloud(Words); break;
 			case "screen": output.Write(Screen()); break;
 			default: output.WriteLine("unknown command: " + line); break;
 		}
@@ -108,10 +110,14 @@ public class Host {
 			if (M.GetType().Name != Parts[0]) { continue; }
 			foreach (MethodInfo Method in M.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)) {
 				ParameterInfo[] P = Method.GetParameters();
-				if (Method.Name != Parts[1] || P.Length != words.Length - start) { continue; }
+				int Count = 0;
+				foreach (ParameterInfo Q in P) { Count += Q.ParameterType == typeof(Vector2) ? 2 : 1; }
+				if (Method.Name != Parts[1] || Count != words.Length - start) { continue; }
 				object[] Args = new object[P.Length];
-				for (int i = 0; i < P.Length; ++i) {
-					Args[i] = Convert.ChangeType(words[start + i], P[i].ParameterType, CultureInfo.InvariantCulture);
+				for (int i = 0, w = start; i < P.Length; ++i, ++w) {
+					Args[i] = P[i].ParameterType == typeof(Vector2)
+						? new Vector2(float.Parse(words[w], CultureInfo.InvariantCulture), float.Parse(words[++w], CultureInfo.InvariantCulture))
+						: Convert.ChangeType(words[w], P[i].ParameterType, CultureInfo.InvariantCulture);
 				}
 				Engine.Call(M, Method.Name, Args);
 				return;
@@ -158,8 +164,23 @@ public class Host {
 	}
 
 	void Peer__Callback(string callback, object[] args) {
-		output.WriteLine("peer: " + callback + (args.Length > 0 ? " " + string.Join(" ", args) : string.Empty));
+		object[] Words = new object[args.Length];
+		for (int i = 0; i < args.Length; ++i) { Words[i] = args[i] is Array A ? A.GetType().GetElementType().Name + "[" + A.Length + "]" : args[i]; }
+		output.WriteLine("peer: " + callback + (Words.Length > 0 ? " " + string.Join(" ", Words) : string.Empty));
 		if (callback == "Receive__Kick" && peer.room != null && peer.room.master != peer.player) { peer.Disconnect(); }
+	}
+
+	/// <summary>
+	/// Another player shares a world on the world-sharing server: the player's auto-saved world (empty where there is
+	/// none) under the name given, with a blank screenshot of the size given.
+	/// </summary>
+	void Cloud(string[] words) {
+		if (words.Length < 4 || !int.TryParse(words[2], out int Width) || !int.TryParse(words[3], out int Height)) {
+			output.WriteLine("cloud NAME WIDTH HEIGHT");
+			return;
+		}
+		string World = Path.Combine(Application.persistentDataPath, "World_0.txt");
+		World_Cloud.Share(words[1], File.Exists(World) ? File.ReadAllText(World) : string.Empty, new Texture2D(Width, Height).EncodeToPNG());
 	}
 
 	public string Screen() {
@@ -179,6 +200,10 @@ public class Host {
 			if (C is UILabel L) { text.Append(" label \"").Append(L.text).Append('"'); }
 			if (C is UIWidget W) {
 				text.Append(" colour ").Append(F(W.color.r)).Append(',').Append(F(W.color.g)).Append(',').Append(F(W.color.b)).Append(" alpha ").Append(F(W.alpha));
+			}
+			if (C is UITexture X) {
+				text.Append(" size ").Append(X.width).Append('x').Append(X.height);
+				if (X.mainTexture != null) { text.Append(" texture ").Append(X.mainTexture.width).Append('x').Append(X.mainTexture.height); }
 			}
 			if (C is Camera K) { text.Append(" size ").Append(F(K.orthographicSize)); }
 		}

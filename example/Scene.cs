@@ -9,11 +9,11 @@ using UnityEngine;
 /// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
-/// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab is an asset
-/// holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays are
-/// one long unless `lengths` says otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long.
-/// An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root. The objects that `hidden` names
-/// start inactive.
+/// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
+/// asset holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays, of
+/// [Serializable] classes too (each element's root named after the array), are one long unless `lengths` says
+/// otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long. An object sits under the field
+/// X_Pivot the same way, X_Pivot winning over X_Root. The objects that `hidden` names start inactive.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -58,6 +58,7 @@ public static class Scene {
 		{ "Player__Image.handheld_Sprites", 6 },
 		{ "Tile_Sprite__Manager.init_Objs", 4 },
 		{ "Tile_Sprite__Manager.init_Sprites", 4 },
+		{ "UI__Gameplay__Penguin_Trap__Prefab.ice_Cubes", 37 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -69,6 +70,7 @@ public static class Scene {
 		{ "Tile_Sprite__Effect.prefab", new[] { typeof(Tile__Effect) } },
 		{ "Grid__Manager.prefab", new[] { typeof(UISprite) } },
 		{ "Effect__Manager.effect_Prefab", new[] { typeof(Effect__Prefab) } },
+		{ "UI__Gameplay__Penguin_Trap.prefab", new[] { typeof(UI__Gameplay__Penguin_Trap__Prefab) } },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
@@ -105,7 +107,7 @@ public static class Scene {
 		return (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && !f.IsLiteral;
 	}
 
-	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen) {
+	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null) {
 		if (!seen.Add(target)) { return; }
 		List<FieldInfo> Fields = new List<FieldInfo>();
 		List<FieldInfo> Plain = new List<FieldInfo>();
@@ -114,7 +116,7 @@ public static class Scene {
 				Type E = F.FieldType.IsArray ? F.FieldType.GetElementType() : F.FieldType;
 				if (!Serialized(F)) { continue; }
 				if (E == typeof(GameObject) || typeof(Component).IsAssignableFrom(E) || E == typeof(NGUIAtlas)) { Fields.Add(F); }
-				else if (E.IsDefined(typeof(SerializableAttribute), false) && Game(E) && E.IsClass && !F.FieldType.IsArray) { Plain.Add(F); }
+				else if (E.IsDefined(typeof(SerializableAttribute), false) && Game(E) && E.IsClass) { Plain.Add(F); }
 			}
 		}
 		Dictionary<string, object> Made = new Dictionary<string, object>();
@@ -137,12 +139,21 @@ public static class Scene {
 			} else {
 				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
 			}
+			if (name != null && F.Name == "root") { ((GameObject)Value).name = name; }
 			F.SetValue(target, Value);
 			Made[F.Name] = Value;
 		}
 		foreach (FieldInfo F in Plain) {
 			object Value = F.GetValue(target);
-			if (Value != null) { Fill(Value, owner, shared, scene, seen); }
+			if (F.FieldType.IsArray && (Value == null || ((Array)Value).Length == 0)) {
+				Type E = F.FieldType.GetElementType();
+				Array Array_ = Array.CreateInstance(E, lengths.TryGetValue(owner.GetType().Name + "." + F.Name, out int L) ? L : 1);
+				for (int i = 0; i < Array_.Length; ++i) { Array_.SetValue(Activator.CreateInstance(E), i); }
+				F.SetValue(target, Value = Array_);
+			}
+			if (Value is Array Items) {
+				for (int i = 0; i < Items.Length; ++i) { Fill(Items.GetValue(i), owner, shared, scene, seen, F.Name + "_" + i); }
+			} else if (Value != null) { Fill(Value, owner, shared, scene, seen); }
 		}
 	}
 

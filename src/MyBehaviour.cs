@@ -322,8 +322,62 @@ public class MyBehaviour : MonoBehaviour {
 	public static void Orders (ref int Id, ref int[] Values) {
 		for (int i = 0; i < Values.Length; ++i) { Order(ref Id, ref Values[i]); }
 	}
+
+/*
+	Penguin Trap
+*/
+	public const char chr_Semicolon = ';';
+	public const string str_Semicolon = ";";
+	public const string str_White = "_White";
+	public const string str_Blue = "_Blue";
+
+	public const float time_Interval_Action = 0.1f;
+
+	public static void One (ref int Value) {
+		Value = 1;
+	}
+	public static void Zeros (ref int[] Values) {
+		for (int i = 0; i < Values.Length; ++i) { Values[i] = 0; }
+	}
+	public static float Opposite (float Value) {
+		return -Value;
+	}
+	public static float TiMe (float Value) {
+		return Value * Time.deltaTime;
+	}
+	public static float PosY (GameObject Obj) {
+		return Obj.transform.localPosition.y;
+	}
+	public static void AngleSet (GameObject Obj, float Angle) {
+		Vector3 Angles = Obj.transform.localEulerAngles;
+		Obj.transform.localEulerAngles = new Vector3(Angles.x, Angles.y, Angle);
+	}
+	public static void AngleSets (GameObject[] Objs, float Angle) {
+		foreach (GameObject Obj in Objs) { AngleSet(Obj, Angle); }
+	}
 	/// <summary>
-	/// A table's number, written with a point whatever the language; a cell that is not a number gives 0.
+	/// As Term_Timer, and each time it runs out the step moves on, from Max back to Min.
+	/// </summary>
+	public static bool Term_Timer_Step_Loop (ref int Step, int Min, int Max, ref float Timer, float Time_, bool Reset = true) {
+		if (Term_Timer(ref Timer, Time_, Reset)) {
+			Add_Loop(ref Step, Min, Max);
+			return true;
+		}
+		return false;
+	}
+	public static string Bool__To__String (bool Value) {
+		return Value ? "1" : "0";
+	}
+	public static bool String__To__Bool (string Value) {
+		return Value == "1";
+	}
+	public static int String__To__Int (string Value) {
+		int Result;
+		int.TryParse(Value, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out Result);
+		return Result;
+	}
+	/// <summary>
+	/// A number written with a point whatever the language; text that is not a number gives 0.
 	/// </summary>
 	public static float String__To__Float (string Value) {
 		float Result;
@@ -342,8 +396,6 @@ public class MyBehaviour : MonoBehaviour {
 	public const int increase_int = 1;
 	public const int decrease_int = -1;
 
-	public const float time_Interval_Action = 0.1f;
-
 	/// <summary>
 	/// The parts of sprite names, each added after the name it follows.
 	/// </summary>
@@ -359,7 +411,6 @@ public class MyBehaviour : MonoBehaviour {
 	public const string str_B = "_B";
 	public const string str_Back = "_Back";
 	public const string str_Black = "_Black";
-	public const string str_Blue = "_Blue";
 	public const string str_Board = "_Board";
 	public const string str_Body = "_Body";
 	public const string str_Border = "_Border";
@@ -447,19 +498,9 @@ public class MyBehaviour : MonoBehaviour {
 	public const string str_Vertical = "_Vertical";
 	public const string str_Volcano = "_Volcano";
 	public const string str_Water = "_Water";
-	public const string str_White = "_White";
 	public const string str_Wood = "_Wood";
 	public const string str_Yellow = "_Yellow";
 
-	public static void One (ref int Value) {
-		Value = 1;
-	}
-	public static float Opposite (float Value) {
-		return -Value;
-	}
-	public static float TiMe (float Value) {
-		return Value * Time.deltaTime;
-	}
 	public static bool Inside_Equal (int Value, int Min, int Max) {
 		return Min <= Value && Value <= Max;
 	}
@@ -506,16 +547,6 @@ public class MyBehaviour : MonoBehaviour {
 		Source = Source.Substring(Length);
 		return true;
 	}
-	/// <summary>
-	/// As Term_Timer, and each time it runs out the step moves on, from Max back to Min.
-	/// </summary>
-	public static bool Term_Timer_Step_Loop (ref int Step, int Min, int Max, ref float Timer, float Time_, bool Reset = true) {
-		if (Term_Timer(ref Timer, Time_, Reset)) {
-			Add_Loop(ref Step, Min, Max);
-			return true;
-		}
-		return false;
-	}
 
 	public static void PosAdd (ref Vector2 Position, Vector2 Add) {
 		Position += Add;
@@ -531,13 +562,6 @@ public class MyBehaviour : MonoBehaviour {
 	}
 	public static void PosSets (GameObject[] Objs, Vector2 Position, int Start = 0) {
 		for (int i = Start; i < Objs.Length; ++i) { PosSet(Objs[i], Position); }
-	}
-	public static void AngleSet (GameObject Obj, float Angle) {
-		Vector3 Angles = Obj.transform.localEulerAngles;
-		Obj.transform.localEulerAngles = new Vector3(Angles.x, Angles.y, Angle);
-	}
-	public static void AngleSets (GameObject[] Objs, float Angle) {
-		foreach (GameObject Obj in Objs) { AngleSet(Obj, Angle); }
 	}
 	public static void AnglesZero (GameObject[] Objs) {
 		AngleSets(Objs, 0f);

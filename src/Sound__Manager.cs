@@ -11,6 +11,8 @@ public class Sound__Manager : MyBehaviour {
 		public readonly float tap = 0.1f;
 		public readonly float tile = 0.5f;
 		public readonly float inertia_Ball = 0.25f;
+		public readonly float trigger = 0.25f;
+		public readonly float penguin_Trap = 0.25f;
 	}
 
 	/// <summary>
@@ -43,5 +45,22 @@ public class Sound__Manager : MyBehaviour {
 
 	public void Inertia_Ball () {
 		_Sound.Play(_Sound._id.se.inertia_Ball, _volume.inertia_Ball, false);
+	}
+
+	public void Trigger () {
+		_Sound.Play(_Sound._id.se.trigger, _volume.trigger, false);
+	}
+
+	public void Penguin_Trap__Ice_Cube_Appear () {
+		_Sound.Play(_Sound._id.se.penguin_Trap.ice_Cube_Appear, _volume.penguin_Trap, false);
+	}
+	public void Penguin_Trap__Ice_Cube_Hit () {
+		_Sound.Play(_Sound._id.se.penguin_Trap.ice_Cube_Hit, _volume.penguin_Trap, false);
+	}
+	public void Penguin_Trap__Penguin_Fall () {
+		_Sound.Play(_Sound._id.se.penguin_Trap.penguin_Fall, _volume.penguin_Trap, false);
+	}
+	public void Penguin_Trap__Penguin_Fly () {
+		_Sound.Play(_Sound._id.se.penguin_Trap.penguin_Fly, _volume.penguin_Trap, false);
 	}
 }

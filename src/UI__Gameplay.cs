@@ -18,6 +18,7 @@ public class UI__Gameplay : MyBehaviour {
 	public UI__Gameplay__Photo photo;
 	public UI__Gameplay__Update update;
 	public UI__Gameplay__Free_Candy free_Candy;
+	public UI__Gameplay__Penguin_Trap penguin_Trap;
 
 	/// <summary>
 	/// The player's tile, shown at the top of the screen.
@@ -80,6 +81,7 @@ public class UI__Gameplay : MyBehaviour {
 
 	public void Init_First () {
 		playback.Init();
+		penguin_Trap.Init();
 		False(voice_Text_Root);
 		Clock__Refresh();
 	}
@@ -90,6 +92,7 @@ public class UI__Gameplay : MyBehaviour {
 
 	public void _Update () {
 		mag.ui.voice._Update();
+		photo._Update();
 		Clock__Refresh();
 	}
 

@@ -11,6 +11,7 @@ public static class _State {
 		public int active;
 		public int tile_Edit;
 		public int toggle;
+		public int penguin_Trap;
 	}
 
 	public static Menu menu = new Menu();
@@ -51,6 +52,7 @@ public static class _State {
 
 				public Download download = new Download();
 				public class Download {
+					public int select;
 					public int detail;
 					public int data;
 				}
@@ -113,6 +115,7 @@ public static class _State {
 		MyBehaviour.Order(ref Id, ref gameplay.active);
 		MyBehaviour.Order(ref Id, ref gameplay.tile_Edit);
 		MyBehaviour.Order(ref Id, ref gameplay.toggle);
+		MyBehaviour.Order(ref Id, ref gameplay.penguin_Trap);
 		MyBehaviour.Order(ref Id, ref menu.texture);
 		MyBehaviour.Order(ref Id, ref menu.photo);
 		MyBehaviour.Order(ref Id, ref menu._world.save);
@@ -121,6 +124,7 @@ public static class _State {
 		MyBehaviour.Order(ref Id, ref network.multiplayer.client.disconnect.message);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.share.select);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.share.detail);
+		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.select);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.detail);
 		MyBehaviour.Order(ref Id, ref network.single.world_Cloud.download.data);
 		MyBehaviour.Order(ref Id, ref network.single._multiplayer.world.create.process);
