@@ -31,7 +31,7 @@ namespace UnityEngine {
 				if (c is MonoBehaviour M && M.awoken) { Engine.Call(M, "OnDestroy"); }
 				c.gameObject.components.Remove(c);
 				c.destroyed = true;
-				Engine.behaviours.Remove(c as MonoBehaviour);
+				Engine.Remove(c as MonoBehaviour);
 			}
 			else { o.destroyed = true; }
 		}
@@ -91,7 +91,7 @@ namespace UnityEngine {
 			C.name = name;
 			components.Add(C);
 			if (C is MonoBehaviour M) {
-				Engine.behaviours.Add(M);
+				Engine.Add(M);
 				if (activeInHierarchy) { Engine.Awake(M); }
 			}
 			return C;
@@ -112,17 +112,17 @@ namespace UnityEngine {
 
 		internal void Destroy_Tree() {
 			if (transform.parent != null) { transform.parent.children.Remove(transform); transform.parent = null; }
-			Destroy_Mark();
+			Destroy_Mark(true);
 		}
-		void Destroy_Mark() {
+		internal void Destroy_Mark(bool unlist) {
 			destroyed = true;
-			Engine.objects.Remove(this);
+			if (unlist) { Engine.objects.Remove(this); }
 			foreach (Component C in components) {
 				if (C is MonoBehaviour M && M.awoken) { Engine.Call(M, "OnDestroy"); }
 				C.destroyed = true;
-				Engine.behaviours.Remove(C as MonoBehaviour);
+				if (unlist) { Engine.Remove(C as MonoBehaviour); }
 			}
-			foreach (Transform Child in transform.children.ToArray()) { Child.owner.Destroy_Mark(); }
+			foreach (Transform Child in transform.children.ToArray()) { Child.owner.Destroy_Mark(unlist); }
 		}
 	}
 
