@@ -128,7 +128,6 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
             public int step;
             public float timer;
             public float time;
-            public readonly float time_Blink = 6; // the characters' blink wait (Character__State__Common._blink.time)
         }
         public Sprite sprite = new Sprite();
 
@@ -892,7 +891,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
     void Dinosaur__Blink__Start() {
         One(ref _dinosaur.sprite.step);
         Zero(ref _dinosaur.sprite.timer);
-        Set(ref _dinosaur.sprite.time, _dinosaur.sprite.time_Blink);
+        Set(ref _dinosaur.sprite.time, mag.character.state.common._blink.time);
     }
     void Dinosaur__Update() {
         if (state == __state._id.stay) {
@@ -900,7 +899,7 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
                 Sprite_Refresh(ref cls.dinosaur__Main__Sprite, _dinosaur._sprite_Name.idle, _dinosaur.sprite.step);
 
                 if (_dinosaur.sprite.step == 1) {
-                    Set(ref _dinosaur.sprite.time, _dinosaur.sprite.time_Blink);
+                    Set(ref _dinosaur.sprite.time, mag.character.state.common._blink.time);
                 }
                 else {
                     Set(ref _dinosaur.sprite.time, time_Interval_Action);
