@@ -12,8 +12,10 @@ using UnityEngine;
 /// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
 /// asset holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays, of
 /// [Serializable] classes too (each element's root named after the array), are one long unless `lengths` says
-/// otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long. An object sits under the field
-/// X_Pivot the same way, X_Pivot winning over X_Root. The objects that `hidden` names start inactive.
+/// otherwise (for a prefab's component, by its asset's name first); a label array by font type (X_Text_Objs,
+/// X_Text_Labels) is two long. An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root, and
+/// under (a widget: on) the one of its index of the field that `under` names. The objects that `hidden` names start
+/// inactive.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -59,6 +61,12 @@ public static class Scene {
 		{ "Tile_Sprite__Manager.init_Objs", 4 },
 		{ "Tile_Sprite__Manager.init_Sprites", 4 },
 		{ "UI__Gameplay__Penguin_Trap__Prefab.ice_Cubes", 37 },
+		{ "Background__Weather__Prefabs.pivots", 2 },
+		{ "Background__Weather__Prefabs.objs", 2 },
+		{ "Background__Weather__Prefabs.sprites", 2 },
+		{ "Background__Weather.snow_Prefab.pivots", 3 },
+		{ "Background__Weather.snow_Prefab.objs", 3 },
+		{ "Background__Weather.snow_Prefab.sprites", 3 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -71,6 +79,19 @@ public static class Scene {
 		{ "Grid__Manager.prefab", new[] { typeof(UISprite) } },
 		{ "Effect__Manager.effect_Prefab", new[] { typeof(Effect__Prefab) } },
 		{ "UI__Gameplay__Penguin_Trap.prefab", new[] { typeof(UI__Gameplay__Penguin_Trap__Prefab) } },
+		{ "Background__Weather.rain_Prefab", new[] { typeof(Background__Weather__Rain) } },
+		{ "Background__Weather.snow_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
+		{ "Background__Weather.leaf_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
+		{ "Background__Weather.sakura_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
+		{ "Background__Weather.glow_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
+	};
+	/// <summary>
+	/// A field's objects made under (a widget: on) those of another field of its component, index by index.
+	/// </summary>
+	public static readonly Dictionary<string, string> under = new Dictionary<string, string> {
+		{ "Background__Weather__Rain.sprite", "obj" },
+		{ "Background__Weather__Prefabs.objs", "pivots" },
+		{ "Background__Weather__Prefabs.sprites", "objs" },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
@@ -107,7 +128,7 @@ public static class Scene {
 		return (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && !f.IsLiteral;
 	}
 
-	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null) {
+	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null, string asset = null) {
 		if (!seen.Add(target)) { return; }
 		List<FieldInfo> Fields = new List<FieldInfo>();
 		List<FieldInfo> Plain = new List<FieldInfo>();
@@ -128,16 +149,16 @@ public static class Scene {
 			string Key = owner.GetType().Name + "." + F.Name;
 			if (F.FieldType.IsArray) {
 				Type E = F.FieldType.GetElementType();
-				int Length = lengths.TryGetValue(Key, out int L) ? L : F.Name.ToLower().EndsWith("text_objs") || F.Name.ToLower().EndsWith("text_labels") ? 2 : 1;
+				int Length = (asset != null && lengths.TryGetValue(asset + "." + F.Name, out int L)) || lengths.TryGetValue(Key, out L) ? L : F.Name.ToLower().EndsWith("text_objs") || F.Name.ToLower().EndsWith("text_labels") ? 2 : 1;
 				Array Array_ = Array.CreateInstance(E, Length);
-				Array Objs = Holder(F.Name, Made) as Array;
+				Array Objs = Holder(F.Name, Key, Made) as Array;
 				for (int i = 0; i < Length; ++i) {
 					GameObject On = Objs != null && i < Objs.Length ? Objs.GetValue(i) as GameObject : null;
 					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, owner.gameObject, scene, Made, shared, seen), i);
 				}
 				Value = Array_;
 			} else {
-				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
+				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Key, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
 			}
 			if (name != null && F.Name == "root") { ((GameObject)Value).name = name; }
 			F.SetValue(target, Value);
@@ -163,7 +184,8 @@ public static class Scene {
 		return 2;
 	}
 
-	static object Holder(string name, Dictionary<string, object> made) {
+	static object Holder(string name, string key, Dictionary<string, object> made) {
+		if (under.TryGetValue(key, out string Under)) { return made[Under]; }
 		foreach (string Suffix in widget_Suffixes) {
 			if (name.EndsWith(Suffix)) {
 				string Base = name.Substring(0, name.Length - Suffix.Length);
@@ -195,15 +217,15 @@ public static class Scene {
 			if (prefabs.TryGetValue(key, out Type[] Types)) {
 				foreach (Type T in Types) {
 					Component P = Prefab.AddComponent(T);
-					if (Game(T)) { Fill(P, P, shared, scene, seen); }
+					if (Game(T)) { Fill(P, P, shared, scene, seen, null, key); }
 				}
 			}
 			return type == typeof(GameObject) ? Prefab : Prefab.GetComponent(type) ?? Prefab.AddComponent(type);
 		}
-		GameObject Obj = on;
+		GameObject Obj = type == typeof(GameObject) ? null : on;
 		if (Obj == null) {
 			Obj = new GameObject(Game(type) ? type.Name : name);
-			Obj.transform.SetParent(Game(type) ? scene.transform : Parent(name, owner, made).transform, false);
+			Obj.transform.SetParent(Game(type) ? scene.transform : (on != null ? on : Parent(name, owner, made)).transform, false);
 			Obj.SetActive(!hidden.Contains(key));
 		}
 		if (type == typeof(GameObject)) { return Obj; }

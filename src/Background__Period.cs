@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The period of the day the world shows: day, or night, when the lights glow.
+/// The period of the day the world shows: day, or night, when the lights glow. The glow and star weathers are
+/// night; the others day.
 /// </summary>
 public class Background__Period : MyBehaviour {
 	public Manager mag;
@@ -16,5 +17,17 @@ public class Background__Period : MyBehaviour {
 
 	public bool Term__Night () {
 		return type == _type.night;
+	}
+
+	/// <summary>
+	/// The world's light for the weather Weather_Id: the tiles are drawn again, so that their lamps follow it.
+	/// </summary>
+	public void Type__Change (int Weather_Id) {
+		if (Weather_Id == mag.bg.weather._id.glow || Weather_Id == mag.bg.weather._id.star) {
+			Set(ref type, _type.night);
+		} else {
+			Set(ref type, _type.day);
+		}
+		mag.graphic.Refresh_Now();
 	}
 }

@@ -262,8 +262,6 @@ public class Background__Weather : MyBehaviour {
 		_1 += 1;
 		MyBehaviour.Set(ref _snow.lengths[_1], _snow._length._3);
 		_1 += 1;
-		// Lengths are copied into the array, so the source object is dropped.
-		_snow._length = null;
 		//動き
 		Snow__Init__Movement();
 		MyBehaviour.Set(ref _snow.step, _step.close);
@@ -315,11 +313,11 @@ public class Background__Weather : MyBehaviour {
 			snow = snow_Obj.GetComponent<Background__Weather__Prefabs>();
 			//背景の雪
 			int _1 = 0;
+			MyBehaviour.Sprite_Depth(ref snow.sprites[_1], _Sprite.depth.weather_Back._3);
+			_1 += 1;
+			MyBehaviour.Sprite_Depth(ref snow.sprites[_1], _Sprite.depth.weather_Back._3);
+			_1 += 1;
 			MyBehaviour.Sprite_Depth(ref snow.sprites[_1], _Sprite.depth.weather_Middle._3);
-			_1 += 1;
-			MyBehaviour.Sprite_Depth(ref snow.sprites[_1], _Sprite.depth.weather_Back._3);
-			_1 += 1;
-			MyBehaviour.Sprite_Depth(ref snow.sprites[_1], _Sprite.depth.weather_Back._3);
 			_1 += 1;
 			MyBehaviour.Sprites_Alpha(ref snow.sprites, 0);
 		}
@@ -466,7 +464,6 @@ public class Background__Weather : MyBehaviour {
 		_1 += 1;
 		MyBehaviour.Set(ref _leaf.lengths[_1], _leaf._length._2);
 		_1 += 1;
-		_leaf._length = null;
 		//動き
 		Leaf__Init__Movement();
 		MyBehaviour.Set(ref _leaf.step, _step.close);
@@ -681,7 +678,6 @@ public class Background__Weather : MyBehaviour {
 		_1 += 1;
 		MyBehaviour.Set(ref _sakura.lengths[_1], _sakura._length._2);
 		_1 += 1;
-		_sakura._length = null;
 		//動き
 		Sakura__Init__Movement();
 		MyBehaviour.Set(ref _sakura.step, _step.close);
@@ -893,7 +889,6 @@ public class Background__Weather : MyBehaviour {
 		_1 += 1;
 		MyBehaviour.Set(ref _glow.lengths[_1], _glow._length._2);
 		_1 += 1;
-		_glow._length = null;
 		//動き
 		Glow__Init__Movement();
 		MyBehaviour.Set(ref _glow.step, _step.close);
@@ -1460,9 +1455,9 @@ public class Background__Weather : MyBehaviour {
 			//ファイルの保存
 			string path = mag.data.File__Path__Weather(mag.data._key.id.auto_Save);
 			mag.data.File__Save__Int(this.id, path);
+			//サーバーの場合
+			mag.multi.passage.Weather_Change();
 		}
-		//サーバーの場合
-		mag.multi.passage.Weather_Change();
 	}
 	/// <summary>
 	/// True only when leaving this rain kind for a different id. The rain sprite fades out only

@@ -33,6 +33,14 @@ public class Data__Manager : MyBehaviour {
 	public void File__Save__Int (int Value, string Path_) {
 		File.WriteAllText(Path_, Value.ToString());
 	}
+	/// <summary>
+	/// Value becomes the number saved in the file, where there is one.
+	/// </summary>
+	public void File__Load__Int (ref int Value, string Path_) {
+		if (File.Exists(Path_)) {
+			Set(ref Value, String__To__Int(File.ReadAllText(Path_)));
+		}
+	}
 
 	public bool Term__World__Exist (int Key) {
 		return File.Exists(File__Path(Key));

@@ -9,11 +9,18 @@ public class Effect__Manager : MyBehaviour {
 	public Manager mag;
 
 	public Effect__Type__Instrument _instrument;
+	public Effect__Type__Background _background;
+	public Effect__Type__Other _other;
 
 	public GameObject root;
 	public Effect__Prefab effect_Prefab;
 
 	public readonly int number = 64;
+
+	/// <summary>
+	/// How many tiles outside the view an effect is still shown, unless its kind sets its own.
+	/// </summary>
+	public readonly int offset_Standard = 4;
 
 	[System.NonSerialized] public Effects[] effects;
 	public class Effects {
@@ -24,6 +31,7 @@ public class Effect__Manager : MyBehaviour {
 		public int step;
 		public float timer, time;
 		public Vector2 position;
+		public int offset;
 
 		public Speed speed = new Speed();
 		public class Speed {
@@ -48,7 +56,7 @@ public class Effect__Manager : MyBehaviour {
 		public class _Sprite_ {
 			public int step, step_Max;
 			public float timer, time;
-			public float alpha = 1f, alpha_Speed;
+			public float alpha = 1f, alpha_Start = 1f, alpha_Speed;
 			public float angle, rotate;
 			public Color color = Color.white;
 		}
@@ -69,6 +77,16 @@ public class Effect__Manager : MyBehaviour {
 				public int hit;
 				public int sound_Wave;
 			}
+		}
+
+		public Background background = new Background();
+		public class Background {
+			public int rain, snow, leaf, sakura, glow, star;
+		}
+
+		public Other other = new Other();
+		public class Other {
+			public int raindrop, sharp;
 		}
 	}
 
@@ -97,9 +115,18 @@ public class Effect__Manager : MyBehaviour {
 		Order(ref i, ref _id.instrument.temple_Block);
 		Order(ref i, ref _id.instrument.taiko.hit);
 		Order(ref i, ref _id.instrument.taiko.sound_Wave);
+		Order(ref i, ref _id.background.rain);
+		Order(ref i, ref _id.background.snow);
+		Order(ref i, ref _id.background.leaf);
+		Order(ref i, ref _id.background.sakura);
+		Order(ref i, ref _id.background.glow);
+		Order(ref i, ref _id.background.star);
+		Order(ref i, ref _id.other.raindrop);
+		Order(ref i, ref _id.other.sharp);
 		_atlas.point.name = "point";
 		_atlas.trilinear.name = "trilinear";
 		_instrument.Init();
+		_background.Init();
 
 		effects = new Effects[number];
 		for (int e = 0; e < effects.Length; e++) {
@@ -123,6 +150,12 @@ public class Effect__Manager : MyBehaviour {
 	public void Set__Type (int Id, Vector2 Position, int Type, int Direction = 0) {
 		int Slot = Slot__New(Id, Position, Type, Direction);
 		if (Slot >= 0) { Kind__Set(Slot); }
+	}
+	public void Set__Type__Double (int Id, Vector2 Position, int Type, int Type_Second) {
+		int Slot = Slot__New(Id, Position, Type, 0);
+		if (Slot < 0) { return; }
+		Set(ref effects[Slot].type_Second, Type_Second);
+		Kind__Set(Slot);
 	}
 
 	/// <summary>
@@ -153,6 +186,7 @@ public class Effect__Manager : MyBehaviour {
 				Zero(ref E.timer);
 				Zero(ref E.time);
 				Set(ref E.position, Position);
+				Set(ref E.offset, offset_Standard);
 				Zero(ref E.speed.x);
 				Zero(ref E.speed.y);
 				Zero(ref E.speed.accelerate.x);
@@ -160,6 +194,7 @@ public class Effect__Manager : MyBehaviour {
 				Zero(ref E.move.angle);
 				E._sprite = new Effects._Sprite_();
 				True(E.root.transform.parent.gameObject);
+				True(E.root);
 				ObjReset(E.root);
 				ObjReset(E.obj);
 				Sprite_Color(ref E.sprite, Color.white);
@@ -178,6 +213,15 @@ public class Effect__Manager : MyBehaviour {
 		else if (Kind == _id.instrument.temple_Block) { _instrument.Temple_Block(Id); }
 		else if (Kind == _id.instrument.taiko.hit) { _instrument.Taiko__Hit(Id); }
 		else if (Kind == _id.instrument.taiko.sound_Wave) { _instrument.Taiko__Sound_Wave(Id); }
+		else if (Kind == _id.background.rain) { _background.Rain(Id); }
+		else if (Kind == _id.background.snow) { _background.Snow(Id); }
+		else if (Kind == _id.background.leaf) { _background.Leaf(Id); }
+		else if (Kind == _id.background.sakura) { _background.Sakura(Id); }
+		else if (Kind == _id.background.glow) { _background.Glow(Id); }
+		else if (Kind == _id.background.star) { _background.Star(Id); }
+		else if (Kind == _id.other.raindrop) { _other.Raindrop(Id); }
+		else if (Kind == _id.other.sharp) { _other.Sharp(Id); }
+		Set(ref effects[Id]._sprite.alpha_Start, effects[Id]._sprite.alpha);
 	}
 
 	void Move_Smoke (int Id) {
@@ -203,6 +247,20 @@ public class Effect__Manager : MyBehaviour {
 					_instrument.Musical_Note__Refresh(i);
 				} else if (Kind == _id.instrument.taiko.sound_Wave) {
 					_instrument.Taiko__Sound_Wave__Update(i);
+				} else if (Kind == _id.background.rain) {
+					_background.Rain__Update(i);
+				} else if (Kind == _id.background.snow) {
+					_background.Snow__Update(i);
+				} else if (Kind == _id.background.leaf) {
+					_background.Leaf__Update(i);
+				} else if (Kind == _id.background.sakura) {
+					_background.Sakura__Update(i);
+				} else if (Kind == _id.background.glow) {
+					_background.Glow__Update(i);
+				} else if (Kind == _id.background.star) {
+					_background.Star__Update(i);
+				} else if (Kind == _id.other.sharp) {
+					_other.Sharp__Update(i);
 				} else {
 					Frames__Update(i);
 				}
@@ -210,6 +268,7 @@ public class Effect__Manager : MyBehaviour {
 					Position__Refresh(i);
 					_Sprite_Alpha(i);
 					AngleSet(effects[i].root, effects[i]._sprite.angle);
+					Active(effects[i].root, Term__Display(i));
 				}
 			}
 		}
@@ -217,7 +276,7 @@ public class Effect__Manager : MyBehaviour {
 
 	/// <summary>
 	/// A kind without its own update: with frames, each frame lasts _sprite.time and it ends after the last one,
-	/// fading as it goes; with none, it ends after time.
+	/// fading from the alpha its kind gave it; with none, it ends after time.
 	/// </summary>
 	void Frames__Update (int Id) {
 		Effects E = effects[Id];
@@ -229,7 +288,7 @@ public class Effect__Manager : MyBehaviour {
 				}
 				_Sprite_Refresh(Id, E.sprite_Name, E._sprite.step);
 			}
-			Set(ref E._sprite.alpha, 1f - (E._sprite.step - 1 + E._sprite.timer / E._sprite.time) / E._sprite.step_Max);
+			Set(ref E._sprite.alpha, E._sprite.alpha_Start * (1f - (E._sprite.step - 1 + E._sprite.timer / E._sprite.time) / E._sprite.step_Max));
 		} else if (Term_Timer(ref E.timer, E.time)) {
 			End(Id);
 		}
@@ -247,6 +306,16 @@ public class Effect__Manager : MyBehaviour {
 		PosSet(effects[Id].root, X, effects[Id].position.y - Origin.y);
 	}
 
+	/// <summary>
+	/// The effect is shown while it is within its offset in tiles of the view.
+	/// </summary>
+	bool Term__Display (int Id) {
+		float Size = mag.camera.cameras[mag.camera._id._default].orthographicSize;
+		Vector2 Distance = effects[Id].root.transform.localPosition;
+		float Margin = MyExtension.TPS(effects[Id].offset);
+		return Mathf.Abs(Distance.x) <= MyExtension.Half(_Screen.width) * Size + Margin && Mathf.Abs(Distance.y) <= MyExtension.Half(_Screen.height) * Size + Margin;
+	}
+
 	public void End (int Id) {
 		False(ref effects[Id].active);
 		False(effects[Id].root.transform.parent.gameObject);
@@ -258,7 +327,17 @@ public class Effect__Manager : MyBehaviour {
 	/// Puts the pivot back on the effect's place, unturned and at scale 1.
 	/// </summary>
 	public void Set__Offset__Pivot_Position (int Id) {
+		Set(ref effects[Id].offset, offset_Standard);
 		ObjReset(effects[Id].obj);
+	}
+	public void Set__Offset (int Id, int Offset) {
+		Set(ref effects[Id].offset, Offset);
+	}
+	public void Set__Pivot__Position (int Id, Vector2 Position) {
+		PosSet(effects[Id].obj, Position);
+	}
+	public void Set__Pivot__Position__Standard (int Id) {
+		PosZero(effects[Id].obj);
 	}
 	public void Set__Pivot__Angle (int Id, float Angle) {
 		AngleSet(effects[Id].obj, Angle);
@@ -275,6 +354,15 @@ public class Effect__Manager : MyBehaviour {
 	public void Set__Pivot__Scale__Zero (int Id) {
 		ScaleSet(effects[Id].obj, 0f);
 	}
+	public void Set__Pivot__Scale__X (int Id, float X) {
+		ScaleSetX(effects[Id].obj, X);
+	}
+	public void Set__Pivot__Scale__Y (int Id, float Y) {
+		ScaleSetY(effects[Id].obj, Y);
+	}
+	public void Set__Pivot__Scale__XY (int Id, float X, float Y) {
+		ScaleSetXY(effects[Id].obj, X, Y);
+	}
 	/// <summary>
 	/// Moves the effect; Is_Refresh shows it at once.
 	/// </summary>
@@ -282,9 +370,27 @@ public class Effect__Manager : MyBehaviour {
 		Set(ref effects[Id].position, effects[Id].position + Add);
 		if (Is_Refresh) { Position__Refresh(Id); }
 	}
+	public void Set__Position__Add__Y (int Id, float Y) {
+		Set(ref effects[Id].position.y, effects[Id].position.y + Y);
+	}
 	public void Set__Time (int Id, float Time_) {
 		Set(ref effects[Id].time, Time_);
 		Zero(ref effects[Id].timer);
+	}
+	public void Set__Step (int Id, int Step) {
+		Set(ref effects[Id].step, Step);
+	}
+	public void Set__Speed__Y (int Id, float Speed) {
+		Set(ref effects[Id].speed.y, Speed);
+	}
+	public void Set__Speed_Accelerate__X (int Id, float Accelerate) {
+		Set(ref effects[Id].speed.accelerate.x, Accelerate);
+	}
+	public void Set__Move__Speed (int Id, float Speed) {
+		Set(ref effects[Id].move.speed, Speed);
+	}
+	public void Set__Move__Angle (int Id, float Angle) {
+		Set(ref effects[Id].move.angle, Angle);
 	}
 
 	public void Set__Sprite__Atlas (int Id, NGUIAtlas Atlas) {
@@ -311,6 +417,27 @@ public class Effect__Manager : MyBehaviour {
 	}
 	public void Set__Sprite__Alpha_Speed (int Id, float Speed) {
 		Set(ref effects[Id]._sprite.alpha_Speed, Speed);
+	}
+	/// <summary>
+	/// An effect of frames 1 to Step_Max, shown from the first.
+	/// </summary>
+	public void Set__Sprite__Step_Max (int Id, int Step_Max) {
+		Set(ref effects[Id]._sprite.step_Max, Step_Max);
+		_Sprite_Refresh(Id, effects[Id].sprite_Name, 1);
+		Set(ref effects[Id]._sprite.step, 1);
+	}
+	public void Set__Sprite__Time (int Id, float Time_) {
+		Set(ref effects[Id]._sprite.time, Time_);
+		Zero(ref effects[Id]._sprite.timer);
+	}
+	public void Set__Sprite__Angle (int Id, float Angle) {
+		Set(ref effects[Id]._sprite.angle, Angle);
+	}
+	public void Set__Sprite__Angle__Add (int Id, float Angle) {
+		Set(ref effects[Id]._sprite.angle, effects[Id]._sprite.angle + Angle);
+	}
+	public void Set__Sprite__Rotate (int Id, float Rotate) {
+		Set(ref effects[Id]._sprite.rotate, Rotate);
 	}
 
 	public void _Sprite_Alpha (int Id) {

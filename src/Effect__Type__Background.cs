@@ -174,12 +174,9 @@ public class Effect__Type__Background : MyBehaviour
 		// the sprite angle, so the drop travels along its own slant.
 		Vector2 p = AngleMove(MyExtension.TiMe(eff.effects[Id].move.speed), AngleMoveAngle(eff.effects[Id].move.angle));
 		eff.Set__Position__Add(Id, p, true);
-		if(Term__Disappear(Id, mag.bg.weather._id.rain, eff.effects[Id]._sprite.alpha_Speed) == true)
-		{
-			eff.End(Id);
-			return;
-		}
-		if(Term__Disappear(Id, mag.bg.weather._id.thunderstorm, eff.effects[Id]._sprite.alpha_Speed) == true)
+		// A drop fades once the weather is no longer the rain it fell in.
+		int _State = eff.effects[Id].type == _rain.type.rain ? mag.bg.weather._id.rain : mag.bg.weather._id.thunderstorm;
+		if(Term__Disappear(Id, _State, eff.effects[Id]._sprite.alpha_Speed) == true)
 		{
 			eff.End(Id);
 			return;

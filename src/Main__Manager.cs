@@ -31,6 +31,8 @@ public class Main__Manager : MyBehaviour {
 			mag.tile_Sprite.animation._Update(mag.tile.tiles);
 			mag.tile_Sprite.state._Update(mag.tile.tiles);
 			mag.tile_Sprite.effect._Update();
+			mag.bg.weather._Update();
+			mag.sound.Weather__Update();
 			mag.effect._Update();
 			mag.graphic.Refresh();
 			mag.graphic.Tile_Disable_Update();

@@ -757,4 +757,31 @@ public class MyBehaviour : MonoBehaviour {
 		int Id = -1;
 		Orders__Fields(ref Id, Table);
 	}
+
+/*
+	Weather
+*/
+	public const int positive = 1;
+	/// <summary>
+	/// Takes Down off Alpha: true when nothing is left.
+	/// </summary>
+	public static bool Term_Timer_Alpha_Down (ref float Alpha, float Down) {
+		Alpha -= Down;
+		return Alpha <= 0f;
+	}
+	/// <summary>
+	/// Heads or tails.
+	/// </summary>
+	public static bool Random_Alternative () {
+		return Random.Range(0, 2) == 0;
+	}
+	/// <summary>
+	/// Each sprite takes the alpha of its index.
+	/// </summary>
+	public static void Sprites_Alpha (ref UISprite[] Sprites, float[] Alphas) {
+		for (int i = 0; i < Sprites.Length && i < Alphas.Length; ++i) { Sprite_Alpha(ref Sprites[i], Alphas[i]); }
+	}
+	public static void Sprites_Refresh (ref UISprite[] Sprites, string Name, int Step = 0) {
+		for (int i = 0; i < Sprites.Length; ++i) { Sprite_Refresh(ref Sprites[i], Name, Step); }
+	}
 }

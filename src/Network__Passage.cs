@@ -42,6 +42,11 @@ public class Network__Passage : MyBehaviour {
 		Send__Others("Receive__Wheel__Angle", Position, Angle);
 	}
 
+	//Weather
+	public void Weather_Change () {
+		Send__Others("Receive__Weather_Change", mag.bg.weather.id);
+	}
+
 	void Send__Others (string Method, params object[] Args) {
 		foreach (Player Player_ in PhotonNetwork.otherPlayers) {
 			PhotonNetwork.RPC(Method, Player_, Args);

@@ -16,6 +16,13 @@ public class Physics__Manager : MyBehaviour {
 			public Vector2 tile;
 		}
 
+		public Speed speed = new Speed();
+		public class Speed {
+			public float x, y;
+		}
+
+		public bool is_Covered;
+
 		public Collider collider = new Collider();
 		public class Collider {
 			public Vector2 middle;

@@ -13,6 +13,8 @@ public class Sound__Manager : MyBehaviour {
 		public readonly float inertia_Ball = 0.25f;
 		public readonly float trigger = 0.25f;
 		public readonly float penguin_Trap = 0.25f;
+		public readonly float rain = 0.25f;
+		public readonly float thunder = 0.5f;
 	}
 
 	/// <summary>
@@ -62,5 +64,26 @@ public class Sound__Manager : MyBehaviour {
 	}
 	public void Penguin_Trap__Penguin_Fly () {
 		_Sound.Play(_Sound._id.se.penguin_Trap.penguin_Fly, _volume.penguin_Trap, false);
+	}
+
+	/// <summary>
+	/// Each frame: while it rains the rain's loop plays, the heavy one in a thunderstorm. The weather stops them.
+	/// </summary>
+	public void Weather__Update () {
+		if (mag.bg.weather.Term__Rain()) {
+			int Id = mag.bg.weather.id == mag.bg.weather._id.thunderstorm ? _Sound._id.se.rain_Large : _Sound._id.se.rain_Small;
+			if (!_Sound.sources[Id].is_Playing) {
+				_Sound.Play(Id, _volume.rain, true);
+			}
+		}
+	}
+	public void Rain__Small__Stop () {
+		_Sound.Stop(_Sound._id.se.rain_Small);
+	}
+	public void Rain__Large__Stop () {
+		_Sound.Stop(_Sound._id.se.rain_Large);
+	}
+	public void Thunder () {
+		_Sound.Play(_Sound._id.se.thunder, _volume.thunder, false);
 	}
 }

@@ -29,6 +29,10 @@ public static class _Sound {
 				public int penguin_Fall;
 				public int penguin_Fly;
 			}
+
+			public int rain_Small;
+			public int rain_Large;
+			public int thunder;
 		}
 
 		public Bgm bgm = new Bgm();
@@ -76,6 +80,9 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.ice_Cube_Hit);
 		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.penguin_Fall);
 		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.penguin_Fly);
+		MyBehaviour.Order(ref Id, ref _id.se.rain_Small);
+		MyBehaviour.Order(ref Id, ref _id.se.rain_Large);
+		MyBehaviour.Order(ref Id, ref _id.se.thunder);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {

@@ -120,6 +120,22 @@ public static class _Sprite {
 		public readonly int[] handheld_Front_Of_Players = { 900, 901, 902, 903, 904, 905, 906, 907 };
 		public readonly int hat_Trilinear_Front_Of_Players = 910;
 
+		/// <summary>
+		/// The weather's layers: the back ones behind the tiles, the middle ones between the middle tiles and the figures.
+		/// </summary>
+		public Weather_Back weather_Back = new Weather_Back();
+		public class Weather_Back {
+			public readonly int _1 = 1;
+			public readonly int _2 = 2;
+			public readonly int _3 = 3;
+		}
+		public Weather_Middle weather_Middle = new Weather_Middle();
+		public class Weather_Middle {
+			public readonly int _3 = 33;
+			public readonly int _4 = 34;
+			public readonly int _5 = 35;
+		}
+
 		public Effect_Front effect_Front = new Effect_Front();
 		public class Effect_Front {
 			public readonly int front = 1100;
