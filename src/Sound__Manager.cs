@@ -77,6 +77,13 @@ public class Sound__Manager : MyBehaviour {
 			}
 		}
 	}
+	/// <summary>
+	/// The rain is not heard once the main scene has gone.
+	/// </summary>
+	void OnDestroy () {
+		Rain__Small__Stop();
+		Rain__Large__Stop();
+	}
 	public void Rain__Small__Stop () {
 		_Sound.Stop(_Sound._id.se.rain_Small);
 	}
