@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The short effects in the world (mag.effect): dust, notes, hits. Each spawn takes a free slot of effects, placed
-/// at a world position; its kind sets it up, and each frame its kind's update runs (or, for a kind without one,
-/// its frames play through time and it ends), then its place, alpha and angle are shown.
+/// The short effects in the world (mag.effect): dust, notes, hits, the weather's particles. Each spawn takes a free
+/// slot of effects, placed at a world position; its kind sets it up, and each frame its kind's update runs (or, for a
+/// kind without one, its frames play through time and it ends), then its place, alpha and angle are shown, while it
+/// is within its offset of the view.
 /// </summary>
 public class Effect__Manager : MyBehaviour {
 	public Manager mag;
@@ -261,6 +262,7 @@ public class Effect__Manager : MyBehaviour {
 					_background.Star__Update(i);
 				} else if (Kind == _id.other.sharp) {
 					_other.Sharp__Update(i);
+					if (effects[i].active) { _Sprite_Refresh(i, effects[i].sprite_Name, effects[i]._sprite.step); }
 				} else {
 					Frames__Update(i);
 				}
