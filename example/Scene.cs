@@ -9,11 +9,12 @@ using UnityEngine;
 /// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
-/// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
+/// where there is one (widgets `sprites` on `objs`). An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
 /// asset holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays, of
 /// [Serializable] classes too (each element's root named after the array), are one long unless `lengths` says
 /// otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long. An object sits under the field
-/// X_Pivot the same way, X_Pivot winning over X_Root. The objects that `hidden` names start inactive.
+/// X_Pivot the same way, X_Pivot winning over X_Root; a field named pivot holds the other objects of its class, and a
+/// [Serializable] class's objects sit where an object of its field's name would. The objects that `hidden` names start inactive.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -59,6 +60,9 @@ public static class Scene {
 		{ "Tile_Sprite__Manager.init_Objs", 4 },
 		{ "Tile_Sprite__Manager.init_Sprites", 4 },
 		{ "UI__Gameplay__Penguin_Trap__Prefab.ice_Cubes", 37 },
+		{ "UI__Item_Slot.tile_Objs", 5 },
+		{ "UI__Item_Slot.objs", 5 },
+		{ "UI__Item_Slot.sprites", 5 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -71,6 +75,7 @@ public static class Scene {
 		{ "Grid__Manager.prefab", new[] { typeof(UISprite) } },
 		{ "Effect__Manager.effect_Prefab", new[] { typeof(Effect__Prefab) } },
 		{ "UI__Gameplay__Penguin_Trap.prefab", new[] { typeof(UI__Gameplay__Penguin_Trap__Prefab) } },
+		{ "UI__Item_Slot.tile_Prefab", new[] { typeof(Tile__Prefab) } },
 	};
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
@@ -107,7 +112,7 @@ public static class Scene {
 		return (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && !f.IsLiteral;
 	}
 
-	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null) {
+	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null, GameObject holder = null) {
 		if (!seen.Add(target)) { return; }
 		List<FieldInfo> Fields = new List<FieldInfo>();
 		List<FieldInfo> Plain = new List<FieldInfo>();
@@ -133,11 +138,11 @@ public static class Scene {
 				Array Objs = Holder(F.Name, Made) as Array;
 				for (int i = 0; i < Length; ++i) {
 					GameObject On = Objs != null && i < Objs.Length ? Objs.GetValue(i) as GameObject : null;
-					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, owner.gameObject, scene, Made, shared, seen), i);
+					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, holder ?? owner.gameObject, scene, Made, shared, seen), i);
 				}
 				Value = Array_;
 			} else {
-				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
+				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Made) as GameObject, holder ?? owner.gameObject, scene, Made, shared, seen);
 			}
 			if (name != null && F.Name == "root") { ((GameObject)Value).name = name; }
 			F.SetValue(target, Value);
@@ -145,6 +150,7 @@ public static class Scene {
 		}
 		foreach (FieldInfo F in Plain) {
 			object Value = F.GetValue(target);
+			GameObject Inner = Parent(F.Name, holder ?? owner.gameObject, Made);
 			if (F.FieldType.IsArray && (Value == null || ((Array)Value).Length == 0)) {
 				Type E = F.FieldType.GetElementType();
 				Array Array_ = Array.CreateInstance(E, lengths.TryGetValue(owner.GetType().Name + "." + F.Name, out int L) ? L : 1);
@@ -152,8 +158,8 @@ public static class Scene {
 				F.SetValue(target, Value = Array_);
 			}
 			if (Value is Array Items) {
-				for (int i = 0; i < Items.Length; ++i) { Fill(Items.GetValue(i), owner, shared, scene, seen, F.Name + "_" + i); }
-			} else if (Value != null) { Fill(Value, owner, shared, scene, seen); }
+				for (int i = 0; i < Items.Length; ++i) { Fill(Items.GetValue(i), owner, shared, scene, seen, F.Name + "_" + i, Inner); }
+			} else if (Value != null) { Fill(Value, owner, shared, scene, seen, null, Inner); }
 		}
 	}
 
@@ -165,6 +171,7 @@ public static class Scene {
 
 	static object Holder(string name, Dictionary<string, object> made) {
 		foreach (string Suffix in widget_Suffixes) {
+			if (Suffix.EndsWith("s") && name == Suffix.Substring(1).ToLower() && made.TryGetValue("objs", out object Bare)) { return Bare; }
 			if (name.EndsWith(Suffix)) {
 				string Base = name.Substring(0, name.Length - Suffix.Length);
 				if (made.TryGetValue(Base + (Suffix.EndsWith("s") ? "_Objs" : "_Obj"), out object Holder_)) { return Holder_; }
@@ -177,8 +184,9 @@ public static class Scene {
 		GameObject Parent_ = name != "root" && made.TryGetValue("root", out object Root) ? (GameObject)Root : owner;
 		int Best = 0;
 		foreach (KeyValuePair<string, object> P in made) {
-			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : P.Key.EndsWith("_Pivot") ? P.Key.Substring(0, P.Key.Length - 6) : null;
-			if (Prefix != null && (Prefix.Length > Best || Prefix.Length == Best && P.Key.EndsWith("_Pivot")) && name != P.Key && name.StartsWith(Prefix) && P.Value is GameObject G) {
+			bool Pivot = P.Key.EndsWith("_Pivot") || P.Key == "pivot";
+			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : P.Key == "pivot" ? "" : Pivot ? P.Key.Substring(0, P.Key.Length - 6) : null;
+			if (Prefix != null && (Prefix.Length > Best || Prefix.Length == Best && Pivot) && name != P.Key && name.StartsWith(Prefix) && P.Value is GameObject G) {
 				Parent_ = G;
 				Best = Prefix.Length;
 			}

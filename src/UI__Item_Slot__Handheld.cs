@@ -213,15 +213,18 @@ public class UI__Item_Slot__Handheld : MyBehaviour {
 		else if (Id == _Dressing._id.handheld.flower.step_2.blue) _Sprite_Color (ref Cls, _Palette._blue.a._3, i);
 		else if (Id == _Dressing._id.handheld.flower.step_2.white) _Sprite_Color (ref Cls, _Palette.white, i);
 	}
+	/// <summary>
+	/// As the step-2 flower, layer 1 tinted by the step-1 flower's own colour.
+	/// </summary>
 	private void Flower__Step_1 (ref UI__Dressing_Slot__Handheld Cls, int Id) {
 		Sprite_Init_Refresh (ref Cls, 2, _flower.sprite_Name.step_1, true);
 		_Sprite_Color (ref Cls, _Palette.white);
 		int i = 1;
-		if (Id == _Dressing._id.handheld.flower.step_2.yellow) _Sprite_Color (ref Cls, _Palette.yellow, i);
-		else if (Id == _Dressing._id.handheld.flower.step_2.red) _Sprite_Color (ref Cls, _Palette.red, i);
-		else if (Id == _Dressing._id.handheld.flower.step_2.green) _Sprite_Color (ref Cls, _Palette._green.b._3, i);
-		else if (Id == _Dressing._id.handheld.flower.step_2.blue) _Sprite_Color (ref Cls, _Palette._blue.a._3, i);
-		else if (Id == _Dressing._id.handheld.flower.step_2.white) _Sprite_Color (ref Cls, _Palette.white, i);
+		if (Id == _Dressing._id.handheld.flower.step_1.yellow) _Sprite_Color (ref Cls, _Palette.yellow, i);
+		else if (Id == _Dressing._id.handheld.flower.step_1.red) _Sprite_Color (ref Cls, _Palette.red, i);
+		else if (Id == _Dressing._id.handheld.flower.step_1.green) _Sprite_Color (ref Cls, _Palette._green.b._3, i);
+		else if (Id == _Dressing._id.handheld.flower.step_1.blue) _Sprite_Color (ref Cls, _Palette._blue.a._3, i);
+		else if (Id == _Dressing._id.handheld.flower.step_1.white) _Sprite_Color (ref Cls, _Palette.white, i);
 	}
 	private void Rose (ref UI__Dressing_Slot__Handheld Cls, int Id) {
 		// Three depth layers. Layer 0 is white, and the middle and front layers take the variant's

@@ -212,6 +212,7 @@ public Texts texts = new Texts();
 		loading.UpDate();
 		Fade_Update();
 		gameplay._Update();
+		item_Slot._Update();
 		currency.Currency_Update();
 		Note_Update();
 		Disconnected__Update();
