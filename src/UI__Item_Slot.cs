@@ -67,6 +67,8 @@ public class UI__Item_Slot : MyBehaviour {
 	/// </summary>
 	public void Tile__Set (int Slot, int Id) {
 		Tile_Sprite__Manager ts = mag.tile_Sprite;
+		for (int d = 0; d < _Tile.depth.number; d++) { Falses(tiles[Slot].objs[d]); }
+		False(tiles[Slot].string_Obj);
 		ts.tp.sprite_Names = new string[1];
 		ts._Set_Sprite_Name(_Tile.tiles[Id].sprite_Name);
 		ts.Set_Sprite(Id, tiles[Slot]);
