@@ -9,12 +9,13 @@ using UnityEngine;
 /// are one shared instance per type in the scene, each on its own object under the scene's root. A GameObject or
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
-/// where there is one (widgets `sprites` on `objs`). An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
+/// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
 /// asset holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays, of
 /// [Serializable] classes too (each element's root named after the array), are one long unless `lengths` says
 /// otherwise; a label array by font type (X_Text_Objs, X_Text_Labels) is two long. An object sits under the field
-/// X_Pivot the same way, X_Pivot winning over X_Root; a field named pivot holds the other objects of its class, and a
-/// [Serializable] class's objects sit where an object of its field's name would. The objects that `hidden` names start inactive.
+/// X_Pivot the same way, X_Pivot winning over X_Root. The objects that `hidden` names start inactive.
+/// Widgets `sprites` sit on `objs`; a field named pivot holds the other objects of its class; a [Serializable] class's
+/// objects sit where an object of its field's name would.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {

@@ -12,10 +12,6 @@ public class UI__Item_Slot : MyBehaviour {
 	public GameObject[] tile_Objs;
 	public Tile__Prefab tile_Prefab;
 	[System.NonSerialized] public Tile__Prefab[] tiles;
-	/// <summary>
-	/// The palette the tile slots show, from its first tile.
-	/// </summary>
-	[System.NonSerialized] public int slot_Type;
 
 	public UI__Item_Slot__Handheld handheld;
 	public GameObject handheld_Root;
@@ -53,7 +49,6 @@ public class UI__Item_Slot : MyBehaviour {
 	/// Shows a palette's tiles from its first one, a slot each; the slots past its last tile stay empty.
 	/// </summary>
 	public void Tiles__Set (int Slot_Type) {
-		Set(ref slot_Type, Slot_Type);
 		for (int i = 0; i < tiles.Length; i++) {
 			int Id = _Tile.slot_Types[Slot_Type].slot.start + i;
 			Active(tile_Objs[i], Id <= _Tile.slot_Types[Slot_Type].slot.end);
@@ -65,7 +60,7 @@ public class UI__Item_Slot : MyBehaviour {
 	/// Draws a tile's slot icon in a slot: its sprite, size and colour from the tile table, then the drawing of its
 	/// kind where it has one.
 	/// </summary>
-	public void Tile__Set (int Slot, int Id) {
+	void Tile__Set (int Slot, int Id) {
 		Tile_Sprite__Manager ts = mag.tile_Sprite;
 		for (int d = 0; d < _Tile.depth.number; d++) { Falses(tiles[Slot].objs[d]); }
 		False(tiles[Slot].string_Obj);
@@ -73,7 +68,8 @@ public class UI__Item_Slot : MyBehaviour {
 		ts._Set_Sprite_Name(_Tile.tiles[Id].sprite_Name);
 		ts.Set_Sprite(Id, tiles[Slot]);
 		if (_Tile.tiles[Id].type == _Tile.type.tile) {
-			Sprites_Size(ref ts.tp.sprites, MyExtension.TPS(_Tile.tiles[Id].sprite.size.width), MyExtension.TPS(_Tile.tiles[Id].sprite.size.height));
+			Sprites_Size(ref ts.tp.sprites, MyExtension.TPS(_Tile.tiles[Id].sprite.size.width),
+				MyExtension.TPS(_Tile.tiles[Id].sprite.size.height));
 			ts._Sprite_Color(_Tile.tiles[Id].sprite.color);
 		}
 		if (!ts.Term_Sprite_Set_Type(Id)) { ts._Sprite_Refresh(); }
