@@ -16,6 +16,8 @@ using UnityEngine;
 /// X_Text_Labels) is two long. An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root, and
 /// under (a widget: on) the one of its index of the field that `under` names. The objects that `hidden` names start
 /// inactive.
+/// Widgets `sprites` sit on `objs`; a field named pivot holds the other objects of its class; a [Serializable] class's
+/// objects sit where an object of its field's name would.
 /// </summary>
 public static class Scene {
 	public static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -67,6 +69,9 @@ public static class Scene {
 		{ "Background__Weather.snow_Prefab.pivots", 3 },
 		{ "Background__Weather.snow_Prefab.objs", 3 },
 		{ "Background__Weather.snow_Prefab.sprites", 3 },
+		{ "UI__Item_Slot.tile_Objs", 5 },
+		{ "UI__Item_Slot.objs", 5 },
+		{ "UI__Item_Slot.sprites", 5 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -79,6 +84,7 @@ public static class Scene {
 		{ "Grid__Manager.prefab", new[] { typeof(UISprite) } },
 		{ "Effect__Manager.effect_Prefab", new[] { typeof(Effect__Prefab) } },
 		{ "UI__Gameplay__Penguin_Trap.prefab", new[] { typeof(UI__Gameplay__Penguin_Trap__Prefab) } },
+		{ "UI__Item_Slot.tile_Prefab", new[] { typeof(Tile__Prefab) } },
 		{ "Background__Weather.rain_Prefab", new[] { typeof(Background__Weather__Rain) } },
 		{ "Background__Weather.snow_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
 		{ "Background__Weather.leaf_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
@@ -128,7 +134,7 @@ public static class Scene {
 		return (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && !f.IsLiteral;
 	}
 
-	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null, string asset = null) {
+	static void Fill(object target, Component owner, Dictionary<Type, Component> shared, GameObject scene, HashSet<object> seen, string name = null, string asset = null, GameObject holder = null) {
 		if (!seen.Add(target)) { return; }
 		List<FieldInfo> Fields = new List<FieldInfo>();
 		List<FieldInfo> Plain = new List<FieldInfo>();
@@ -154,11 +160,11 @@ public static class Scene {
 				Array Objs = Holder(F.Name, Key, Made) as Array;
 				for (int i = 0; i < Length; ++i) {
 					GameObject On = Objs != null && i < Objs.Length ? Objs.GetValue(i) as GameObject : null;
-					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, owner.gameObject, scene, Made, shared, seen), i);
+					Array_.SetValue(Make(E, F.Name + "_" + i, Key, On, holder ?? owner.gameObject, scene, Made, shared, seen), i);
 				}
 				Value = Array_;
 			} else {
-				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Key, Made) as GameObject, owner.gameObject, scene, Made, shared, seen);
+				Value = Make(F.FieldType, F.Name, Key, Holder(F.Name, Key, Made) as GameObject, holder ?? owner.gameObject, scene, Made, shared, seen);
 			}
 			if (name != null && F.Name == "root") { ((GameObject)Value).name = name; }
 			F.SetValue(target, Value);
@@ -166,6 +172,7 @@ public static class Scene {
 		}
 		foreach (FieldInfo F in Plain) {
 			object Value = F.GetValue(target);
+			GameObject Inner = Parent(F.Name, holder ?? owner.gameObject, Made);
 			if (F.FieldType.IsArray && (Value == null || ((Array)Value).Length == 0)) {
 				Type E = F.FieldType.GetElementType();
 				Array Array_ = Array.CreateInstance(E, lengths.TryGetValue(owner.GetType().Name + "." + F.Name, out int L) ? L : 1);
@@ -173,8 +180,8 @@ public static class Scene {
 				F.SetValue(target, Value = Array_);
 			}
 			if (Value is Array Items) {
-				for (int i = 0; i < Items.Length; ++i) { Fill(Items.GetValue(i), owner, shared, scene, seen, F.Name + "_" + i); }
-			} else if (Value != null) { Fill(Value, owner, shared, scene, seen); }
+				for (int i = 0; i < Items.Length; ++i) { Fill(Items.GetValue(i), owner, shared, scene, seen, F.Name + "_" + i, asset, Inner); }
+			} else if (Value != null) { Fill(Value, owner, shared, scene, seen, null, asset, Inner); }
 		}
 	}
 
@@ -187,6 +194,7 @@ public static class Scene {
 	static object Holder(string name, string key, Dictionary<string, object> made) {
 		if (under.TryGetValue(key, out string Under)) { return made[Under]; }
 		foreach (string Suffix in widget_Suffixes) {
+			if (Suffix.EndsWith("s") && name == Suffix.Substring(1).ToLower() && made.TryGetValue("objs", out object Bare)) { return Bare; }
 			if (name.EndsWith(Suffix)) {
 				string Base = name.Substring(0, name.Length - Suffix.Length);
 				if (made.TryGetValue(Base + (Suffix.EndsWith("s") ? "_Objs" : "_Obj"), out object Holder_)) { return Holder_; }
@@ -199,8 +207,9 @@ public static class Scene {
 		GameObject Parent_ = name != "root" && made.TryGetValue("root", out object Root) ? (GameObject)Root : owner;
 		int Best = 0;
 		foreach (KeyValuePair<string, object> P in made) {
-			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : P.Key.EndsWith("_Pivot") ? P.Key.Substring(0, P.Key.Length - 6) : null;
-			if (Prefix != null && (Prefix.Length > Best || Prefix.Length == Best && P.Key.EndsWith("_Pivot")) && name != P.Key && name.StartsWith(Prefix) && P.Value is GameObject G) {
+			bool Pivot = P.Key.EndsWith("_Pivot") || P.Key == "pivot";
+			string Prefix = P.Key.EndsWith("Root") ? P.Key.Substring(0, P.Key.Length - 4).TrimEnd('_') : P.Key == "pivot" ? "" : Pivot ? P.Key.Substring(0, P.Key.Length - 6) : null;
+			if (Prefix != null && (Prefix.Length > Best || Prefix.Length == Best && Pivot) && name != P.Key && name.StartsWith(Prefix) && P.Value is GameObject G) {
 				Parent_ = G;
 				Best = Prefix.Length;
 			}
