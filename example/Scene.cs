@@ -75,6 +75,8 @@ public static class Scene {
 	public static readonly HashSet<string> hidden = new HashSet<string> {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
 		"Tile__Prefab.color_Obj", "Tile__Prefab.string_Obj",
+		"UI__Gameplay__Calculator.root", "UI__Gameplay__Clock.root", "UI__Gameplay__Calendar.root", "UI__Gameplay__Compass.root",
+		"UI__Gameplay__Crocodile_Dentist.root", "UI__Gameplay__Connect_Four.root",
 	};
 	static Scene() {
 		foreach (string Layer in new[] { "back", "middle", "front", "text", "collider", "display", "wire_1", "wire_2" }) {

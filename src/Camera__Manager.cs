@@ -29,6 +29,21 @@ public class Camera__Manager : MyBehaviour {
 		public bool is_Zoom_In_End;
 	}
 
+	/// <summary>
+	/// The default camera shakes: it jumps between Position_Offset and its opposite a frame each, number times.
+	/// </summary>
+	public __Shake _shake = new __Shake();
+	public class __Shake {
+		public int step;
+		public Vector2 position_Offset;
+
+		public Common common = new Common();
+		public class Common {
+			public readonly int number = 8;
+			public readonly Vector2 position_Offset = new Vector2(2f, 1f);
+		}
+	}
+
 	public void Init () {
 		int Id = -1;
 		Order(ref Id, ref _id._default);
@@ -37,6 +52,18 @@ public class Camera__Manager : MyBehaviour {
 			_Screen.Root_Fit(Root);
 		}
 		Set(ref zoom.state, _Camera_.zoom.state.basic);
+	}
+
+	public void Shake (int Number, Vector2 Position_Offset) {
+		Set(ref _shake.step, Number);
+		Set(ref _shake.position_Offset, Position_Offset);
+	}
+
+	public void _Update () {
+		if (_shake.step > 0) {
+			_shake.step--;
+			PosSet(cameras[_id._default].gameObject, _shake.step == 0 ? Vector2.zero : _shake.step % 2 == 0 ? _shake.position_Offset : -_shake.position_Offset);
+		}
 	}
 
 	public bool Term_Is_Zoom_In () {

@@ -11,6 +11,7 @@ public class Character__Manager : MyBehaviour {
 	public Character__Sprite sprite;
 	public Character__Init__State init;
 	public Character__Part part = new Character__Part();
+	public Character__Image image = new Character__Image();
 
 	[System.NonSerialized] public States[] _states;
 	[System.NonSerialized] public Images[] _images;

@@ -154,6 +154,12 @@ public class Character__State__Term__Standard : MyBehaviour {
 	public bool Slap_Bear (int State) {
 		return Inside_Equal(State, state._id.slap_Bear._1._1, state._id.slap_Bear._2._2);
 	}
+	/// <summary>
+	/// A figure standing still, or reeling already, can be slapped.
+	/// </summary>
+	public bool To__Slap_Bear__1 (int State) {
+		return Idle__Static(State) || Look_Up__Static(State) || Slap_Bear(State);
+	}
 	public bool Squat (int State) {
 		return Inside_Equal(State, state._id.squat.action, state._id.squat.sneeze.end.up);
 	}

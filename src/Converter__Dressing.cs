@@ -1,9 +1,6 @@
 using UnityEngine;
 
 //Imports
-using static ReadPlay;
-using static MyStatic;
-using static Tile;
 
 /// <summary>
 /// Converts between map tiles and held items in both directions and builds the combined tiles made

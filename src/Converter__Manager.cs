@@ -1,10 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Converts positions between the world's tiles, the display's cells and the screen.
+/// Converts positions between the world's tiles, the display's cells and the screen; dressing converts between held
+/// items and tiles.
 /// </summary>
 public class Converter__Manager : MyBehaviour {
 	public Manager mag;
+	public Converter__Dressing dressing;
 
 	/// <summary>
 	/// The display cell that shows a world tile: the inverse of Graphic__Manager.Tile_Loop, so display row J shows

@@ -70,6 +70,23 @@ public class Effect__Manager : MyBehaviour {
 				public int sound_Wave;
 			}
 		}
+
+		public int action;
+		public int slap;
+		public int kiss;
+		public int air_Kiss;
+		public int eat;
+		public int clapping;
+		public int rock_Paper_Scissors;
+		public Fart fart = new Fart();
+		public class Fart {
+			public int standard;
+			public int charge;
+		}
+		public Sneeze sneeze = new Sneeze();
+		public class Sneeze {
+			public int side;
+		}
 	}
 
 	public __Atlas _atlas = new __Atlas();
@@ -89,6 +106,17 @@ public class Effect__Manager : MyBehaviour {
 		public readonly float time = 0.075f;
 	}
 
+	/// <summary>
+	/// The figures' action effects: frames of their sprite, turned the way the figure faces, fading as they play.
+	/// </summary>
+	public _Action _action = new _Action();
+	public class _Action {
+		public readonly int size = 16;
+		public readonly int step_Max = 3;
+		public readonly float time = 0.1f;
+		public readonly string[] sprite_Names = { "Effect_Action", "Effect_Slap", "Effect_Kiss", "Effect_Air_Kiss", "Effect_Eat", "Effect_Clapping", "Effect_Rock_Paper_Scissors", "Effect_Fart", "Effect_Fart_Charge", "Effect_Sneeze" };
+	}
+
 	public void Init () {
 		int i = -1;
 		Order(ref i, ref _id.move_Smoke);
@@ -97,6 +125,16 @@ public class Effect__Manager : MyBehaviour {
 		Order(ref i, ref _id.instrument.temple_Block);
 		Order(ref i, ref _id.instrument.taiko.hit);
 		Order(ref i, ref _id.instrument.taiko.sound_Wave);
+		Order(ref i, ref _id.action);
+		Order(ref i, ref _id.slap);
+		Order(ref i, ref _id.kiss);
+		Order(ref i, ref _id.air_Kiss);
+		Order(ref i, ref _id.eat);
+		Order(ref i, ref _id.clapping);
+		Order(ref i, ref _id.rock_Paper_Scissors);
+		Order(ref i, ref _id.fart.standard);
+		Order(ref i, ref _id.fart.charge);
+		Order(ref i, ref _id.sneeze.side);
 		_atlas.point.name = "point";
 		_atlas.trilinear.name = "trilinear";
 		_instrument.Init();
@@ -178,6 +216,7 @@ public class Effect__Manager : MyBehaviour {
 		else if (Kind == _id.instrument.temple_Block) { _instrument.Temple_Block(Id); }
 		else if (Kind == _id.instrument.taiko.hit) { _instrument.Taiko__Hit(Id); }
 		else if (Kind == _id.instrument.taiko.sound_Wave) { _instrument.Taiko__Sound_Wave(Id); }
+		else if (Inside_Equal(Kind, _id.action, _id.sneeze.side)) { Action(Id, _action.sprite_Names[Kind - _id.action]); }
 	}
 
 	void Move_Smoke (int Id) {
@@ -189,6 +228,19 @@ public class Effect__Manager : MyBehaviour {
 		Set(ref effects[Id]._sprite.time, _move_Smoke.time);
 		_Sprite_Refresh(Id, _move_Smoke.sprite_Name, 1);
 		_Sprite_Size(Id, _move_Smoke.size);
+		_Sprite_Depth(Id, _Sprite.depth.effect_Front.front);
+	}
+
+	void Action (int Id, string Sprite_Name) {
+		Set__Offset__Pivot_Position(Id);
+		Set__Pivot__Direction(Id);
+		Set__Sprite__Atlas(Id, _atlas.point);
+		Set__Sprite__Name(Id, Sprite_Name);
+		Set(ref effects[Id]._sprite.step, 1);
+		Set(ref effects[Id]._sprite.step_Max, _action.step_Max);
+		Set(ref effects[Id]._sprite.time, _action.time);
+		_Sprite_Refresh(Id, Sprite_Name, 1);
+		_Sprite_Size(Id, _action.size);
 		_Sprite_Depth(Id, _Sprite.depth.effect_Front.front);
 	}
 

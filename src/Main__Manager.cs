@@ -27,7 +27,10 @@ public class Main__Manager : MyBehaviour {
 		mag.ui._Update();
 		mag.ads._Update();
 		if (Term__State(_State.gameplay.active)) {
+			mag.player._state._Update();
+			mag.physics._Update();
 			mag.player._Update();
+			mag.camera._Update();
 			mag.tile_Sprite.animation._Update(mag.tile.tiles);
 			mag.tile_Sprite.state._Update(mag.tile.tiles);
 			mag.tile_Sprite.effect._Update();
@@ -48,6 +51,7 @@ public class Main__Manager : MyBehaviour {
 			mag.ui.gameplay.penguin_Trap._Update();
 		}
 		mag.ui.gameplay.penguin_Trap.Ice_Cube__Input__Update__Start();
+		mag.input.Input__Update__Start();
 	}
 
 	void OnDestroy () {

@@ -29,4 +29,7 @@ public class Manager : MyBehaviour {
 	public Character__Manager	character;
 	public Dressing__Manager	dressing;
 	public Effect__Manager		effect;
+	public Player__Input		input;
+	public Guest__Manager		guest;
+	public Tutorial__Manager	tutorial;
 }

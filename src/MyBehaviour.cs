@@ -757,4 +757,14 @@ public class MyBehaviour : MonoBehaviour {
 		int Id = -1;
 		Orders__Fields(ref Id, Table);
 	}
+
+/*
+	Player
+*/
+	/// <summary>
+	/// Whether B lies within Range of A on both axes.
+	/// </summary>
+	public static bool Position_Inside_Range (Vector2 A, Vector2 B, float Range) {
+		return Mathf.Abs(A.x - B.x) <= Range && Mathf.Abs(A.y - B.y) <= Range;
+	}
 }

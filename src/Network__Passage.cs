@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Passes the table games' moves to the players at the table: each sender reaches the Receive__* of the same name
+/// Passes the table games' moves to the players at the table, and what the player does to the world (tiles, held
+/// item, carried objects, effects, sounds, slaps) to the others: each sender reaches the Receive__* of the same name
 /// with the same arguments, on the others in the room as room messages, and on this phone where the game shows
 /// its own move through the receiver. With no room joined only this phone's receiver runs.
 /// </summary>
@@ -40,6 +41,35 @@ public class Network__Passage : MyBehaviour {
 	}
 	public void Penguin_Trap__Wheel__Angle (Vector2 Position, float Angle) {
 		Send__Others("Receive__Wheel__Angle", Position, Angle);
+	}
+
+	//Player
+	public void Effect (int Id, Vector2 Position, int Direction) {
+		Send__Others("Receive__Effect", Id, Position, Direction);
+	}
+	public void Sound (int Id, Vector2 Position) {
+		Send__Others("Receive__Sound", Id, Position);
+	}
+	public void Slap_Bear (string Name, int Step) {
+		Send__Others("Receive__Slap_Bear", Name, Step);
+	}
+	public void Dressing_Change_Self (int Type, int Id) {
+		Send__Others("Receive__Dressing_Change", Type, Id);
+	}
+	public void Tile_Add (Vector2 Position, int Depth, int Id) {
+		Send__Others("Receive__Tile_Add", Position, Depth, Id);
+	}
+	public void Tile_Remove (Vector2 Position, int Depth) {
+		Send__Others("Receive__Tile_Remove", Position, Depth);
+	}
+	public void Tile_Replace (Vector2 Position, int Depth, int Id) {
+		Send__Others("Receive__Tile_Replace", Position, Depth, Id);
+	}
+	public void Objects_Pick_Up (int Kind, int Object, int Parent_Id) {
+		Send__Others("Receive__Objects_Pick_Up", Kind, Object, Parent_Id);
+	}
+	public void Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction) {
+		Send__Others("Receive__Objects_Pick_Down", Kind, Parent_Id, Position, Direction);
 	}
 
 	void Send__Others (string Method, params object[] Args) {

@@ -616,7 +616,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
     private bool Term__Slap__Action__Interact__Objects()
     {
         Vector2 Position = mag.physics.Position_Offset(ply.phy, mag.character.state.standard.action._slap.interact.position);
-        if (mag.objects.Hit_Slap(Position, mag.character.state.standard.action._slash.interact.effect.radius) == true)
+        if (mag.objects.Hit_Slap(Position, mag.character.state.standard.action._slap.interact.range) == true)
         {
             ply.sound.Play_Send(_Sound._id.se.slap.hit);
             return true;
@@ -823,13 +823,14 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
         if (Step == mag.character.state.standard.action._fart._step.charge)
         {
             Vector2 Position = mag.character.state.standard.action.Fart__Action__Effect__Position(ply.phy.position.world, ply.phy.direction);
+            mag.effect._Set(mag.effect._id.fart.standard, Position, ply.phy.direction);
             mag.multi.passage.Effect(mag.effect._id.fart.standard, Position, ply.phy.direction);
             common.Fart__Interact__Shy(mag.effect._id.fart.standard, Position, ply.phy.direction);
         }
         else if (Step == mag.character.state.standard.action._fart._step.shake)
         {
-            // The charged release adds a local effect and a sound, and runs an explode check on
-            // the tile from Position_Offset_Tile.
+            // The charged release also plays a sound, and runs an explode check on the tile from
+            // Position_Offset_Tile.
             Vector2 Position = mag.physics.Position_Offset(ply.phy, mag.character.state.standard.action._fart.effect.position.charge);
             mag.effect._Set(mag.effect._id.fart.charge, Position, ply.phy.direction);
             mag.multi.passage.Effect(mag.effect._id.fart.charge, Position, ply.phy.direction);

@@ -13,6 +13,7 @@ public class Sound__Manager : MyBehaviour {
 		public readonly float inertia_Ball = 0.25f;
 		public readonly float trigger = 0.25f;
 		public readonly float penguin_Trap = 0.25f;
+		public readonly float ball = 0.5f;
 	}
 
 	/// <summary>
@@ -45,6 +46,10 @@ public class Sound__Manager : MyBehaviour {
 
 	public void Inertia_Ball () {
 		_Sound.Play(_Sound._id.se.inertia_Ball, _volume.inertia_Ball, false);
+	}
+
+	public void Ball () {
+		_Sound.Play(_Sound._id.se.ball, _volume.ball, false);
 	}
 
 	public void Trigger () {

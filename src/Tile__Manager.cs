@@ -12,6 +12,8 @@ public class Tile__Manager : MyBehaviour {
 	public Tile__Change change;
 	public Tile__Toggle toggle;
 	public Tile__Standard standard;
+	public Tile__Term term;
+	public Tile__Record record;
 
 	/// <summary>
 	/// The display: a grid of display_Size cells made from tile_Prefab under root, each drawing the world tile that

@@ -19,6 +19,12 @@ public class UI__Gameplay : MyBehaviour {
 	public UI__Gameplay__Update update;
 	public UI__Gameplay__Free_Candy free_Candy;
 	public UI__Gameplay__Penguin_Trap penguin_Trap;
+	public UI__Gameplay__Crocodile_Dentist crocodile_Dentist;
+	public UI__Gameplay__Connect_Four connect_Four;
+	public UI__Gameplay__Calculator calculator;
+	public UI__Gameplay__Clock clock;
+	public UI__Gameplay__Calendar calendar;
+	public UI__Gameplay__Compass compass;
 
 	/// <summary>
 	/// The player's tile, shown at the top of the screen.

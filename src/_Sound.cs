@@ -29,6 +29,16 @@ public static class _Sound {
 				public int penguin_Fall;
 				public int penguin_Fly;
 			}
+
+			public int pick;
+			public int fart;
+			public int clapping;
+			public int ball;
+			public Slap slap = new Slap();
+			public class Slap {
+				public int brandish;
+				public int hit;
+			}
 		}
 
 		public Bgm bgm = new Bgm();
@@ -76,6 +86,12 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.ice_Cube_Hit);
 		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.penguin_Fall);
 		MyBehaviour.Order(ref Id, ref _id.se.penguin_Trap.penguin_Fly);
+		MyBehaviour.Order(ref Id, ref _id.se.pick);
+		MyBehaviour.Order(ref Id, ref _id.se.fart);
+		MyBehaviour.Order(ref Id, ref _id.se.clapping);
+		MyBehaviour.Order(ref Id, ref _id.se.ball);
+		MyBehaviour.Order(ref Id, ref _id.se.slap.brandish);
+		MyBehaviour.Order(ref Id, ref _id.se.slap.hit);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {

@@ -60,8 +60,13 @@ public static class _Sprite {
 			public readonly int[] hair_Fronts, hat_Lowers, hat_Uppers, handheld_Middle_Middles;
 			public readonly int[] arm_Right_Uppers, arm_Right_Lowers, hand_Rights;
 			public readonly int[] handheld_Middle_Fronts, handheld_Fronts;
+			/// <summary>
+			/// What the figure carries, just behind its band.
+			/// </summary>
+			public readonly int objects_Backs;
 
 			public Player_Image (int Start) {
+				objects_Backs = Start - 1;
 				int d = Start;
 				handheld_Tiles = Next(ref d, _player_Image.number.handhelds);
 				handheld_Backs = Next(ref d, _player_Image.number.handhelds);
@@ -116,6 +121,7 @@ public static class _Sprite {
 		/// <summary>
 		/// Where a held item goes in front of or behind every figure, and the hat lamps above them all.
 		/// </summary>
+		public readonly int objects_Back = 80;
 		public readonly int[] handheld_Back_Of_Players = { 90, 91, 92, 93, 94, 95, 96, 97 };
 		public readonly int[] handheld_Front_Of_Players = { 900, 901, 902, 903, 904, 905, 906, 907 };
 		public readonly int hat_Trilinear_Front_Of_Players = 910;

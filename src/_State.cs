@@ -12,6 +12,12 @@ public static class _State {
 		public int tile_Edit;
 		public int toggle;
 		public int penguin_Trap;
+		public int crocodile_Dentist;
+		public int connect_Four;
+		public int calculator;
+		public int clock;
+		public int calendar;
+		public int compass;
 	}
 
 	public static Menu menu = new Menu();
@@ -116,6 +122,12 @@ public static class _State {
 		MyBehaviour.Order(ref Id, ref gameplay.tile_Edit);
 		MyBehaviour.Order(ref Id, ref gameplay.toggle);
 		MyBehaviour.Order(ref Id, ref gameplay.penguin_Trap);
+		MyBehaviour.Order(ref Id, ref gameplay.crocodile_Dentist);
+		MyBehaviour.Order(ref Id, ref gameplay.connect_Four);
+		MyBehaviour.Order(ref Id, ref gameplay.calculator);
+		MyBehaviour.Order(ref Id, ref gameplay.clock);
+		MyBehaviour.Order(ref Id, ref gameplay.calendar);
+		MyBehaviour.Order(ref Id, ref gameplay.compass);
 		MyBehaviour.Order(ref Id, ref menu.texture);
 		MyBehaviour.Order(ref Id, ref menu.photo);
 		MyBehaviour.Order(ref Id, ref menu._world.save);

@@ -62,6 +62,8 @@ namespace UnityEngine {
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int i) { return Math.Abs(i); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
+		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
 		public static int Min(int a, int b) { return Math.Min(a, b); }
 	}
 

@@ -1,0 +1,170 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's controls: left, right, up, down and action. A control's button calls its __Began handler when
+/// pressed and its __Stationary handler each frame it is held; each sets the control's keep flag, which the frame
+/// reads and the frame's end clears, so a released control reads false the frame after. Pressing starts what the
+/// control does in the player's state; releasing ends what holding it keeps (looking up, squatting, the held sneeze).
+/// </summary>
+public class Player__Input : MyBehaviour {
+	public Manager mag;
+	public Player__Manager ply;
+	public Player__State state;
+	public Player__State__Standard standard;
+
+	public Keep action = new Keep();
+	public Keep _up = new Keep();
+	public Keep _down = new Keep();
+	public Keep _left = new Keep();
+	public Keep _right = new Keep();
+	public class Keep {
+		public bool keep;
+	}
+
+	/// <summary>
+	/// A run starts when a direction is pressed again in the way of run.direction before run.timer runs out.
+	/// </summary>
+	public Move_Combo move_Combo = new Move_Combo();
+	public class Move_Combo {
+		public Run run = new Run();
+		public class Run {
+			public int direction;
+			public float timer;
+		}
+		public Time_ _time = new Time_();
+		public class Time_ {
+			public readonly float run = 0.25f;
+		}
+	}
+
+	//Handlers
+	//--------------------------------------------------
+	public void Left__Began () {
+		Direction__Began(left, ref _left);
+	}
+	public void Left__Stationary () {
+		True(ref _left.keep);
+	}
+	public void Right__Began () {
+		Direction__Began(right, ref _right);
+	}
+	public void Right__Stationary () {
+		True(ref _right.keep);
+	}
+
+	/// <summary>
+	/// Standing still the player turns that way; with a sneeze held, it sneezes that way.
+	/// </summary>
+	void Direction__Began (int Direction, ref Keep Keep_) {
+		True(ref Keep_.keep);
+		if (Term__Idle(ply.state) || Term__Squat(ply.state) || mag.character.state.term.standard.Look_Up__Static(ply.state) || mag.character.state.term.standard.Idle__Carry(ply.state)) {
+			Set(ref ply.phy.direction, Direction);
+			ply.Image__Set();
+		} else if (Term__Sneeze__End(ply.state)) {
+			if (Direction == left) { standard.ground._static.squat.Sneeze__End__Left(); }
+			else { standard.ground._static.squat.Sneeze__End__Right(); }
+		}
+	}
+
+	public void Up__Began () {
+		True(ref _up.keep);
+		if (Term__Idle(ply.state)) {
+			standard.ground._static.Look_Up();
+		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
+			standard.ground._static.Look_Up__Carry();
+		} else if (Term__Sneeze__End(ply.state)) {
+			standard.ground._static.squat.Sneeze__End__Up();
+		}
+	}
+	public void Up__Stationary () {
+		True(ref _up.keep);
+	}
+
+	public void Down__Began () {
+		True(ref _down.keep);
+		if (Term__Idle(ply.state)) {
+			standard.ground._static.squat.Idle();
+		} else if (Term__Sneeze__End(ply.state)) {
+			standard.ground._static.squat.Sneeze__End__Down();
+		}
+	}
+	public void Down__Stationary () {
+		True(ref _down.keep);
+	}
+
+	/// <summary>
+	/// The action of the pose: standing the hands' action (or the game on the table in front), looking up the one
+	/// above, carrying the carry's, squatting the squat's; during a slap or a clap it asks for another.
+	/// </summary>
+	public void Action__Began () {
+		True(ref action.keep);
+		Character__State._Id Id = mag.character.state._id;
+		if (Term__Idle(ply.state)) {
+			standard.action.hand.Action__Standard();
+		} else if (mag.character.state.term.standard.Look_Up__Static(ply.state)) {
+			standard.action.hand.Action__Up();
+		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
+			standard.action.hand.Action__Carry();
+		} else if (Term__Squat(ply.state)) {
+			standard.ground._static.squat.Action();
+		} else if (ply.state == Id.slap._1.action || ply.state == Id.slap._2.action) {
+			True(ref ply.__state._slap.combo);
+		} else if (ply.state == Id.clapping.action) {
+			True(ref ply.__state._clapping.combo);
+		}
+	}
+	public void Action__Stationary () {
+		True(ref action.keep);
+	}
+
+	//Frame
+	//--------------------------------------------------
+	/// <summary>
+	/// Releasing up stops looking up, releasing down stands up, releasing action ends a held sneeze.
+	/// </summary>
+	public void _Update () {
+		if (!_up.keep && mag.character.state.term.standard.Look_Up__Static(ply.state)) {
+			standard.ground._static.Idle();
+		} else if (!_up.keep && mag.character.state.term.standard.Look_Up__Carry(ply.state)) {
+			standard.ground._static.Idle__Carry();
+		} else if (!_down.keep && Term__Squat(ply.state)) {
+			standard.ground._static.Idle();
+		} else if (!action.keep && Term__Sneeze__End(ply.state)) {
+			standard.ground._static.squat.Idle();
+		}
+	}
+
+	/// <summary>
+	/// At the frame's end every control counts as released until its button says otherwise.
+	/// </summary>
+	public void Input__Update__Start () {
+		False(ref action.keep);
+		False(ref _up.keep);
+		False(ref _down.keep);
+		False(ref _left.keep);
+		False(ref _right.keep);
+	}
+
+	/// <summary>
+	/// A pose the player rests in: standing, reeling after a slap, a rock-paper-scissors hand, lying down.
+	/// </summary>
+	bool Term__Idle (int State) {
+		Character__State._Id Id = mag.character.state._id;
+		return mag.character.state.term.standard.Idle__Static(State) || Inside_Equal(State, Id.slap_Bear._2._1, Id.slap_Bear._2._2) ||
+			mag.character.state.term.standard.action.Rock_Paper_Scissors(State) || State == Id.down;
+	}
+	/// <summary>
+	/// A squat the player rests in: squatting, shy, a rock-paper-scissors hand.
+	/// </summary>
+	bool Term__Squat (int State) {
+		Character__State._Id Id = mag.character.state._id;
+		return State == Id.squat.standard || State == Id.squat.shy || Inside_Equal(State, Id.squat.rock_Paper_Scissors.paper, Id.squat.rock_Paper_Scissors.ready.animation);
+	}
+	/// <summary>
+	/// The end of a sneeze held by the action control.
+	/// </summary>
+	bool Term__Sneeze__End (int State) {
+		Character__State._Id Id = mag.character.state._id;
+		return State != Id.squat.sneeze.end.standard && Inside_Equal(State, Id.squat.sneeze.end.down, Id.squat.sneeze.end.up);
+	}
+}
