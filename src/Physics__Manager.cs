@@ -161,7 +161,8 @@ public class Physics__Manager : MyBehaviour {
 		False(ref Phy.is_Refresh);
 		float Width = MyExtension.TPS(mag.tile.world_Size.width);
 		float Half_Width = Half(Phy.collider._size.width);
-		float Bottom = Phy.position.world.y + Phy.collider.middle.y - Half(Phy.collider._size.height);
+		float Offset = Phy.collider.middle.y - Half(Phy.collider._size.height);
+		float Bottom = Phy.position.world.y + Offset;
 		float Top = Bottom + Phy.collider._size.height - 1f;
 
 		float X = Phy.position.world.x + Phy.speed.x * Time.deltaTime;
@@ -180,11 +181,11 @@ public class Physics__Manager : MyBehaviour {
 		float Move_Y = Y - Phy.position.world.y;
 		False(ref Phy.contact.bottom);
 		if (Phy.speed.y <= 0f) {
-			for (int Row = Mathf.FloorToInt(Bottom / _Tile.pixel_Size) - 1; Row >= -1; Row--) {
+			for (int Row = Mathf.FloorToInt((Bottom + 0.01f) / _Tile.pixel_Size) - 1; Row >= -1; Row--) {
 				float Floor = MyExtension.TPS(Row + 1);
-				if (Floor < Bottom + Move_Y) { break; }
+				if (Floor < Bottom + Move_Y - 0.01f) { break; }
 				if (Row < 0 || Term__Row(Row, X, Half_Width, _Tile.collider.border.top.enable)) {
-					Set(ref Y, Y + Floor - (Bottom + Move_Y));
+					Set(ref Y, Floor - Offset);
 					True(ref Phy.contact.bottom);
 					if (Phy.speed.y < 0f) { True(ref Phy.border_Bounce.vertical); }
 					Zero(ref Phy.speed.y);
@@ -194,7 +195,7 @@ public class Physics__Manager : MyBehaviour {
 		} else {
 			int Row = Mathf.FloorToInt((Top + Move_Y) / _Tile.pixel_Size);
 			if (Row != Mathf.FloorToInt(Top / _Tile.pixel_Size) && (Row >= mag.tile.world_Size.height || Term__Row(Row, X, Half_Width, _Tile.collider.border.bottom.enable, _Tile.collider.border.bottom.through))) {
-				Set(ref Y, Y + MyExtension.TPS(Row) - 1f - (Top + Move_Y));
+				Set(ref Y, MyExtension.TPS(Row) - Phy.collider._size.height - Offset);
 				Zero(ref Phy.speed.y);
 				True(ref Phy.border_Bounce.vertical);
 			}
@@ -203,7 +204,7 @@ public class Physics__Manager : MyBehaviour {
 	}
 
 	bool Term__Column (int Column, float Bottom, float Top, int Border) {
-		for (int Row = Mathf.FloorToInt(Bottom / _Tile.pixel_Size); Row <= Mathf.FloorToInt(Top / _Tile.pixel_Size); Row++) {
+		for (int Row = Mathf.FloorToInt((Bottom + 0.01f) / _Tile.pixel_Size); Row <= Mathf.FloorToInt(Top / _Tile.pixel_Size); Row++) {
 			if (mag.tile.Inside__World__Y(Row) && mag.tile.colliders[mag.tile.X__Loop(Column), Row][Border]) { return true; }
 		}
 		return false;

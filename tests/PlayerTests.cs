@@ -132,4 +132,144 @@ public class PlayerTests {
 		Assert.Equal(Id.idle.standard, State(mag));
 		Assert.Empty(Engine.errors);
 	}
+
+	[Fact]
+	public void Every_hand_action_runs_from_its_start_to_its_end () {
+		Host Host_ = Play.Start();
+		Manager mag = Play.Mag(Host_);
+		Character__State._Id Id = mag.character.state._id;
+		Effect__Manager.__Id Eff = mag.effect._id;
+
+		int Food = _Tile.id.food.bread;
+		Tile(mag, 101, 51, Food);
+		Host_.Command(H + "Eat__Tile__Ready");
+		Host_.Frames(10);
+		Assert.Equal(Id.eat.action, State(mag));
+		Assert.Equal(_Tile.id.empty, Id_At(mag, 101, 51, Food));
+		Assert.True(Effect(mag, Eff.eat));
+		Host_.Frames(20);
+		Assert.Equal(Id.idle.standard, State(mag));
+
+		Host_.Command(H + "Kiss__Ready");
+		Host_.Frames(7);
+		Assert.Equal(Id.kiss.action, State(mag));
+		Assert.True(Effect(mag, Eff.kiss));
+		Host_.Frames(16);
+		Assert.Equal(Id.kiss.end, State(mag));
+		Host_.Command(H + "Kiss__Combo");
+		Host_.Frames(16);
+		Assert.Equal(Id.kiss.action, State(mag));
+		Host_.Command(H + "Air_Kiss__Ready");
+		Host_.Frames(7);
+		Assert.Equal(Id.air_Kiss.action, State(mag));
+		Assert.True(Effect(mag, Eff.air_Kiss));
+		Host_.Frames(40);
+		Assert.Equal(Id.idle.standard, State(mag));
+
+		int Claps = _Sound.sources[_Sound._id.se.clapping].count;
+		Host_.Command(H + "Clapping__Action");
+		Host_.Frames(2);
+		Host_.Command(I + "Action__Began");
+		Host_.Frames(14);
+		Assert.Equal(Id.clapping.action, State(mag));
+		Assert.Equal(Claps + 1, _Sound.sources[_Sound._id.se.clapping].count);
+		Host_.Frames(30);
+		Assert.Equal(Claps + 2, _Sound.sources[_Sound._id.se.clapping].count);
+		Assert.Equal(Id.idle.standard, State(mag));
+
+		GameObject Obj = new GameObject("Guest");
+		Guest__Main Guest = Obj.AddComponent<Guest__Main>();
+		Guest.phy.position.world = mag.player.phy.position.world + new Vector2(16, 0);
+		Guest.state = Id.idle.standard;
+		mag.guest.guests.Add(Guest);
+		mag.objects.Add_Gacha_Ball_Player(new Vector2(101, 51), MyBehaviour.right);
+		int Hits = _Sound.sources[_Sound._id.se.slap.hit].count;
+		Host_.Command(H + "Slap__Ready False");
+		Assert.Equal(Id.slap._1.ready, State(mag));
+		Host_.Command(H + "Slap__Action False");
+		Assert.Equal(Id.slap_Bear._1._1, Guest.state);
+		Assert.Equal(Hits + 2, _Sound.sources[_Sound._id.se.slap.hit].count);
+		Assert.True(Effect(mag, Eff.slap));
+		Host_.Command(I + "Action__Began");
+		Host_.Frames(5);
+		Assert.Equal(Id.slap._2.action, State(mag));
+		Assert.Equal(Id.slap_Bear._1._2, Guest.state);
+		Host_.Frames(30);
+		Assert.Equal(Id.idle.standard, State(mag));
+		mag.guest.guests.Clear();
+
+		Host_.Command(H + "Rock_Paper_Scissors__Ready__Animation");
+		int Ready = mag.player.__state.step;
+		Host_.Frames(10);
+		Assert.NotEqual(Ready, mag.player.__state.step);
+		Host_.Command(H + "Rock_Paper_Scissors__Rock");
+		Assert.Equal(Id.rock_Paper_Scissors.rock, State(mag));
+		Assert.True(Effect(mag, Eff.rock_Paper_Scissors));
+
+		Host_.Frames(20);
+		Host_.Command(H + "Fart__Ready");
+		Host_.Frames(1);
+		Assert.Equal(Id.fart.action, State(mag));
+		Assert.True(Effect(mag, Eff.fart.standard));
+		Host_.Frames(20);
+		Assert.Equal(Id.idle.standard, State(mag));
+
+		int Tnt = _Tile.id.factory.tnt.explosive.white;
+		Tile(mag, 99, 51, Tnt);
+		Host_.Command(H + "Fart__Ready");
+		Host_.Command("hold Player__Input.Action__Stationary 20");
+		Assert.Equal(Id.fart.ready, State(mag));
+		Assert.NotEqual(0f, mag.player.image_Pivot.transform.localPosition.x);
+		Host_.Frames(1);
+		Assert.Equal(Id.fart.action, State(mag));
+		Assert.True(Effect(mag, Eff.fart.charge));
+		Assert.Equal(_Tile.id.empty, Id_At(mag, 99, 51, Tnt));
+		Assert.Equal(0f, mag.player.image_Pivot.transform.localPosition.x);
+		Host_.Frames(20);
+		Assert.Equal(Id.idle.standard, State(mag));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void A_leap_falls_to_the_ground_and_slows_to_rest_a_wall_stops_the_body_and_the_world_wraps () {
+		Host Host_ = Play.Start();
+		Manager mag = Play.Mag(Host_);
+		Physics__Manager.Physics Phy = mag.player.phy;
+		Host_.Command(I + "Down__Began");
+		Host_.Command("press Player__State__Standard__Ground__Static__Squat.Fart__Ready");
+		Host_.Command("hold Player__Input.Action__Stationary 25");
+		Host_.Frames(1);
+		Assert.Equal(mag.character.state._id.slide, State(mag));
+		float Top = 0f;
+		for (int i = 0; i < 90 && State(mag) == mag.character.state._id.slide; i++) {
+			Host_.Frames(1);
+			Top = System.Math.Max(Top, mag.player.phy.position.world.y);
+		}
+		Phy = mag.player.phy;
+		Assert.True(Top > 820f);
+		Assert.Equal(800f, Phy.position.world.y);
+		Assert.True(Phy.contact.bottom);
+		Assert.True(Phy.position.world.x > 1640f);
+		Assert.Equal(0f, Phy.speed.x);
+		Assert.Equal(mag.character.state._id.idle.standard, State(mag));
+
+		int Column = (int)(Phy.position.world.x / 16) + 2;
+		Tile(mag, Column, 50, _Tile.id.nature.element.land.plane.grass.light);
+		Phy.speed.x = 200f;
+		bool Bounce = false;
+		for (int i = 0; i < 10 && !Bounce; i++) {
+			Host_.Frames(1);
+			Bounce = mag.physics.Term_Border_Bounce_Horizontal(Phy);
+		}
+		Assert.True(Bounce);
+		Assert.Equal(0f, Phy.speed.x);
+		Assert.Equal(Column * 16 - 6f, Phy.position.world.x, 1);
+
+		Phy.position.world = new Vector2(2f, 800f);
+		Phy.speed.x = -60f;
+		Host_.Frames(2);
+		Assert.Equal(16 * mag.tile.world_Size.width - 2f, Phy.position.world.x, 1);
+		Assert.Equal(mag.tile.world_Size.width - 1, mag.player.phy.position.tile.x);
+		Assert.Empty(Engine.errors);
+	}
 }
