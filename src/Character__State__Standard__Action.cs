@@ -163,15 +163,15 @@ public class Character__State__Standard__Action : MyBehaviour {
 			public readonly float time_Max = 1f;
 			public Speed speed = new Speed();
 			public class Speed {
-				public Axis x = new Axis(60f, 120f);
-				public Axis y = new Axis(120f, 120f);
-				public class Axis {
-					public readonly float standard;
-					public readonly float addition;
-					public Axis (float Standard, float Addition) {
-						standard = Standard;
-						addition = Addition;
-					}
+				public X_ x = new X_();
+				public class X_ {
+					public readonly float standard = 60f;
+					public readonly float addition = 120f;
+				}
+				public Y_ y = new Y_();
+				public class Y_ {
+					public readonly float standard = 120f;
+					public readonly float addition = 120f;
 				}
 			}
 		}
