@@ -5,8 +5,6 @@ using UnityEngine;
 /// no name while it lies free).
 /// </summary>
 public class Objects__Main : MyBehaviour {
-	public Manager mag;
-
 	public GameObject root;
 	public UISprite[] sprites;
 

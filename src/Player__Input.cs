@@ -9,7 +9,6 @@ using UnityEngine;
 public class Player__Input : MyBehaviour {
 	public Manager mag;
 	public Player__Manager ply;
-	public Player__State state;
 	public Player__State__Standard standard;
 
 	public Keep action = new Keep();

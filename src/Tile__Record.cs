@@ -6,8 +6,6 @@ using UnityEngine;
 /// changed into another (the one before, then the one after).
 /// </summary>
 public class Tile__Record : MyBehaviour {
-	public Manager mag;
-
 	public __States _states = new __States();
 	public class __States {
 		public readonly int add = 0;

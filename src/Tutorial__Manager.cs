@@ -4,8 +4,6 @@ using UnityEngine;
 /// The tutorial's lessons on the controls: each is learnt once the player has used its control.
 /// </summary>
 public class Tutorial__Manager : MyBehaviour {
-	public Manager mag;
-
 	public _Control _control = new _Control();
 	public class _Control {
 		public bool action;

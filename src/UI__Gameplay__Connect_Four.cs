@@ -5,7 +5,6 @@ using UnityEngine;
 /// open.
 /// </summary>
 public class UI__Gameplay__Connect_Four : MyBehaviour {
-	public Manager mag;
 	public UI__Gameplay__Table_Game table_Game;
 
 	public GameObject root;

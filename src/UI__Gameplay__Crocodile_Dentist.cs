@@ -4,7 +4,6 @@ using UnityEngine;
 /// The Crocodile Dentist table game, opened at its table's tile: its root shows while it is open.
 /// </summary>
 public class UI__Gameplay__Crocodile_Dentist : MyBehaviour {
-	public Manager mag;
 	public UI__Gameplay__Table_Game table_Game;
 
 	public GameObject root;
