@@ -784,4 +784,14 @@ public class MyBehaviour : MonoBehaviour {
 	public static void Sprites_Refresh (ref UISprite[] Sprites, string Name, int Step = 0) {
 		for (int i = 0; i < Sprites.Length; ++i) { Sprite_Refresh(ref Sprites[i], Name, Step); }
 	}
+
+/*
+	Player
+*/
+	/// <summary>
+	/// Whether B lies within Range of A on both axes.
+	/// </summary>
+	public static bool Position_Inside_Range (Vector2 A, Vector2 B, float Range) {
+		return Mathf.Abs(A.x - B.x) <= Range && Mathf.Abs(A.y - B.y) <= Range;
+	}
 }

@@ -33,6 +33,15 @@ public static class _Sound {
 			public int rain_Small;
 			public int rain_Large;
 			public int thunder;
+			public int pick;
+			public int fart;
+			public int clapping;
+			public int ball;
+			public Slap slap = new Slap();
+			public class Slap {
+				public int brandish;
+				public int hit;
+			}
 		}
 
 		public Bgm bgm = new Bgm();
@@ -83,6 +92,12 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.rain_Small);
 		MyBehaviour.Order(ref Id, ref _id.se.rain_Large);
 		MyBehaviour.Order(ref Id, ref _id.se.thunder);
+		MyBehaviour.Order(ref Id, ref _id.se.pick);
+		MyBehaviour.Order(ref Id, ref _id.se.fart);
+		MyBehaviour.Order(ref Id, ref _id.se.clapping);
+		MyBehaviour.Order(ref Id, ref _id.se.ball);
+		MyBehaviour.Order(ref Id, ref _id.se.slap.brandish);
+		MyBehaviour.Order(ref Id, ref _id.se.slap.hit);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {
