@@ -109,16 +109,8 @@ public class Host {
 		foreach (MonoBehaviour M in Engine.behaviours) {
 			if (M.GetType().Name != Parts[0]) { continue; }
 			foreach (MethodInfo Method in M.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)) {
-				ParameterInfo[] P = Method.GetParameters();
-				int Count = 0;
-				foreach (ParameterInfo Q in P) { Count += Q.ParameterType == typeof(Vector2) ? 2 : 1; }
-				if (Method.Name != Parts[1] || Count != words.Length - start) { continue; }
-				object[] Args = new object[P.Length];
-				for (int i = 0, w = start; i < P.Length; ++i, ++w) {
-					Args[i] = P[i].ParameterType == typeof(Vector2)
-						? new Vector2(float.Parse(words[w], CultureInfo.InvariantCulture), float.Parse(words[++w], CultureInfo.InvariantCulture))
-						: Convert.ChangeType(words[w], P[i].ParameterType, CultureInfo.InvariantCulture);
-				}
+				object[] Args = Method.Name == Parts[1] ? Arguments(Method, words, start) : null;
+				if (Args == null) { continue; }
 				Engine.Call(M, Method.Name, Args);
 				return;
 			}
@@ -127,9 +119,29 @@ public class Host {
 	}
 
 	/// <summary>
+	/// The words from start as the method's arguments (a Vector2 two numbers; a room message's sender, its last
+	/// parameter, is not typed), or null where their number does not fit.
+	/// </summary>
+	static object[] Arguments(MethodInfo method, string[] words, int start) {
+		List<ParameterInfo> P = new List<ParameterInfo>(method.GetParameters());
+		if (P.Count > 0 && P[P.Count - 1].ParameterType == typeof(PhotonMessageInfo)) { P.RemoveAt(P.Count - 1); }
+		int Count = 0;
+		foreach (ParameterInfo Q in P) { Count += Q.ParameterType == typeof(Vector2) ? 2 : 1; }
+		if (Count != words.Length - start) { return null; }
+		object[] Args = new object[P.Count];
+		for (int i = 0, w = start; i < P.Count; ++i, ++w) {
+			Args[i] = P[i].ParameterType == typeof(Vector2)
+				? new Vector2(float.Parse(words[w], CultureInfo.InvariantCulture), float.Parse(words[++w], CultureInfo.InvariantCulture))
+				: Convert.ChangeType(words[w], P[i].ParameterType, CultureInfo.InvariantCulture);
+		}
+		return Args;
+	}
+
+	/// <summary>
 	/// The second client, standing in for another phone running the game: it makes its rooms as the game does, joins
-	/// the player's room, leaves, kicks (as the leader it kicks the player; in the player's room the player kicks it) and
-	/// sends room messages. What the server tells it is printed.
+	/// the player's room (telling it where it stands, in world pixels, and its outfit's first dressing ids, the rest
+	/// the default), leaves, kicks (as the leader it kicks the player; in the player's room the player kicks it) and
+	/// sends room messages, typed as the game's receiver of that name takes them. What the server tells it is printed.
 	/// </summary>
 	void Peer(string[] words) {
 		switch (words[1]) {
@@ -142,6 +154,13 @@ public class Host {
 			case "join":
 				if (PhotonNetwork.room == null || peer.room == PhotonNetwork.room) { output.WriteLine("peer: the player is in no room to join"); break; }
 				peer.Disconnect();
+				peer.player.customProperties.Clear();
+				if (words.Length > 3) { peer.player.customProperties[Guest__Manager._property.position] = new Vector2(float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture)); }
+				if (words.Length > 4) {
+					int[] Dressing = (int[])_Dressing._id._defaults.Clone();
+					for (int i = 4; i < words.Length; ++i) { Dressing[i - 4] = int.Parse(words[i]); }
+					peer.player.customProperties[Guest__Manager._property.dressing] = Dressing;
+				}
 				peer.Connect(PhotonNetwork.room.region);
 				peer.JoinRoom(PhotonNetwork.room.name);
 				break;
@@ -152,10 +171,13 @@ public class Host {
 				else { PhotonNetwork.RPC("Receive__Kick", peer.player); }
 				break;
 			case "send":
-				object[] Args = new object[Math.Max(words.Length - 3, 0)];
-				for (int i = 0; i < Args.Length; ++i) {
-					string W = words[3 + i];
-					Args[i] = int.TryParse(W, out int I) ? I : float.TryParse(W, NumberStyles.Float, CultureInfo.InvariantCulture, out float F) ? F : (object)W;
+				object[] Args = words.Length > 2 ? Receiver__Arguments(words) : null;
+				if (Args == null) {
+					Args = new object[Math.Max(words.Length - 3, 0)];
+					for (int i = 0; i < Args.Length; ++i) {
+						string W = words[3 + i];
+						Args[i] = int.TryParse(W, out int I) ? I : float.TryParse(W, NumberStyles.Float, CultureInfo.InvariantCulture, out float F) ? F : (object)W;
+					}
 				}
 				if (words.Length < 3 || !peer.RPC(words[2], null, Args)) { output.WriteLine("peer: not in a room"); }
 				break;
@@ -163,10 +185,25 @@ public class Host {
 		}
 	}
 
+	/// <summary>
+	/// The words of `peer send METHOD ARGS` as a receiver of that name in the game takes them, null where none does.
+	/// </summary>
+	static object[] Receiver__Arguments(string[] words) {
+		foreach (MonoBehaviour M in Engine.behaviours) {
+			foreach (MethodInfo Method in M.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
+				object[] Args = Method.Name == words[2] ? Arguments(Method, words, 3) : null;
+				if (Args != null) { return Args; }
+			}
+		}
+		return null;
+	}
+
 	void Peer__Callback(string callback, object[] args) {
-		object[] Words = new object[args.Length];
-		for (int i = 0; i < args.Length; ++i) { Words[i] = args[i] is Array A ? A.GetType().GetElementType().Name + "[" + A.Length + "]" : args[i]; }
-		output.WriteLine("peer: " + callback + (Words.Length > 0 ? " " + string.Join(" ", Words) : string.Empty));
+		List<object> Words = new List<object>();
+		foreach (object Arg in args) {
+			if (!(Arg is PhotonMessageInfo)) { Words.Add(Arg is Array A ? A.GetType().GetElementType().Name + "[" + A.Length + "]" : Arg); }
+		}
+		output.WriteLine("peer: " + callback + (Words.Count > 0 ? " " + string.Join(" ", Words) : string.Empty));
 		if (callback == "Receive__Kick" && peer.room != null && peer.room.master != peer.player) { peer.Disconnect(); }
 	}
 

@@ -10,7 +10,8 @@ using UnityEngine;
 /// widget field gets a new object under the component's object: under its field `root` where it has one, or under
 /// the field named X_Root whose X starts its name. A widget named X_Sprite (X_Label ...) sits on the object X_Obj
 /// where there is one. An atlas field gets a new, empty atlas named after it. A field named X_Prefab (or prefab) is an
-/// asset holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays, of
+/// asset holding the components that `prefabs` names, a game component's own fields filled under the asset (a field of
+/// the type of another of them holds that one). Arrays, of
 /// [Serializable] classes too (each element's root named after the array), are one long unless `lengths` says
 /// otherwise (for a prefab's component, by its asset's name first); a label array by font type (X_Text_Objs,
 /// X_Text_Labels) is two long. An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root, and
@@ -90,6 +91,7 @@ public static class Scene {
 		{ "Background__Weather.leaf_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
 		{ "Background__Weather.sakura_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
 		{ "Background__Weather.glow_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
+		{ "Guest__Manager.prefab", new[] { typeof(Guest__Main), typeof(Guest__Cursor), typeof(Guest__Effect) } },
 	};
 	/// <summary>
 	/// A field's objects made under (a widget: on) those of another field of its component, index by index.
@@ -226,9 +228,13 @@ public static class Scene {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);
 			if (prefabs.TryGetValue(key, out Type[] Types)) {
+				Dictionary<Type, Component> Own = new Dictionary<Type, Component>(shared);
+				foreach (Type T in Types) { Own[T] = Prefab.AddComponent(T); }
 				foreach (Type T in Types) {
-					Component P = Prefab.AddComponent(T);
-					if (Game(T)) { Fill(P, P, shared, scene, seen, null, key); }
+					if (Game(T)) { Fill(Own[T], Own[T], Own, scene, seen, null, key); }
+				}
+				foreach (KeyValuePair<Type, Component> P in Own) {
+					if (Array.IndexOf(Types, P.Key) < 0) { shared.TryAdd(P.Key, P.Value); }
 				}
 			}
 			return type == typeof(GameObject) ? Prefab : Prefab.GetComponent(type) ?? Prefab.AddComponent(type);

@@ -10,6 +10,7 @@ public class Character__Manager : MyBehaviour {
 	public Character__State state;
 	public Character__Sprite sprite;
 	public Character__Init__State init;
+	public Character__Effect effect;
 	public Character__Part part = new Character__Part();
 	public Character__Image image = new Character__Image();
 

@@ -59,7 +59,14 @@ public class Data__Manager : MyBehaviour {
 	}
 
 	public void World__Load (int Key) {
-		foreach (string Line in File.ReadAllLines(File__Path(Key))) {
+		World__Lines__Load(File.ReadAllLines(File__Path(Key)));
+	}
+
+	/// <summary>
+	/// Adds the tiles of a world's lines (x,y,id,toggle state,text).
+	/// </summary>
+	public void World__Lines__Load (string[] Lines) {
+		foreach (string Line in Lines) {
 			string[] Cells = Line.Split(chr_Comma, 5);
 			int Id = int.Parse(Cells[2]);
 			Vector2 Position = new Vector2(int.Parse(Cells[0]), int.Parse(Cells[1]));
@@ -69,6 +76,10 @@ public class Data__Manager : MyBehaviour {
 	}
 
 	public void World__Save (int Key) {
+		File.WriteAllLines(File__Path(Key), World__Lines());
+	}
+
+	public List<string> World__Lines () {
 		List<string> Lines = new List<string>();
 		for (int x = 0; x < mag.tile.world_Size.width; x++) {
 			for (int y = 0; y < mag.tile.world_Size.height; y++) {
@@ -80,6 +91,21 @@ public class Data__Manager : MyBehaviour {
 				}
 			}
 		}
-		File.WriteAllLines(File__Path(Key), Lines);
+		return Lines;
+	}
+
+	/// <summary>
+	/// Takes every tile out of the world.
+	/// </summary>
+	public void World__Clear () {
+		for (int x = 0; x < mag.tile.world_Size.width; x++) {
+			for (int y = 0; y < mag.tile.world_Size.height; y++) {
+				for (int d = 0; d < _Tile.depth.number; d++) {
+					if (mag.tile.tiles[x, y, d].id != _Tile.id.empty) {
+						mag.tile.change.Remove(new Vector2(x, y), d);
+					}
+				}
+			}
+		}
 	}
 }

@@ -220,6 +220,7 @@ public class Init__Manager : MyBehaviour {
 		} else
 		if (step == _step.player) {
 			mag.player.Init();
+			mag.guest.Init();
 			step++;
 		} else
 		if (step == _step.graphic) {

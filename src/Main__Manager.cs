@@ -30,6 +30,7 @@ public class Main__Manager : MyBehaviour {
 			mag.player._state._Update();
 			mag.physics._Update();
 			mag.player._Update();
+			mag.guest._Update();
 			mag.camera._Update();
 			mag.tile_Sprite.animation._Update(mag.tile.tiles);
 			mag.tile_Sprite.state._Update(mag.tile.tiles);

@@ -4,7 +4,9 @@ using UnityEngine;
 /// Passes the table games' moves to the players at the table, and what the player does to the world (tiles, held
 /// item, carried objects, effects, sounds, slaps) to the others: each sender reaches the Receive__* of the same name
 /// with the same arguments, on the others in the room as room messages, and on this phone where the game shows
-/// its own move through the receiver. With no room joined only this phone's receiver runs.
+/// its own move through the receiver. With no room joined only this phone's receiver runs. The receivers apply
+/// what arrives to this phone's game, what a guest does to that guest (the sender's); the room's weather and, for
+/// a player who joins, the whole world come from the server.
 /// </summary>
 public class Network__Passage : MyBehaviour {
 	public Manager mag;
@@ -45,7 +47,9 @@ public class Network__Passage : MyBehaviour {
 
 	//Weather
 	public void Weather_Change () {
-		Send__Others("Receive__Weather_Change", mag.bg.weather.id);
+		if (mag.multi.mode == mag.multi._mode.server) {
+			Send__Others("Receive__Weather_Change", mag.bg.weather.id);
+		}
 	}
 
 	//Player
@@ -75,6 +79,72 @@ public class Network__Passage : MyBehaviour {
 	}
 	public void Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction) {
 		Send__Others("Receive__Objects_Pick_Down", Kind, Parent_Id, Position, Direction);
+	}
+
+	//Receive
+	public void Receive__Weather_Change (int Id) {
+		if (mag.multi.mode == mag.multi._mode.client && mag.bg.weather.id != Id) {
+			mag.bg.weather._Set(Id);
+		}
+	}
+	public void Receive__Effect (int Id, Vector2 Position, int Direction) {
+		mag.effect._Set(Id, Position, Direction);
+	}
+	public void Receive__Sound (int Id, Vector2 Position) {
+		mag.sound.Play(Id, Position);
+	}
+	/// <summary>
+	/// The one slapped reels, where it stands still enough: this phone's player, or the guest of that name.
+	/// </summary>
+	public void Receive__Slap_Bear (string Name, int Step) {
+		if (Name == PhotonNetwork.player.ID.ToString()) {
+			if (mag.character.state.term.standard.To__Slap_Bear__1(mag.player.state)) {
+				mag.player._state.standard.ground._static.Slap_Bear__1(Step);
+			}
+			return;
+		}
+		int Id = mag.guest.Find(Name);
+		if (Id >= 0 && mag.character.state.term.standard.To__Slap_Bear__1(mag.guest.guests[Id].state)) {
+			mag.guest.State__Slap_Bear__1(Id, Step);
+		}
+	}
+	public void Receive__Dressing_Change (int Type, int Id, PhotonMessageInfo Info) {
+		Guest__Main Guest = mag.guest.guests[mag.guest.Find(Info.sender.ID.ToString())];
+		Set(ref Guest.dressing_Id[Type], Id);
+		Guest.Image__Set();
+	}
+	public void Receive__Tile_Add (Vector2 Position, int Depth, int Id) {
+		mag.tile.change.Add(Position, Id, string.Empty);
+	}
+	public void Receive__Tile_Remove (Vector2 Position, int Depth) {
+		mag.tile.change.Remove(Position, Depth);
+	}
+	public void Receive__Tile_Replace (Vector2 Position, int Depth, int Id) {
+		mag.tile.change.Remove(Position, Depth);
+		mag.tile.change.Add(Position, Id, string.Empty);
+	}
+	public void Receive__Objects_Pick_Up (int Kind, int Object, int Parent_Id, PhotonMessageInfo Info) {
+		mag.objects.Pick_Up(Kind, Object, Info.sender.ID.ToString(), Parent_Id);
+	}
+	public void Receive__Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction, PhotonMessageInfo Info) {
+		mag.objects.Pick_Down(Kind, Info.sender.ID.ToString(), Parent_Id, Position, Direction);
+	}
+
+	//World
+	/// <summary>
+	/// The server gives a player who joins its world and weather.
+	/// </summary>
+	void OnPhotonPlayerConnected (Player Player_) {
+		if (mag.multi.mode == mag.multi._mode.server) {
+			PhotonNetwork.RPC("Receive__World", Player_, mag.data.World__Lines().ToArray(), mag.bg.weather.id);
+		}
+	}
+	public void Receive__World (string[] Lines, int Weather_Id) {
+		if (mag.multi.mode == mag.multi._mode.client) {
+			mag.data.World__Clear();
+			mag.data.World__Lines__Load(Lines);
+			Receive__Weather_Change(Weather_Id);
+		}
 	}
 
 	void Send__Others (string Method, params object[] Args) {

@@ -176,7 +176,7 @@ public class Player__Manager : MyBehaviour {
 
 	public void Init () {
 		_state.Init();
-		Set(ref phy.position.world, new Vector2(MyExtension.TPS(mag.tile.world_Size.width / 2) + MyExtension.Half(_Tile.pixel_Size), MyExtension.TPS(mag.tile.world_Size.horizon)));
+		Set(ref phy.position.world, Position__Start());
 		mag.graphic.Player_Tile_Position_Refresh();
 
 		Parent(image.gameObject, root);
@@ -188,6 +188,13 @@ public class Player__Manager : MyBehaviour {
 		Set(ref handheld_Tile_Id, _Tile.id.empty);
 		Set(ref handheld_Hand_Id, dressing_Id[_Dressing._type.handheld]);
 		_state.standard.ground._static.Idle();
+	}
+
+	/// <summary>
+	/// Where a figure starts: on the ground of the world in the middle of its width, its feet on the horizon.
+	/// </summary>
+	public Vector2 Position__Start () {
+		return new Vector2(MyExtension.TPS(mag.tile.world_Size.width / 2) + MyExtension.Half(_Tile.pixel_Size), MyExtension.TPS(mag.tile.world_Size.horizon));
 	}
 
 	/// <summary>

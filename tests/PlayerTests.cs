@@ -177,11 +177,10 @@ public class PlayerTests {
 		Assert.Equal(Claps + 2, _Sound.sources[_Sound._id.se.clapping].count);
 		Assert.Equal(Id.idle.standard, State(mag));
 
-		GameObject Obj = new GameObject("Guest");
-		Guest__Main Guest = Obj.AddComponent<Guest__Main>();
-		Guest.phy.position.world = mag.player.phy.position.world + new Vector2(16, 0);
-		Guest.state = Id.idle.standard;
-		mag.guest.guests.Add(Guest);
+		Player Other = new Player { ID = 9 };
+		Other.customProperties[Guest__Manager._property.position] = mag.player.phy.position.world + new Vector2(16, 0);
+		mag.guest.Add(Other);
+		Guest__Main Guest = mag.guest.guests[0];
 		mag.objects.Add_Gacha_Ball_Player(new Vector2(101, 51), MyBehaviour.right);
 		int Hits = _Sound.sources[_Sound._id.se.slap.hit].count;
 		Host_.Command(H + "Slap__Ready False");
@@ -196,7 +195,7 @@ public class PlayerTests {
 		Assert.Equal(Id.slap_Bear._1._2, Guest.state);
 		Host_.Frames(30);
 		Assert.Equal(Id.idle.standard, State(mag));
-		mag.guest.guests.Clear();
+		mag.guest.Remove(0);
 
 		Host_.Command(H + "Rock_Paper_Scissors__Ready__Animation");
 		int Ready = mag.player.__state.step;

@@ -20,7 +20,7 @@ public static class PhotonServer {
 		rooms.Clear();
 		clients.Clear();
 		ids = 0;
-		PhotonNetwork.client = new PhotonClient(UnityEngine.Engine.Broadcast);
+		PhotonNetwork.client = new PhotonClient(PhotonNetwork.Deliver);
 	}
 
 	public static void Dispatch() {
@@ -40,7 +40,11 @@ public class PhotonClient {
 	public string region;
 	public Room room;
 	readonly Action<string, object[]> listener;
-	readonly List<KeyValuePair<string, object[]>> queue = new List<KeyValuePair<string, object[]>>();
+	readonly List<(string method, object[] args, Player sender)> queue = new List<(string, object[], Player)>();
+	/// <summary>
+	/// Who sent the room message being handed out (null for the server's own callbacks).
+	/// </summary>
+	public Player sender;
 
 	public PhotonClient(Action<string, object[]> listener) {
 		this.listener = listener;
@@ -50,13 +54,17 @@ public class PhotonClient {
 	}
 
 	void Send(string callback, params object[] args) {
-		queue.Add(new KeyValuePair<string, object[]>(callback, args));
+		queue.Add((callback, args, null));
 	}
 
 	internal void Dispatch() {
-		KeyValuePair<string, object[]>[] List = queue.ToArray();
+		(string method, object[] args, Player sender)[] List = queue.ToArray();
 		queue.Clear();
-		foreach (KeyValuePair<string, object[]> Message in List) { listener(Message.Key, Message.Value); }
+		foreach ((string method, object[] args, Player sender) Message in List) {
+			sender = Message.sender;
+			listener(Message.method, Message.args);
+		}
+		sender = null;
 	}
 
 	public bool Connect(string region) {
@@ -163,12 +171,12 @@ public class PhotonClient {
 
 	/// <summary>
 	/// A room message: the method named is called with the arguments on the target, or on every client in the room
-	/// (the sender too) when the target is null.
+	/// (the sender too) when the target is null. It is handed out with its sender.
 	/// </summary>
 	public bool RPC(string method, Player target, params object[] args) {
 		if (room == null) { return false; }
 		foreach (Player P in room.players) {
-			if (target == null || P == target) { P.client.Send(method, args); }
+			if (target == null || P == target) { P.client.queue.Add((method, args, player)); }
 		}
 		return true;
 	}

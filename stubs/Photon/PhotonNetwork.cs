@@ -22,4 +22,17 @@ public static class PhotonNetwork {
 	public static bool JoinRandomRoom(Hashtable expected) { return client.JoinRandomRoom(expected); }
 	public static RoomInfo[] GetRoomList() { return client.GetRoomList(); }
 	public static bool RPC(string method, Player target, params object[] args) { return client.RPC(method, target, args); }
+	/// <summary>
+	/// What the server sends reaches the scene's components by name; a room message's receiver may take who sent it as
+	/// its last argument.
+	/// </summary>
+	public static void Deliver(string method, object[] args) {
+		object[] Sent = new object[args.Length + 1];
+		args.CopyTo(Sent, 0);
+		Sent[args.Length] = new PhotonMessageInfo { sender = client.sender };
+		UnityEngine.Engine.Broadcast(method, Sent);
+	}
+	public static void SetPlayerCustomProperties(Hashtable properties) {
+		foreach (DictionaryEntry E in properties) { client.player.customProperties[E.Key] = E.Value; }
+	}
 }

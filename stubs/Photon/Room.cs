@@ -1,5 +1,6 @@
 // Stand-in for the Photon client library's room types: what a room is made with, what the lobby lists of it, the room
-// itself with its players and leader (the master client), and a player. Plain data held by the in-process server.
+// itself with its players and leader (the master client), a player with the properties it tells the room, and what
+// a room message's receiver may learn of it (its sender). Plain data held by the in-process server.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -24,7 +25,12 @@ public class Room : RoomInfo {
 
 public class Player {
 	public int ID;
+	public Hashtable customProperties = new Hashtable();
 	internal PhotonClient client;
 
 	public override string ToString() { return "player " + ID; }
+}
+
+public class PhotonMessageInfo {
+	public Player sender;
 }

@@ -64,6 +64,7 @@ namespace UnityEngine {
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
+		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
 		public static int Min(int a, int b) { return Math.Min(a, b); }
 	}
 

@@ -10,7 +10,8 @@ namespace UnityEngine {
 	public class SerializeField : Attribute {}
 
 	public class Object {
-		public string name;
+		string name_;
+		public virtual string name { get { return name_; } set { name_ = value; } }
 		internal bool destroyed;
 
 		public static bool operator ==(Object a, Object b) {
@@ -128,6 +129,10 @@ namespace UnityEngine {
 
 	public class Component : Object {
 		internal GameObject owner;
+		/// <summary>
+		/// A component's name is its object's.
+		/// </summary>
+		public override string name { get { return owner.name; } set { owner.name = value; } }
 		public GameObject gameObject { get { return owner; } }
 		public virtual Transform transform { get { return owner.transform; } }
 		public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
