@@ -27,9 +27,10 @@ public class Guest__Manager : MyBehaviour {
 	}
 
 	public void Init () {
-		image = Instantiate(mag.player.image);
-		image.transform.SetParent(root.transform, false);
-		False(image.gameObject);
+		GameObject Obj = null;
+		ObjInstantiate(ref Obj, mag.player.image.gameObject, root, "Image");
+		False(Obj);
+		image = Obj.GetComponent<Player__Image>();
 	}
 
 	public void _Update () {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 public class RoomTests {
-	static Host Room (StringWriter Output) {
+	static Host Room (StringWriter Output, string Join = "peer join") {
 		Host Host_ = Play.Start(Output);
 		foreach (string Line in new[] {
 			"press Network__Single__Multiplayer__World__Create.Process", "press Network__Single__Multiplayer__World__Create.Process__Input__Button_Bottom",
@@ -11,7 +11,7 @@ public class RoomTests {
 			"press Network__Single__Multiplayer__World__Create__Configure.Type__Input__Button_Bottom",
 			"press Network__Single__Multiplayer__World__Region.Input__Button 1",
 			"press Network__Single__Multiplayer__World__Create__Configure.Setting__Confirm", "press UI__Message.Input__Yes",
-			"frames 2", "peer join", "frames 2" }) {
+			"frames 2", Join, "frames 2" }) {
 			Host_.Command(Line);
 		}
 		return Host_;
@@ -47,5 +47,132 @@ public class RoomTests {
 		mag.multi.chat.Voice__Record__Stop_And_Send();
 		Host_.Frames(2);
 		Assert.DoesNotContain("Receive__Voice", Output.ToString());
+	}
+
+	static Character__State._Id Id (Manager mag) { return mag.character.state._id; }
+
+	[Fact]
+	public void A_peer_who_joins_comes_as_a_guest_where_it_stands_in_its_outfit_with_its_cursor_and_goes_when_it_leaves () {
+		StringWriter Output = new StringWriter();
+		int Hat = _Dressing._id.hat.miner.orange + 1;
+		Host Host_ = Room(Output, "peer join 2600 900 " + _Dressing._id._defaults[0] + " " + _Dressing._id._defaults[1] + " " + Hat);
+		Manager mag = Play.Mag(Host_);
+		Guest__Main Guest = Assert.Single(mag.guest.guests);
+		Assert.Equal("2", Guest.name);
+		Assert.Equal(new Vector2(2600, 900), Guest.phy.position.world);
+		Assert.Equal(Hat, Guest.dressing_Id[_Dressing._type.hat]);
+		Assert.Equal(Id(mag).idle.standard, Guest.state);
+		Assert.Equal(new Vector2(1000, 100), (Vector2)Guest.transform.localPosition);
+		Assert.StartsWith("Player_Hat_" + _Dressing.hats[Hat].hat[0].sprite_Name, Guest.image.head.hat_Upper_Sprites[0].spriteName);
+		Assert.NotEqual(mag.player.image.head.hat_Upper_Sprites[0].spriteName, Guest.image.head.hat_Upper_Sprites[0].spriteName);
+		Assert.True(Guest.cursor.distance_Obj.activeSelf);
+		Assert.Equal("62", Guest.cursor.distance_Label.text);
+		Assert.Contains("peer: Receive__World String[" + mag.data.World__Lines().Count + "] 0", Output.ToString());
+
+		Host_.Command("peer leave");
+		Host_.Frames(2);
+		Assert.Empty(mag.guest.guests);
+		Assert.True(Guest == null);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void Joining_a_room_the_player_finds_its_guests_takes_the_servers_world_and_weather_and_leaving_sends_them_away () {
+		Host Host_ = Play.Start();
+		Manager mag = Play.Mag(Host_);
+		Host_.Command("peer create Park");
+		Host_.Command("press Network__Single__Multiplayer__World__Join.Process");
+		Host_.Command("press Network__Single__Multiplayer__World__Join.Process__Input__Quick_Join");
+		Host_.Frames(2);
+		Assert.Equal(mag.multi._mode.client, mag.multi.mode);
+		Guest__Main Guest = Assert.Single(mag.guest.guests);
+		Assert.Equal(mag.player.Position__Start(), Guest.phy.position.world);
+		Assert.Equal(mag.player.dressing_Id, (int[])PhotonNetwork.player.customProperties[Guest__Manager._property.dressing]);
+
+		int Cup = _Tile.id.drink.cup.eastern.standard;
+		PhotonClient Server = PhotonServer.clients[1];
+		Server.RPC("Receive__World", PhotonNetwork.player, new[] { "3,49," + _Tile.id.nature.element.land.plane.grass.light + ",0,", "5,61," + Cup + ",0," }, mag.bg.weather._id.snow);
+		Host_.Frames(2);
+		Assert.Equal(Cup, mag.tile.tiles[5, 61, _Tile.tiles[Cup].depth].id);
+		Assert.Equal(_Tile.id.empty, mag.tile.tiles[0, 0, 0].id);
+		Assert.Equal(2, mag.data.World__Lines().Count);
+		Assert.Equal(mag.bg.weather._id.snow, mag.bg.weather.id);
+		Host_.Command("peer send Receive__Weather_Change " + mag.bg.weather._id.rain);
+		Host_.Frames(2);
+		Assert.Equal(mag.bg.weather._id.rain, mag.bg.weather.id);
+
+		Host_.Command("press Network__Multiplayer.Disconnect__Set");
+		Host_.Frames(2);
+		Assert.Empty(mag.guest.guests);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void Tiles_a_peer_adds_replaces_and_removes_change_the_world () {
+		Host Host_ = Room(new StringWriter());
+		Manager mag = Play.Mag(Host_);
+		int Cup = _Tile.id.drink.cup.eastern.standard, Depth = _Tile.tiles[Cup].depth;
+		int Clock = _Tile.id.home._object.clock.standard.circle.size_1.white.red;
+		Host_.Command("peer send Receive__Tile_Add 101 52 " + Depth + " " + Cup);
+		Host_.Frames(2);
+		Assert.Equal(Cup, mag.tile.tiles[101, 52, Depth].id);
+		Host_.Command("peer send Receive__Tile_Replace 101 52 " + Depth + " " + Clock);
+		Host_.Frames(2);
+		Assert.Equal(Clock, mag.tile.tiles[101, 52, _Tile.tiles[Clock].depth].id);
+		Host_.Command("peer send Receive__Tile_Remove 101 52 " + _Tile.tiles[Clock].depth);
+		Host_.Frames(2);
+		Assert.False(mag.tile.tiles[101, 52, _Tile.tiles[Clock].depth].exist);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void The_players_slap_makes_the_guest_reel_and_the_peers_slap_and_effect_reach_the_player () {
+		StringWriter Output = new StringWriter();
+		Host Host_ = Room(Output, "peer join 1622 800");
+		Manager mag = Play.Mag(Host_);
+		Guest__Main Guest = mag.guest.guests[0];
+		Host_.Command("press Player__State__Standard__Action__Hand.Slap__Ready False");
+		Host_.Command("press Player__State__Standard__Action__Hand.Slap__Action False");
+		Host_.Frames(2);
+		Assert.Contains("peer: Receive__Slap_Bear 2 1", Output.ToString());
+		Assert.Contains("peer: Receive__Effect " + mag.effect._id.slap, Output.ToString());
+		Assert.Equal(Id(mag).slap_Bear._1._1, Guest.state);
+		Assert.StartsWith("Player_Body_Upper_Full_Slap_Bear_Standard_1_1", Guest.image.body_Upper_Sprites[0].spriteName);
+		Host_.Frames(40);
+		Assert.Equal(Id(mag).slap_Bear._2._1, Guest.state);
+
+		Host_.Command("peer send Receive__Slap_Bear 1 2");
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.kiss + " 1600 820 1");
+		Host_.Frames(1);
+		Assert.Equal(Id(mag).slap_Bear._1._2, mag.player.state);
+		Assert.Contains(mag.effect.effects, E => E.active && E.id == mag.effect._id.kiss && E.position == new Vector2(1600, 820));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void The_peers_held_item_and_the_objects_it_picks_up_and_puts_down_change_on_its_guest () {
+		Host Host_ = Room(new StringWriter());
+		Manager mag = Play.Mag(Host_);
+		Guest__Main Guest = mag.guest.guests[0];
+		int Cup = _Dressing._id.handheld.cup.eastern;
+		Host_.Command("peer send Receive__Dressing_Change " + _Dressing._type.handheld + " " + Cup);
+		Host_.Frames(2);
+		Assert.Equal(Cup, Guest.dressing_Id[_Dressing._type.handheld]);
+		Assert.Equal("Player_Handheld_Cup__Eastern", Guest.image.handheld_Sprites[0].spriteName);
+
+		Objects__Main Ball = new GameObject("Ball").AddComponent<Objects__Main>();
+		Ball.kind_Id = 1;
+		Ball.object_Id = 4;
+		mag.objects.objects.Add(Ball);
+		Host_.Command("peer send Receive__Objects_Pick_Up 1 4 3");
+		Host_.Frames(2);
+		Assert.Equal("2", Ball._parent.name);
+		Assert.Equal(3, Ball._parent.id);
+		Host_.Command("peer send Receive__Objects_Pick_Down 1 3 1700 816 " + MyBehaviour.left);
+		Host_.Frames(2);
+		Assert.Equal(string.Empty, Ball._parent.name);
+		Assert.Equal(new Vector2(1700, 816), Ball.phy.position.world);
+		Assert.Equal(MyBehaviour.left, Ball.phy.direction);
+		Assert.Empty(Engine.errors);
 	}
 }
