@@ -983,16 +983,16 @@ public void Pick_Down__Handheld_To_Tile (ref int Tile, int Handheld, int Directi
 			Pick_Down__Handheld_To_Tile__Direction(
 				ref Tile,
 				Direction,
-				_Tile.id.drink.hide.cup.mug.white.left,
-				_Tile.id.drink.cup.mug.white.right
+				_Tile.id.drink.cup.mug.white.right,
+				_Tile.id.drink.hide.cup.mug.white.left
 			);
 
 		}else if (Handheld == _Dressing._id.handheld.cup.tea.white){
 			Pick_Down__Handheld_To_Tile__Direction(
 				ref Tile,
 				Direction,
-				_Tile.id.drink.hide.cup.tea.white.left,
-				_Tile.id.drink.cup.tea.white.right
+				_Tile.id.drink.cup.tea.white.right,
+				_Tile.id.drink.hide.cup.tea.white.left
 			);
 
 		}else if (Handheld == _Dressing._id.handheld.cup.eastern){
@@ -1023,8 +1023,8 @@ public void Pick_Down__Handheld_To_Tile (ref int Tile, int Handheld, int Directi
 			Pick_Down__Handheld_To_Tile__Direction(
 				ref Tile,
 				Direction,
-				_Tile.id.drink.hide.cup.beer.left,
-				_Tile.id.drink.cup.beer.right
+				_Tile.id.drink.cup.beer.right,
+				_Tile.id.drink.hide.cup.beer.left
 			);
 
 		}else if (mag.dressing.handheld.term.Cup_Glass__Wine(Handheld)){
@@ -1061,16 +1061,16 @@ public void Pick_Down__Handheld_To_Tile (ref int Tile, int Handheld, int Directi
 			Pick_Down__Handheld_To_Tile__Direction(
 				ref Tile,
 				Direction,
-				_Tile.id.drink.carton.rectangle.milk.left,
-				_Tile.id.drink.hide.carton.rectangle.milk.right
+				_Tile.id.drink.hide.carton.rectangle.milk.right,
+				_Tile.id.drink.carton.rectangle.milk.left
 			);
 
 		}else if (Handheld == _Dressing._id.handheld.carton.rectangle.lemon_Tea){
 			Pick_Down__Handheld_To_Tile__Direction(
 				ref Tile,
 				Direction,
-				_Tile.id.drink.carton.rectangle.lemon_Tea.left,
-				_Tile.id.drink.hide.carton.rectangle.lemon_Tea.right
+				_Tile.id.drink.hide.carton.rectangle.lemon_Tea.right,
+				_Tile.id.drink.carton.rectangle.lemon_Tea.left
 			);
 
 		}else if (Handheld == _Dressing._id.handheld.bottle.wine.green_B__White){

@@ -7,6 +7,7 @@ using UnityEngine;
 public class Converter__Manager : MyBehaviour {
 	public Manager mag;
 	public Converter__Dressing dressing;
+	public Converter__Tile tile;
 
 	/// <summary>
 	/// The display cell that shows a world tile: the inverse of Graphic__Manager.Tile_Loop, so display row J shows

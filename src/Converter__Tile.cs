@@ -186,8 +186,8 @@ public class Converter__Tile : MyBehaviour {
 					// Stage and japanese.frame also have branches under the left facing. Each
 					// facing handles a different subset of those items: pianos and jinja frames
 					// here, trumpets and the carp castle there.
-					if(Term__Change__Direction(ref Target,_Tile.id.stage.piano.standard.black.right,_Tile.id.stage.hide.piano.standard.black.left)){}
-					else if(Term__Change__Direction(ref Target,_Tile.id.stage.piano.triangle.black.right,_Tile.id.stage.hide.piano.triangle.black.left)){}
+					if(Term__Change__Direction(ref Target,_Tile.id.stage.hide.piano.standard.black.left,_Tile.id.stage.piano.standard.black.right)){}
+					else if(Term__Change__Direction(ref Target,_Tile.id.stage.hide.piano.triangle.black.left,_Tile.id.stage.piano.triangle.black.right)){}
 				}
 				else if(_Tile.Term_Slot_Type_All(Target,_Tile.slot_Type.japanese.frame) )
 				{

@@ -10,6 +10,7 @@ public class Data__Manager : MyBehaviour {
 	public Manager mag;
 
 	public Data__Delete delete;
+	public Data__Unlock unlock;
 
 	public __Key _key = new __Key();
 	public class __Key {
@@ -39,6 +40,19 @@ public class Data__Manager : MyBehaviour {
 	public void File__Load__Int (ref int Value, string Path_) {
 		if (File.Exists(Path_)) {
 			Set(ref Value, String__To__Int(File.ReadAllText(Path_)));
+		}
+	}
+
+	/// <summary>
+	/// The tiles the tile table marks locked come unlocked where unlock wrote their marker file (the player obtained
+	/// them in an earlier run); the marker folders are those under the data folder now.
+	/// </summary>
+	public void Unlock__Load () {
+		_Path.local = new _Path.Local();
+		for (int Id = 0; Id < _Tile.tiles.Length; Id++) {
+			if (!_Tile.tiles[Id].unlock && File.Exists(_Path.local._unlock.tile + str_Symbol_Slash + _Tile.tiles[Id].data_Name + str_Txt)) {
+				True(ref _Tile.tiles[Id].unlock);
+			}
 		}
 	}
 

@@ -2107,7 +2107,7 @@ public class Data__Unlock : MyBehaviour
 				if( Term__Dressing__Link__Tile( Id, _Dressing._id.handheld.cup.eastern, _Tile.id.drink.cup.eastern.standard, _Tile.id.drink.cup.eastern.hot ) ) { }
 				else
 				// Dressing__Handheld__Drink__Cup__Glass__Long
-				if( mag.tile_Sprite._drink.Term__Cup__Glass__Long( Id ) )
+				if( mag.dressing.handheld.term.Cup_Glass__Long( Id ) )
 				{
 					if( Term__Dressing__Link__Tile( Id, _Dressing._id.handheld.cup.glass_Long.blue_A, _Tile.id.drink.cup.glass_Long.blue_A ) ) { }
 					else
@@ -2129,7 +2129,7 @@ public class Data__Unlock : MyBehaviour
 				if( Term__Dressing__Link__Tile( Id, _Dressing._id.handheld.cup.beer, _Tile.id.drink.hide.cup.beer.left, _Tile.id.drink.cup.beer.right ) ) { }
 				else
 				// Dressing__Handheld__Drink__Cup__Glass__Wine
-				if( mag.tile_Sprite._drink.Term__Cup__Glass__Wine( Id ) )
+				if( mag.dressing.handheld.term.Cup_Glass__Wine( Id ) )
 				{
 					if( Term__Dressing__Link__Tile( Id, _Dressing._id.handheld.cup.glass_Wine.red_Dark, _Tile.id.drink.cup.glass_Wine.red_Dark ) ) { }
 					else
@@ -2145,7 +2145,7 @@ public class Data__Unlock : MyBehaviour
 				}
 				else
 				// Dressing__Handheld__Drink__Cup__Glass__Juice
-				if( mag.tile_Sprite._drink.Term__Cup__Glass__Juice( Id ) )
+				if( mag.dressing.handheld.term.Cup_Glass__Juice( Id ) )
 				{
 					if( Term__Dressing__Link__Tile( Id, _Dressing._id.handheld.cup.glass_Juice.red, _Tile.id.drink.cup.glass_Juice.red ) ) { }
 					else

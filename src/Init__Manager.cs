@@ -200,6 +200,7 @@ public class Init__Manager : MyBehaviour {
 			step++;
 		} else
 		if (step == _step.data_Load) {
+			mag.data.Unlock__Load();
 			mag.data.File__Load__Int(ref mag.bg.weather.id, mag.data.File__Path__Weather(mag.data._key.id.auto_Save));
 			if (mag.data.Term__World__Exist(mag.data._key.id.auto_Save)) {
 				mag.data.World__Load(mag.data._key.id.auto_Save);

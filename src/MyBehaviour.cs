@@ -794,4 +794,18 @@ public class MyBehaviour : MonoBehaviour {
 	public static bool Position_Inside_Range (Vector2 A, Vector2 B, float Range) {
 		return Mathf.Abs(A.x - B.x) <= Range && Mathf.Abs(A.y - B.y) <= Range;
 	}
+
+/*
+	Data
+*/
+	public const string str_Symbol_Slash = "/";
+	public const string str_Txt = ".txt";
+
+	/// <summary>
+	/// Writes Text to the file at Path_, its folder made first where there is none.
+	/// </summary>
+	public static void File_Write_Text (string Path_, string Text) {
+		System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path_));
+		System.IO.File.WriteAllText(Path_, Text);
+	}
 }

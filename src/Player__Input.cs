@@ -92,20 +92,25 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// The action of the pose: standing the hands' action (or the game on the table in front), looking up the one
-	/// above, carrying the carry's, squatting the squat's; during a slap or a clap it asks for another.
+	/// The action of the pose: standing the hands' action (or the game on the table in front; a watering can waters),
+	/// looking up the one above, carrying the carry's, squatting a pick up or put down in front, else the squat's;
+	/// during a slap or a clap it asks for another.
 	/// </summary>
 	public void Action__Began () {
 		True(ref action.keep);
 		Character__State._Id Id = mag.character.state._id;
-		if (Term__Idle(ply.state)) {
+		if (Term__Idle(ply.state) && ply.Term__Handheld__Action(_Dressing._handheld._action.watering)) {
+			standard.action.handheld.Watering();
+		} else if (Term__Idle(ply.state)) {
 			standard.action.hand.Action__Standard();
 		} else if (mag.character.state.term.standard.Look_Up__Static(ply.state)) {
 			standard.action.hand.Action__Up();
 		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
 			standard.action.hand.Action__Carry();
 		} else if (Term__Squat(ply.state)) {
-			standard.ground._static.squat.Action();
+			if (!standard.ground._static.Pick__Squat()) {
+				standard.ground._static.squat.Action();
+			}
 		} else if (ply.state == Id.slap._1.action || ply.state == Id.slap._2.action) {
 			True(ref ply.__state._slap.combo);
 		} else if (ply.state == Id.clapping.action) {

@@ -228,6 +228,7 @@ public class Player__Manager : MyBehaviour {
 	/// </summary>
 	public void Handheld__Change (int Dressing_Id) {
 		Set(ref dressing_Id[_Dressing._type.handheld], Dressing_Id);
+		mag.data.unlock.Dressing(_Dressing._type.handheld, Dressing_Id);
 		sprite.Handheld_Refresh();
 		mag.multi.passage.Dressing_Change_Self(_Dressing._type.handheld, Dressing_Id);
 	}

@@ -393,6 +393,10 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
         {
             mag.converter.dressing.Pick_Down__Handheld_To_Tile(ref Tile_Id , ply.dressing_Id[_Dressing._type.handheld], ply.phy.direction);
         }
+        else
+        {
+            MyBehaviour.Set(ref Tile_Id, mag.converter.tile.Change__Direction(Tile_Id));
+        }
 
         return Tile_Id;
     }
@@ -576,6 +580,7 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
             MyBehaviour.Set(ref ply.handheld_Hand_Id, ply.dressing_Id[_Dressing._type.handheld]);
         }
 
+        mag.data.unlock.Tile(Tile_Id);
         int Dressing_Id = mag.converter.dressing.Pick_Up__Tile_To_Handheld(Tile_Id);
 
         ply.Handheld__Change(Dressing_Id);
@@ -651,6 +656,7 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
         mag.multi.passage.Tile_Replace(Position, Depth, Down_Tile_Id);
 
         // Handheld.
+        mag.data.unlock.Tile(Up_Tile_Id);
         int Dressing_Id = mag.converter.dressing.Pick_Up__Tile_To_Handheld(Up_Tile_Id);
 
         ply.Handheld__Change(Dressing_Id);
@@ -677,6 +683,49 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
 
         // Play_Sound.
         mag.sound.Play(_Sound._id.se.pick);
+    }
+
+    /// <summary>
+    /// Squatting, the action takes up what stands on the floor in front, or an item out of its container there, into
+    /// empty hands; a held item is put down there, into a container, or swapped with the item there. False when
+    /// nothing is picked.
+    /// </summary>
+    public bool Pick__Squat()
+    {
+        Vector2 Position = mag.physics.Position_Offset_Tile(ply.phy, mag.character.state.standard.action._action.position.toggle.squat);
+
+        if (ply.Term__Handheld__Empty())
+        {
+            for (int Depth = 0; Depth < _Tile.depth.collider; Depth++)
+            {
+                Tile__Manager._Origin Origin = mag.tile.Origin(Position, Depth);
+                if (mag.tile.term.Interact__Pick__Squat(Origin.id) || mag.tile.term.Interact__Pick__Change(Origin.id))
+                {
+                    Pick__Handheld__Up(Origin.position, Depth, Origin.id);
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        Vector2 Position_Origin = Vector2.zero;
+        int Depth_ = 0;
+        int Down_Tile_Id = 0;
+        bool Is_Change = false;
+        int Up_Tile_Id = 0;
+        if (!Term__Pick__Handheld__Down(ref Position_Origin, ref Depth_, ref Down_Tile_Id, ref Is_Change, ref Up_Tile_Id, Position, mag.character.state._id.squat.standard))
+        {
+            return false;
+        }
+        if (Is_Change)
+        {
+            Pick__Handheld__Change(Position_Origin, Depth_, Down_Tile_Id, Up_Tile_Id);
+        }
+        else
+        {
+            Pick__Handheld__Down(Position_Origin, Depth_, Down_Tile_Id);
+        }
+        return true;
     }
 
     public void Pick__Handheld__Up(Vector2 Position, int Depth, int Tile_Id)
