@@ -383,7 +383,8 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
 
     /// <summary>
     /// An empty handheld_Tile_Id means the hand item did not come from a tile, so the tile is
-    /// derived from the dressing and the facing direction.
+    /// derived from the dressing and the facing direction. A remembered tile goes down in its
+    /// neutral form turned to the facing.
     /// </summary>
     public int Pick__Handheld__Down__Tile_Id()
     {
@@ -395,7 +396,7 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
         }
         else
         {
-            MyBehaviour.Set(ref Tile_Id, mag.converter.tile.Change__Direction(Tile_Id));
+            MyBehaviour.Set(ref Tile_Id, mag.converter.tile.Change__Direction(mag.converter.tile.Change__Dropper(Tile_Id)));
         }
 
         return Tile_Id;
