@@ -224,7 +224,7 @@ public class Player__Manager : MyBehaviour {
 		return _Dressing.handhelds[dressing_Id[_Dressing._type.handheld]].actions[Action];
 	}
 	/// <summary>
-	/// Holds item Dressing_Id: the held item is drawn again and the others in the room are told.
+	/// Holds item Dressing_Id: it is recorded as obtained (unlocked), drawn again, and the others in the room are told.
 	/// </summary>
 	public void Handheld__Change (int Dressing_Id) {
 		Set(ref dressing_Id[_Dressing._type.handheld], Dressing_Id);
