@@ -13,7 +13,8 @@ using UnityEngine;
 /// asset holding the components that `prefabs` names, a game component's own fields filled under the asset. Arrays, of
 /// [Serializable] classes too (each element's root named after the array), are one long unless `lengths` says
 /// otherwise (for a prefab's component, by its asset's name first); a label array by font type (X_Text_Objs,
-/// X_Text_Labels) is two long. An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root, and
+/// X_Text_Labels) is two long. A prefab's components stand for their types inside it, and where `roots` names the
+/// prefab their root is its own object. An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root, and
 /// under (a widget: on) the one of its index of the field that `under` names. The objects that `hidden` names start
 /// inactive.
 /// Widgets `sprites` sit on `objs`; a field named pivot holds the other objects of its class; a [Serializable] class's
@@ -72,6 +73,10 @@ public static class Scene {
 		{ "UI__Item_Slot.tile_Objs", 5 },
 		{ "UI__Item_Slot.objs", 5 },
 		{ "UI__Item_Slot.sprites", 5 },
+		{ "Objects__Manager.bicycle_Prefab.objs", 11 },
+		{ "Objects__Manager.bicycle_Prefab.sprites", 11 },
+		{ "Objects__Manager.gacha_Ball_Prefab.objs", 3 },
+		{ "Objects__Manager.gacha_Ball_Prefab.sprites", 3 },
 	};
 	public static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]> {
 		{ "Title.star_Prefab", new[] { typeof(UISprite) } },
@@ -90,7 +95,13 @@ public static class Scene {
 		{ "Background__Weather.leaf_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
 		{ "Background__Weather.sakura_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
 		{ "Background__Weather.glow_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
+		{ "Objects__Manager.bicycle_Prefab", new[] { typeof(Objects__Main), typeof(Objects__Bicycle) } },
+		{ "Objects__Manager.gacha_Ball_Prefab", new[] { typeof(Objects__Main), typeof(Objects__Gacha_Ball) } },
 	};
+	/// <summary>
+	/// The prefabs whose components' root is the prefab's own object.
+	/// </summary>
+	public static readonly HashSet<string> roots = new HashSet<string> { "Objects__Manager.bicycle_Prefab", "Objects__Manager.gacha_Ball_Prefab" };
 	/// <summary>
 	/// A field's objects made under (a widget: on) those of another field of its component, index by index.
 	/// </summary>
@@ -103,7 +114,7 @@ public static class Scene {
 		"UI__Manager.note_Root", "UI__Manager.debug_Root", "UI__Texture.root", "UI__Menu__Get_Candy.root",
 		"Tile__Prefab.color_Obj", "Tile__Prefab.string_Obj",
 		"UI__Gameplay__Calculator.root", "UI__Gameplay__Clock.root", "UI__Gameplay__Calendar.root", "UI__Gameplay__Compass.root",
-		"UI__Gameplay__Crocodile_Dentist.root", "UI__Gameplay__Connect_Four.root",
+		"UI__Gameplay__Crocodile_Dentist.root", "UI__Gameplay__Connect_Four.root", "Objects__Bicycle.bell_Obj",
 	};
 	static Scene() {
 		foreach (string Layer in new[] { "back", "middle", "front", "text", "collider", "display", "wire_1", "wire_2" }) {
@@ -226,9 +237,14 @@ public static class Scene {
 			GameObject Prefab = new GameObject(name);
 			Engine.Asset(Prefab);
 			if (prefabs.TryGetValue(key, out Type[] Types)) {
+				Dictionary<Type, Component> Own = new Dictionary<Type, Component>(shared);
+				foreach (Type T in Types) { Own[T] = Prefab.AddComponent(T); }
 				foreach (Type T in Types) {
-					Component P = Prefab.AddComponent(T);
-					if (Game(T)) { Fill(P, P, shared, scene, seen, null, key); }
+					if (roots.Contains(key)) { T.GetField("root")?.SetValue(Own[T], Prefab); }
+					if (Game(T)) { Fill(Own[T], Own[T], Own, scene, seen, null, key); }
+				}
+				foreach (KeyValuePair<Type, Component> P in Own) {
+					if (Array.IndexOf(Types, P.Key) < 0) { shared[P.Key] = P.Value; }
 				}
 			}
 			return type == typeof(GameObject) ? Prefab : Prefab.GetComponent(type) ?? Prefab.AddComponent(type);

@@ -66,6 +66,27 @@ public class Camera__Manager : MyBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Where a place of the world shows, from the view's centre (the player's tile's corner), across the world's seam
+	/// the nearer way.
+	/// </summary>
+	public Vector2 Position__Display (Vector2 Position_World) {
+		Vector2 Position = Position_World - MyExtension.TPS(mag.player.phy.position.tile);
+		float Width = MyExtension.TPS(mag.tile.world_Size.width);
+		if (Position.x > Half(Width)) { Position.x -= Width; }
+		else if (Position.x < -Half(Width)) { Position.x += Width; }
+		return Position;
+	}
+	/// <summary>
+	/// Whether a place of the world is in the view, or within Offset tiles of it.
+	/// </summary>
+	public bool Term__Display (Vector2 Position_World, int Offset) {
+		Vector2 Position = Position__Display(Position_World);
+		float Size = cameras[_id._default].orthographicSize;
+		float Margin = MyExtension.TPS(Offset);
+		return Mathf.Abs(Position.x) <= Half(_Screen.width) * Size + Margin && Mathf.Abs(Position.y) <= Half(_Screen.height) * Size + Margin;
+	}
+
 	public bool Term_Is_Zoom_In () {
 		return zoom.is_Active && zoom.state == _Camera_.zoom.state._in;
 	}

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// The saved data: each world is kept in a slot's file of the game's data folder, a line a tile
-/// (x, y, id, toggle state, text), beside its weather file.
+/// (x, y, id, toggle state, text) and a line an object (Objects, kind, id, x, y, direction), beside its weather file.
 /// </summary>
 public class Data__Manager : MyBehaviour {
 	public Manager mag;
@@ -17,6 +17,7 @@ public class Data__Manager : MyBehaviour {
 		public class Id {
 			public readonly int auto_Save = 0;
 		}
+		public readonly string objects = "Objects";
 	}
 
 	[System.NonSerialized] public int slot;
@@ -60,6 +61,11 @@ public class Data__Manager : MyBehaviour {
 
 	public void World__Load (int Key) {
 		foreach (string Line in File.ReadAllLines(File__Path(Key))) {
+			if (Line.StartsWith(_key.objects + str_Comma)) {
+				string[] Object = Line.Split(chr_Comma);
+				mag.objects.Add(int.Parse(Object[1]), new Vector2(String__To__Float(Object[3]), String__To__Float(Object[4])), int.Parse(Object[5]), int.Parse(Object[2]));
+				continue;
+			}
 			string[] Cells = Line.Split(chr_Comma, 5);
 			int Id = int.Parse(Cells[2]);
 			Vector2 Position = new Vector2(int.Parse(Cells[0]), int.Parse(Cells[1]));
@@ -79,6 +85,10 @@ public class Data__Manager : MyBehaviour {
 					}
 				}
 			}
+		}
+		foreach (Objects__Main Main in mag.objects.objects) {
+			Lines.Add(_key.objects + str_Comma + Main.kind_Id + str_Comma + Main.object_Id + str_Comma + Main.phy.position.world.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + str_Comma +
+				Main.phy.position.world.y.ToString(System.Globalization.CultureInfo.InvariantCulture) + str_Comma + Main.phy.direction);
 		}
 		File.WriteAllLines(File__Path(Key), Lines);
 	}

@@ -192,6 +192,7 @@ public class Init__Manager : MyBehaviour {
 			mag.bg.Init();
 			mag.effect.Init();
 			mag.character.Init();
+			mag.objects.Init();
 			step++;
 		} else
 		if (step == _step.ui) {

@@ -35,6 +35,7 @@ public class Main__Manager : MyBehaviour {
 			mag.tile_Sprite.state._Update(mag.tile.tiles);
 			mag.tile_Sprite.effect._Update();
 			mag.bg.weather._Update();
+			mag.objects._Update();
 			mag.sound.Weather__Update();
 			mag.effect._Update();
 			mag.graphic.Refresh();

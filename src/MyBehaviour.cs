@@ -794,4 +794,29 @@ public class MyBehaviour : MonoBehaviour {
 	public static bool Position_Inside_Range (Vector2 A, Vector2 B, float Range) {
 		return Mathf.Abs(A.x - B.x) <= Range && Mathf.Abs(A.y - B.y) <= Range;
 	}
+
+/*
+	Objects
+*/
+	/// <summary>
+	/// How many tiles beyond the view a place still counts as shown.
+	/// </summary>
+	public const int display_Offset_Standard = 1;
+
+	public static void Sprite_Color (ref UISprite Sprite, Color Color_, float Alpha) {
+		Sprite.color = new Color(Color_.r, Color_.g, Color_.b, Alpha);
+	}
+	public static void Sprite_Size (ref UISprite Sprite, Vector2 Size) {
+		Sprite_Size(ref Sprite, (int)Size.x, (int)Size.y);
+	}
+	/// <summary>
+	/// The sprites from Start to End (0: to the last) take Depth.
+	/// </summary>
+	public static void Sprites_Depth (ref UISprite[] Sprites, int Depth, int Start, int End) {
+		int Last_ = End == 0 ? Last(Sprites.Length) : End;
+		for (int i = Start; i <= Last_ && i < Sprites.Length; ++i) { Sprite_Depth(ref Sprites[i], Depth); }
+	}
+	public static void AngleZero (GameObject Obj) {
+		AngleSet(Obj, 0f);
+	}
 }

@@ -76,6 +76,9 @@ public class Network__Passage : MyBehaviour {
 	public void Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction) {
 		Send__Others("Receive__Objects_Pick_Down", Kind, Parent_Id, Position, Direction);
 	}
+	public void Objects_Bicycle_Light_Step (int Kind, string Parent_Name, int Parent_Id, int Step) {
+		Send__Others("Receive__Objects_Bicycle_Light_Step", Kind, Parent_Name, Parent_Id, Step);
+	}
 
 	void Send__Others (string Method, params object[] Args) {
 		foreach (Player Player_ in PhotonNetwork.otherPlayers) {

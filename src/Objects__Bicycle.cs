@@ -371,7 +371,7 @@ public class Objects__Bicycle : MyBehaviour {
 	/// <summary>
 	/// Depth_Id picks the rider's depth set. Seen from the side the whole bicycle sits behind the
 	/// rider; seen from the front only the parts up to the seat do, and the handle and lights are
-	/// placed among the rider's front layers.
+	/// placed among the rider's front layers, in their order.
 	/// </summary>
 	public void Sprite_Depth_Ride(int Depth_Id) {
 		if (__sprite.direction == __sprite._direction.side) {
@@ -379,8 +379,8 @@ public class Objects__Bicycle : MyBehaviour {
 		}
 		else {
 			Sprites_Depth(ref om.sprites, _Sprite.depth.player_Images[Depth_Id].objects_Backs, 0, __sprite.id.seat);
-			Sprite_Depth(ref om.sprites[__sprite.id.handle], _Sprite.depth.player_Images[Depth_Id].objects_Middle_Fronts[__sprite.id.handle + 1]);
-			Sprite_Depth(ref om.sprites[__sprite.id.light_Back], _Sprite.depth.player_Images[Depth_Id].objects_Middle_Fronts[__sprite.id.light_Back - 1]);
+			Sprite_Depth(ref om.sprites[__sprite.id.handle], _Sprite.depth.player_Images[Depth_Id].objects_Middle_Fronts[__sprite.id.handle]);
+			Sprite_Depth(ref om.sprites[__sprite.id.light_Back], _Sprite.depth.player_Images[Depth_Id].objects_Middle_Fronts[__sprite.id.light_Back]);
 			Sprite_Depth(ref om.sprites[__sprite.id.light_Front], _Sprite.depth.player_Images[Depth_Id].objects_Middle_Fronts[__sprite.id.light_Front]);
 			Sprite_Depth(ref om.sprites[__sprite.id.light_Trilinear], _Sprite.depth.player_Images[Depth_Id].objects_Fronts[__sprite.id.light_Trilinear]);
 		}

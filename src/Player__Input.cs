@@ -65,12 +65,19 @@ public class Player__Input : MyBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Standing, it gets on a bicycle within reach, or looks up; riding, it switches the bicycle's lamp.
+	/// </summary>
 	public void Up__Began () {
 		True(ref _up.keep);
-		if (Term__Idle(ply.state)) {
+		if (Term__Idle(ply.state) && standard.action.objects.Term__Ride()) {
+			standard.special.Bicycle__Ride();
+		} else if (Term__Idle(ply.state)) {
 			standard.ground._static.Look_Up();
 		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
 			standard.ground._static.Look_Up__Carry();
+		} else if (mag.character.state.term.special.Bicycle(ply.state)) {
+			ply.objects.cls.bicycle.Light_Toggle();
 		} else if (Term__Sneeze__End(ply.state)) {
 			standard.ground._static.squat.Sneeze__End__Up();
 		}
@@ -79,10 +86,19 @@ public class Player__Input : MyBehaviour {
 		True(ref _up.keep);
 	}
 
+	/// <summary>
+	/// Standing, it picks up an object within reach, or squats; carrying, it puts the object down; riding, it gets off.
+	/// </summary>
 	public void Down__Began () {
 		True(ref _down.keep);
-		if (Term__Idle(ply.state)) {
+		if (Term__Idle(ply.state) && standard.action.objects.Term__Pick()) {
+			standard.ground._static.Pick__Objects__Up(false);
+		} else if (Term__Idle(ply.state)) {
 			standard.ground._static.squat.Idle();
+		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
+			standard.ground._static.Pick__Objects__Down();
+		} else if (mag.character.state.term.special.Bicycle(ply.state)) {
+			standard.special.Bicycle__Ride_Out();
 		} else if (Term__Sneeze__End(ply.state)) {
 			standard.ground._static.squat.Sneeze__End__Down();
 		}
@@ -93,7 +109,8 @@ public class Player__Input : MyBehaviour {
 
 	/// <summary>
 	/// The action of the pose: standing the hands' action (or the game on the table in front), looking up the one
-	/// above, carrying the carry's, squatting the squat's; during a slap or a clap it asks for another.
+	/// above, carrying the carry's, looking up carrying it charges a throw (let go, it throws), riding it rings the
+	/// bell, squatting the squat's; during a slap or a clap it asks for another.
 	/// </summary>
 	public void Action__Began () {
 		True(ref action.keep);
@@ -104,6 +121,10 @@ public class Player__Input : MyBehaviour {
 			standard.action.hand.Action__Up();
 		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
 			standard.action.hand.Action__Carry();
+		} else if (mag.character.state.term.standard.Look_Up__Carry(ply.state)) {
+			standard.ground._static.Look_Up__Throw_Charge();
+		} else if (mag.character.state.term.special.Bicycle(ply.state)) {
+			ply.objects.cls.bicycle.Bell();
 		} else if (Term__Squat(ply.state)) {
 			standard.ground._static.squat.Action();
 		} else if (ply.state == Id.slap._1.action || ply.state == Id.slap._2.action) {
@@ -119,7 +140,7 @@ public class Player__Input : MyBehaviour {
 	//Frame
 	//--------------------------------------------------
 	/// <summary>
-	/// Releasing up stops looking up, releasing down stands up, releasing action ends a held sneeze.
+	/// Releasing up stops looking up, releasing down stands up, releasing action ends a held sneeze or throws.
 	/// </summary>
 	public void _Update () {
 		if (!_up.keep && mag.character.state.term.standard.Look_Up__Static(ply.state)) {
@@ -130,6 +151,8 @@ public class Player__Input : MyBehaviour {
 			standard.ground._static.Idle();
 		} else if (!action.keep && Term__Sneeze__End(ply.state)) {
 			standard.ground._static.squat.Idle();
+		} else if (!action.keep && ply.state == mag.character.state._id.look_Up.throw_Charge) {
+			standard.action.objects.Throw__Up();
 		}
 	}
 

@@ -65,6 +65,9 @@ public class Player__State : MyBehaviour {
 		updates[Id.fart.ready] = Hand.Fart__Ready__Update;
 		updates[Id.fart.action] = Hand.Fart__Action__Update;
 
+		updates[Id._throw.action.up] = standard.action.objects.Throw__Update;
+		updates[Id.bicycle.standard.idle] = updates[Id.bicycle.standard.normal] = standard.special.Bicycle__Update;
+
 		standard.Init();
 	}
 

@@ -37,6 +37,7 @@ public static class _Sound {
 			public int fart;
 			public int clapping;
 			public int ball;
+			public int button_Switch;
 			public Slap slap = new Slap();
 			public class Slap {
 				public int brandish;
@@ -96,6 +97,7 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.fart);
 		MyBehaviour.Order(ref Id, ref _id.se.clapping);
 		MyBehaviour.Order(ref Id, ref _id.se.ball);
+		MyBehaviour.Order(ref Id, ref _id.se.button_Switch);
 		MyBehaviour.Order(ref Id, ref _id.se.slap.brandish);
 		MyBehaviour.Order(ref Id, ref _id.se.slap.hit);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);

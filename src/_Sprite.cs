@@ -12,6 +12,7 @@ public static class _Sprite {
 		public Number number = new Number();
 		public class Number {
 			public readonly int handhelds = 8;
+			public readonly int objects = 11;
 		}
 	}
 
@@ -61,9 +62,11 @@ public static class _Sprite {
 			public readonly int[] arm_Right_Uppers, arm_Right_Lowers, hand_Rights;
 			public readonly int[] handheld_Middle_Fronts, handheld_Fronts;
 			/// <summary>
-			/// What the figure carries, just behind its band.
+			/// What the figure carries, just behind its band; what it rides, a sprite each, also in front of its body
+			/// under its hands (middle fronts) and in front of it all.
 			/// </summary>
 			public readonly int objects_Backs;
+			public readonly int[] objects_Middle_Fronts, objects_Fronts;
 
 			public Player_Image (int Start) {
 				objects_Backs = Start - 1;
@@ -104,11 +107,13 @@ public static class _Sprite {
 				hat_Lowers = Next(ref d, 2);
 				hat_Uppers = Next(ref d, 2);
 				handheld_Middle_Middles = Next(ref d, _player_Image.number.handhelds);
+				objects_Middle_Fronts = Next(ref d, _player_Image.number.objects);
 				arm_Right_Uppers = Next(ref d, 2);
 				arm_Right_Lowers = Next(ref d, 2);
 				hand_Rights = Next(ref d, 2);
 				handheld_Middle_Fronts = Next(ref d, _player_Image.number.handhelds);
 				handheld_Fronts = Next(ref d, _player_Image.number.handhelds);
+				objects_Fronts = Next(ref d, _player_Image.number.objects);
 			}
 
 			static int[] Next (ref int Depth, int Number) {

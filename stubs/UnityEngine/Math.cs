@@ -65,6 +65,7 @@ namespace UnityEngine {
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
 		public static int Min(int a, int b) { return Math.Min(a, b); }
+		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 	}
 
 	public static class Random {
