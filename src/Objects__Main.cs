@@ -181,7 +181,7 @@ public class Objects__Main : MyBehaviour {
 	//Display
 	//--------------------------------------------------
 	/// <summary>
-	/// Free (and not Is_Parent), it moves on its own.
+	/// Free, it moves on its own.
 	/// </summary>
 	public bool Term_Update () {
 		return _parent.name.Length == 0;
