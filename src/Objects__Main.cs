@@ -159,7 +159,7 @@ public class Objects__Main : MyBehaviour {
 	/// Lying on a conveyor belt, it goes with the belt this frame.
 	/// </summary>
 	public void Speed_Add_Timer () {
-		Set(ref speed_Add, phy.interact.conveyor.contact ? Conveyor__Speed() : 0f);
+		Set(ref speed_Add, phy.contact.bottom ? Conveyor__Speed() : 0f);
 	}
 	/// <summary>
 	/// On the ground it has no speed up or down.
@@ -296,13 +296,14 @@ public class Objects__Main : MyBehaviour {
 		return mag.tile.Inside__World__Y((int)Under.y) ? mag.tile.colliders[(int)Under.x, (int)Under.y] : null;
 	}
 	/// <summary>
-	/// The speed of the conveyor belt under its feet (a tile a second times the belt's speed, its way), 0 off a belt.
+	/// The speed of the conveyor belt under its feet (a tile a second times the belt's speed, its way), 0 off a belt
+	/// or on one switched off.
 	/// </summary>
 	float Conveyor__Speed () {
 		Vector2 Under = Tile__Under();
 		if (!mag.tile.Inside__World__Y((int)Under.y)) { return 0f; }
 		for (int Depth = 0; Depth < _Tile.depth.collider; Depth++) {
-			bool[] Interacts = _Tile.tiles[mag.tile.Origin_Id(Under, Depth)].interacts;
+			bool[] Interacts = mag.tile.tiles[(int)Under.x, (int)Under.y, Depth].interacts;
 			float Speed = MyExtension.TPS(Interacts[_Tile.interact.conveyor.a] ? mag.physics._interact.conveyor.speeds.a : mag.physics._interact.conveyor.speeds.b);
 			if (Interacts[_Tile.interact.conveyor.left]) { return -Speed; }
 			if (Interacts[_Tile.interact.conveyor.right]) { return Speed; }

@@ -218,7 +218,7 @@ public class ObjectsTests {
 	}
 
 	[Fact]
-	public void An_object_falls_to_the_ground_slows_in_liquid_and_keeps_under_its_speed_limit () {
+	public void An_object_falls_to_the_ground_slows_in_liquid_rides_a_running_belt_and_keeps_under_its_speed_limit () {
 		Host Host_ = Play.Start();
 		Manager mag = Play.Mag(Host_);
 		int Kind = _Objects.id._object.gacha_Ball;
@@ -237,6 +237,18 @@ public class ObjectsTests {
 		Assert.True(Swimming.is_Liquid);
 		Assert.True(Swimming.phy.speed.x <= Swimming._physics.liquid.speed);
 		Assert.Contains(mag.effect.effects, E => E.active && E.id == mag.effect._id.other.raindrop);
+
+		Vector2 Belt = new Vector2(95, mag.tile.world_Size.horizon - 1);
+		mag.tile.change.Remove(Belt, _Tile.depth.front);
+		mag.tile.change.Add(Belt, _Tile.id.factory.conveyor.a.right, string.Empty);
+		Objects__Main Carried = mag.objects.Add(Kind, new Vector2(MyExtension.TPS(95) + 2f, Ground(mag) + 5f), MyBehaviour.left);
+		Host_.Frames(2);
+		Assert.Equal(MyExtension.TPS(95) + 2f, Carried.phy.position.world.x);
+		mag.tile.tiles[95, (int)Belt.y, _Tile.depth.front].toggle.state = 1;
+		mag.graphic.Refresh_Now();
+		Host_.Frames(4);
+		Assert.True(Carried.phy.position.world.x > MyExtension.TPS(95) + 6f);
+		Assert.Equal(0f, Carried.phy.speed.x);
 
 		Objects__Main Fast = mag.objects.Add(Kind, new Vector2(MyExtension.TPS(110) + 8f, Ground(mag) + 5f), MyBehaviour.right);
 		Fast.phy.speed.x = 1000f;
