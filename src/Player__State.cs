@@ -66,6 +66,9 @@ public class Player__State : MyBehaviour {
 		updates[Id.fart.action] = Hand.Fart__Action__Update;
 		updates[Id.watering] = standard.action.handheld.Watering__Update;
 
+		updates[Id._throw.action.up] = standard.action.objects.Throw__Update;
+		updates[Id.bicycle.standard.idle] = updates[Id.bicycle.standard.normal] = standard.special.Bicycle__Update;
+
 		standard.Init();
 	}
 
