@@ -80,6 +80,9 @@ public class Network__Passage : MyBehaviour {
 	public void Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction) {
 		Send__Others("Receive__Objects_Pick_Down", Kind, Parent_Id, Position, Direction);
 	}
+	public void Objects_Bicycle_Light_Step (int Kind, string Parent_Name, int Parent_Id, int Step) {
+		Send__Others("Receive__Objects_Bicycle_Light_Step", Kind, Parent_Name, Parent_Id, Step);
+	}
 
 	//Receive
 	public void Receive__Weather_Change (int Id) {
@@ -128,6 +131,17 @@ public class Network__Passage : MyBehaviour {
 	}
 	public void Receive__Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction, PhotonMessageInfo Info) {
 		mag.objects.Pick_Down(Kind, Info.sender.ID.ToString(), Parent_Id, Position, Direction);
+	}
+
+	/// <summary>
+	/// The lamp of the bicycle of Kind that the sender's guest rides in its pick Parent_Id (Parent_Name is the rider's
+	/// name on the sender's phone) takes Step, where this phone knows it rides one.
+	/// </summary>
+	public void Receive__Objects_Bicycle_Light_Step (int Kind, string Parent_Name, int Parent_Id, int Step, PhotonMessageInfo Info) {
+		Objects__Main Main = mag.objects.Find(Kind, Info.sender.ID.ToString(), Parent_Id);
+		if (Main != null) {
+			Main.bicycle.Light_Set(Step);
+		}
 	}
 
 	//World

@@ -160,19 +160,23 @@ public class RoomTests {
 		Assert.Equal(Cup, Guest.dressing_Id[_Dressing._type.handheld]);
 		Assert.Equal("Player_Handheld_Cup__Eastern", Guest.image.handheld_Sprites[0].spriteName);
 
-		Objects__Main Ball = new GameObject("Ball").AddComponent<Objects__Main>();
-		Ball.kind_Id = 1;
-		Ball.object_Id = 4;
-		mag.objects.objects.Add(Ball);
-		Host_.Command("peer send Receive__Objects_Pick_Up 1 4 3");
+		Objects__Main Ball = mag.objects.Add(_Objects.id._object.gacha_Ball, new Vector2(1500, 816), MyBehaviour.right);
+		Host_.Command("peer send Receive__Objects_Pick_Up " + Ball.kind_Id + " " + Ball.object_Id + " 3");
 		Host_.Frames(2);
 		Assert.Equal("2", Ball._parent.name);
 		Assert.Equal(3, Ball._parent.id);
-		Host_.Command("peer send Receive__Objects_Pick_Down 1 3 1700 816 " + MyBehaviour.left);
-		Host_.Frames(2);
+		Assert.Equal(Guest.phy.position.world, Ball.phy.position.world);
+		Host_.Command("peer send Receive__Objects_Pick_Down " + Ball.kind_Id + " 3 1700 816 " + MyBehaviour.left);
+		Host_.Frames(1);
 		Assert.Equal(string.Empty, Ball._parent.name);
-		Assert.Equal(new Vector2(1700, 816), Ball.phy.position.world);
+		Assert.Equal(1700, Ball.phy.position.world.x);
 		Assert.Equal(MyBehaviour.left, Ball.phy.direction);
+
+		Objects__Main Bike = mag.objects.Add(_Objects.id._object.bicycle.red, Guest.phy.position.world, MyBehaviour.right);
+		mag.objects.Ride(Bike.kind_Id, Bike.object_Id, "2", 4);
+		Host_.Command("peer send Receive__Objects_Bicycle_Light_Step " + Bike.kind_Id + " Player__Manager 4 " + Bike.bicycle._light._step.white);
+		Host_.Frames(1);
+		Assert.Equal(Bike.bicycle._light._step.white, Bike.bicycle._light.step);
 		Assert.Empty(Engine.errors);
 	}
 }

@@ -66,6 +66,7 @@ namespace UnityEngine {
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
 		public static int Min(int a, int b) { return Math.Min(a, b); }
+		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 	}
 
 	public static class Random {
