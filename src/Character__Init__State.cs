@@ -31,6 +31,18 @@ public class Character__Init__State : MyBehaviour {
 		standard.Init();
 		tile.Init();
 		objects.Init();
+		Trumpet();
+	}
+
+	/// <summary>
+	/// The trumpet played: held to the mouth as a whistle is blown, in front, placed by the trumpet's own table.
+	/// </summary>
+	void Trumpet () {
+		int State = state._id.trumpet.idle;
+		Image(State, _Image.state.whistle.standard.action);
+		Head__Standard(State);
+		Set(ref chr._states[State].handheld.depth, state._handheld.depth.front);
+		Handheld__State(State, _Dressing._handheld.__state.type.plus, _Dressing._handheld.__state.plus._id.trumpet);
 	}
 
 	//Image

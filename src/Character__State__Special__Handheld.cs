@@ -58,11 +58,11 @@ public class Character__State__Special__Handheld : MyBehaviour
 
         effect_Position = new Vector2(_trumpet.effect.position.standard.x, _trumpet.effect.position.standard.y + random_y);
 
-        // The note offset is taken from the handheld pivot, then converted to world space.
+        // The note offset is taken from the handheld pivot of the figure drawn (the player's or another's), then
+        // converted to world space, where effects are placed.
         Vector2 origin_Position = mag.ui.Positor(Image.handheld_Pivot, effect_Position, mag.camera.root_Objs[mag.camera._id._default]);
 
-        // Subtracting the player root makes the spawn position relative to the player.
-        origin_Position = mag.converter.Position__Input__To__World(origin_Position) - MyExtension.PosXY(mag.player.root);
+        origin_Position = mag.converter.Position__Input__To__World(origin_Position);
 
         float directionAngle = 0;
         // Facing right emits at 0 degrees; any other direction emits at 180.

@@ -46,6 +46,14 @@ public static class Global {
 			public bool is_Light = true;
 		}
 
+		/// <summary>
+		/// The hand the player plays with, as the setting menu's strong-hand buttons number it (right at first).
+		/// </summary>
+		public Player player = new Player();
+		public class Player {
+			public int strong_Hand;
+		}
+
 		public Sound sound = new Sound();
 		public class Sound {
 			public Volume volume = new Volume();

@@ -229,6 +229,7 @@ public class Init__Manager : MyBehaviour {
 		} else
 		if (step == _step.end) {
 			mag.ui.loading.Out();
+			mag.sound.Bgm__Gameplay__Fade(true);
 			mag.main.State__Set(_State.gameplay.active);
 			False(ref active);
 		}

@@ -794,4 +794,15 @@ public class MyBehaviour : MonoBehaviour {
 	public static bool Position_Inside_Range (Vector2 A, Vector2 B, float Range) {
 		return Mathf.Abs(A.x - B.x) <= Range && Mathf.Abs(A.y - B.y) <= Range;
 	}
+
+/*
+	Instrument
+*/
+	public const string str_Piano = "_Piano";
+	public static void Switch (ref bool Value) {
+		Value = !Value;
+	}
+	public static void Sprite_Height (ref UISprite Sprite, int Height) {
+		Sprite.height = Height;
+	}
 }

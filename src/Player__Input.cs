@@ -52,7 +52,7 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Standing still the player turns that way; with a sneeze held, it sneezes that way.
+	/// Standing still the player turns that way; with a sneeze held, it sneezes that way; playing, it strikes.
 	/// </summary>
 	void Direction__Began (int Direction, ref Keep Keep_) {
 		True(ref Keep_.keep);
@@ -62,6 +62,8 @@ public class Player__Input : MyBehaviour {
 		} else if (Term__Sneeze__End(ply.state)) {
 			if (Direction == left) { standard.ground._static.squat.Sneeze__End__Left(); }
 			else { standard.ground._static.squat.Sneeze__End__Right(); }
+		} else if (mag.ui.gameplay.Term__Instrument()) {
+			standard.special.Instrument__Key(Direction == left ? standard.special._key.left : standard.special._key.right);
 		}
 	}
 
@@ -73,6 +75,8 @@ public class Player__Input : MyBehaviour {
 			standard.ground._static.Look_Up__Carry();
 		} else if (Term__Sneeze__End(ply.state)) {
 			standard.ground._static.squat.Sneeze__End__Up();
+		} else if (mag.ui.gameplay.Term__Instrument()) {
+			standard.special.Instrument__Key(standard.special._key.up);
 		}
 	}
 	public void Up__Stationary () {
@@ -85,6 +89,8 @@ public class Player__Input : MyBehaviour {
 			standard.ground._static.squat.Idle();
 		} else if (Term__Sneeze__End(ply.state)) {
 			standard.ground._static.squat.Sneeze__End__Down();
+		} else if (mag.ui.gameplay.Term__Instrument()) {
+			standard.special.Instrument__Key(standard.special._key.down);
 		}
 	}
 	public void Down__Stationary () {
@@ -92,8 +98,9 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// The action of the pose: standing the hands' action (or the game on the table in front), looking up the one
-	/// above, carrying the carry's, squatting the squat's; during a slap or a clap it asks for another.
+	/// The action of the pose: standing the hands' action (or the game on the table in front, the instrument in front,
+	/// the trumpet in hand), looking up the one above, carrying the carry's, squatting the squat's; during a slap or a
+	/// clap it asks for another; playing, it strikes.
 	/// </summary>
 	public void Action__Began () {
 		True(ref action.keep);
@@ -110,6 +117,8 @@ public class Player__Input : MyBehaviour {
 			True(ref ply.__state._slap.combo);
 		} else if (ply.state == Id.clapping.action) {
 			True(ref ply.__state._clapping.combo);
+		} else if (mag.ui.gameplay.Term__Instrument()) {
+			standard.special.Instrument__Key(standard.special._key.action);
 		}
 	}
 	public void Action__Stationary () {

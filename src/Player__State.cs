@@ -64,6 +64,7 @@ public class Player__State : MyBehaviour {
 		updates[Id.rock_Paper_Scissors.ready.animation] = Hand.Rock_Paper_Scissors__Ready__Animation__Update;
 		updates[Id.fart.ready] = Hand.Fart__Ready__Update;
 		updates[Id.fart.action] = Hand.Fart__Action__Update;
+		standard.special.Init();
 
 		standard.Init();
 	}

@@ -51,6 +51,11 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
     }
     private void Action__Standard_()
     {
+        if (ply.Term__Handheld__Action(_Dressing._handheld._action.trumpet) == true)
+        {
+            standard.special.Trumpet();
+            return;
+        }
         state.Set__Action__Direction(mag.character.state._id.action.standard);
 
         mag.tutorial.Input__Control__Action();
@@ -63,6 +68,11 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
     public bool Term__Action__Standard__UI_Gameplay(Vector2 Position)
     {
         int Tile_Id = 0;
+
+        if (standard.special.Instrument__Sit(Position) == true)
+        {
+            return true;
+        }
 
         if (Term__Action__Standard__UI_Gameplay_(ref Tile_Id, Position, _Tile.id.office.calculator.grey, _Tile.interact.calculator) == true)
         {

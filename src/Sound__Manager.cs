@@ -16,7 +16,13 @@ public class Sound__Manager : MyBehaviour {
 		public readonly float rain = 0.25f;
 		public readonly float thunder = 0.5f;
 		public readonly float ball = 0.5f;
+		public readonly float bgm = 0.5f;
 	}
+
+	/// <summary>
+	/// How long the gameplay's music takes to fade in or out.
+	/// </summary>
+	public readonly float bgm_Fade_Time = 0.5f;
 
 	/// <summary>
 	/// A sound placed in the world is heard fully on the player and fades out over this distance in pixels.
@@ -72,10 +78,36 @@ public class Sound__Manager : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Each frame: while it rains the rain's loop plays, the heavy one in a thunderstorm. The weather stops them.
+	/// The gameplay's music fades in (starting it where it is not playing) or out, and stops.
+	/// </summary>
+	public void Bgm__Gameplay__Fade (bool Is_In) {
+		int Id = _Sound._id.bgm.gameplay;
+		if (Is_In) {
+			if (!_Sound.sources[Id].is_Playing) { _Sound.Play(Id, 0f, true); }
+			_Sound.Fade(Id, bgm_Fade_Time, 0f, _volume.bgm, false);
+		} else {
+			_Sound.Fade(Id, bgm_Fade_Time, _volume.bgm, 0f, true);
+		}
+	}
+
+	/// <summary>
+	/// The background's sounds (the rain's loops) are heard again as the weather and the instrument mode's sound
+	/// setting say, or stopped.
+	/// </summary>
+	public void Background__Refresh () {
+		if (!mag.ui.gameplay.Term__Instrument__Sound()) {
+			Rain__Small__Stop();
+			Rain__Large__Stop();
+		}
+		Weather__Update();
+	}
+
+	/// <summary>
+	/// Each frame: while it rains the rain's loop plays, the heavy one in a thunderstorm, unless the instrument mode
+	/// keeps it quiet. The weather stops them.
 	/// </summary>
 	public void Weather__Update () {
-		if (mag.bg.weather.Term__Rain()) {
+		if (mag.bg.weather.Term__Rain() && mag.ui.gameplay.Term__Instrument__Sound()) {
 			int Id = mag.bg.weather.id == mag.bg.weather._id.thunderstorm ? _Sound._id.se.rain_Large : _Sound._id.se.rain_Small;
 			if (!_Sound.sources[Id].is_Playing) {
 				_Sound.Play(Id, _volume.rain, true);
@@ -83,11 +115,12 @@ public class Sound__Manager : MyBehaviour {
 		}
 	}
 	/// <summary>
-	/// The rain is not heard once the main scene has gone.
+	/// The rain and the gameplay's music are not heard once the main scene has gone.
 	/// </summary>
 	void OnDestroy () {
 		Rain__Small__Stop();
 		Rain__Large__Stop();
+		_Sound.Stop(_Sound._id.bgm.gameplay);
 	}
 	public void Rain__Small__Stop () {
 		_Sound.Stop(_Sound._id.se.rain_Small);

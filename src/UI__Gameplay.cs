@@ -25,6 +25,7 @@ public class UI__Gameplay : MyBehaviour {
 	public UI__Gameplay__Clock clock;
 	public UI__Gameplay__Calendar calendar;
 	public UI__Gameplay__Compass compass;
+	public UI__Gameplay__Instrument instrument;
 
 	/// <summary>
 	/// The player's tile, shown at the top of the screen.
@@ -71,11 +72,6 @@ public class UI__Gameplay : MyBehaviour {
 		public readonly Color tile_Color = new Color(1f, 1f, 0.5f, 0.5f);
 	}
 
-	/// <summary>
-	/// The instrument mode can switch the tiles' sounds off.
-	/// </summary>
-	[System.NonSerialized] public bool is_Instrument_Sound = true;
-
 	public Control control = new Control();
 	public class Control {
 		public Position_Y position_Y = new Position_Y();
@@ -83,11 +79,69 @@ public class UI__Gameplay : MyBehaviour {
 			public readonly float standard = -132f;
 			public readonly float offset_Rate = 0.5f;
 		}
+		public Arrow_Key arrow_Key = new Arrow_Key();
+		public class Arrow_Key {
+			public readonly string sprite_Name = "UI_Gameplay_Arrow_Key";
+		}
 	}
+	/// <summary>
+	/// The direction controls' pad.
+	/// </summary>
+	public UISprite arrow_Key_Sprite;
+
+	/// <summary>
+	/// What the instrument mode hides: the buttons at the top left and at the bottom, the toolbar, the storage.
+	/// </summary>
+	public GameObject top_Left_Root;
+	public GameObject[] bottom_Pivots;
+	public _Storage storage = new _Storage();
+	/// <summary>
+	/// The storage's button, shown while the player may change tiles.
+	/// </summary>
+	[System.Serializable]
+	public class _Storage {
+		public Manager mag;
+		public GameObject root;
+
+		public void Refresh () {
+			Active(root, mag.player.is_Tile_Change);
+		}
+	}
+
+	/// <summary>
+	/// The instrument mode's shadow strip, and its buttons: the interface's, the music's and the sound's switches, and
+	/// for an instrument with tones (is_Instrument_Tone) the tone (the tone sprite between its up and down arrows) at
+	/// the strong hand's edge of the screen (tone_Root), beside it (tone_Pivot).
+	/// </summary>
+	public GameObject instrument__Shadow__Obj;
+	public UISprite instrument__Shadow__Sprite;
+	public Instrument__Buttons instrument__Buttons = new Instrument__Buttons();
+	[System.Serializable]
+	public class Instrument__Buttons {
+		public GameObject root;
+		public UISprite ui_Sprite;
+		public GameObject music_Obj;
+		public UISprite music_Sprite;
+		public GameObject sound_Obj;
+		public UISprite sound_Sprite;
+		public GameObject tone_Root;
+		public GameObject tone_Pivot;
+		public GameObject tone_Obj;
+		public UISprite tone_Sprite;
+		public GameObject tone_Upper_Obj;
+		public UISprite tone_Upper_Sprite;
+		public GameObject tone_Lower_Obj;
+		public UISprite tone_Lower_Sprite;
+	}
+	[System.NonSerialized] public bool is_Instrument_Tone;
 
 	public void Init_First () {
 		playback.Init();
 		penguin_Trap.Init();
+		Sprite_Color(ref instrument__Shadow__Sprite, new Color(0f, 0f, 0f, 0f));
+		instrument.Init();
+		False(instrument__Buttons.root);
+		Sprite_Refresh(ref arrow_Key_Sprite, control.arrow_Key.sprite_Name);
 		False(voice_Text_Root);
 		Clock__Refresh();
 	}
@@ -99,6 +153,7 @@ public class UI__Gameplay : MyBehaviour {
 	public void _Update () {
 		mag.ui.voice._Update();
 		photo._Update();
+		instrument.Update_();
 		Clock__Refresh();
 	}
 
@@ -112,7 +167,97 @@ public class UI__Gameplay : MyBehaviour {
 		Label_Text(ref coord_Label, (int)mag.player.phy.position.tile.x + str_Comma + str_Spacebar + (int)mag.player.phy.position.tile.y);
 	}
 
+	public void Top_Left__Enable (bool Enable = true) {
+		Active(top_Left_Root, Enable);
+	}
+	/// <summary>
+	/// The toolbar: the item slots' row.
+	/// </summary>
+	public void Toolbar__Enable (bool Enable = true) {
+		Active(mag.ui.item_Slot.root, Enable);
+	}
+
+	//Instrument
+	//--------------------------------------------------
+	/// <summary>
+	/// The instrument mode is open while the player plays: sitting at an instrument, or with a trumpet raised.
+	/// </summary>
+	public bool Term__Instrument () {
+		return mag.character.state.term.Special__Tile__Instrument(mag.player.state) || mag.character.state.term.Special__Handheld(mag.player.state);
+	}
+	/// <summary>
+	/// The tiles' and the weather's sounds are heard, unless the instrument mode's sound switch is off.
+	/// </summary>
 	public bool Term__Instrument__Sound () {
-		return is_Instrument_Sound;
+		return !Term__Instrument() || instrument._setting.sound;
+	}
+	/// <summary>
+	/// The tiles' and the weather's sounds follow the sound switch, just turned to Enable.
+	/// </summary>
+	public void Instrument__Sound__Check (bool Enable) {
+		mag.graphic.Tile__Sound__Set();
+		mag.sound.Background__Refresh();
+	}
+
+	/// <summary>
+	/// Opens the instrument mode as the player starts to play, with the tone (at the middle) where the instrument has
+	/// tones.
+	/// </summary>
+	public void Instrument__Start (bool Is_Tone) {
+		Instrument__Buttons B = instrument__Buttons;
+		Set(ref is_Instrument_Tone, Is_Tone);
+		True(B.root);
+		instrument._Start();
+		instrument.Step_Strong_Hand(B.tone_Root, B.tone_Pivot, B.tone_Upper_Obj, B.tone_Lower_Obj);
+		instrument.Open_Arrow_Key_Change();
+		instrument.Tone_Set(B.tone_Obj, ref B.tone_Sprite, instrument._tone._step.middle);
+		Instrument__Setting__Refresh();
+		instrument.Setting_Music_Refresh(ref B.music_Sprite);
+		instrument.Setting_Sound_Refresh(ref B.sound_Sprite);
+	}
+	void Instrument__Setting__Refresh () {
+		Instrument__Buttons B = instrument__Buttons;
+		if (is_Instrument_Tone) { instrument.Setting_UI_Refresh(ref B.ui_Sprite, B.music_Obj, B.sound_Obj, B.tone_Obj, ref B.tone_Sprite); }
+		else { instrument.Setting_UI_Refresh(ref B.ui_Sprite, B.music_Obj, B.sound_Obj); }
+		Active(B.tone_Root, is_Instrument_Tone && instrument._setting.ui);
+	}
+	/// <summary>
+	/// Closes the instrument mode as the player stops playing.
+	/// </summary>
+	public void Instrument__Close () {
+		False(instrument__Buttons.root);
+		instrument.Close();
+		instrument.Close_Arrow_Key_Change();
+	}
+
+	public void Instrument__Input__UI () {
+		Instrument__Buttons B = instrument__Buttons;
+		if (is_Instrument_Tone) { instrument.Input_UI(ref B.ui_Sprite, B.music_Obj, B.sound_Obj, B.tone_Obj, ref B.tone_Sprite); }
+		else { instrument.Input_UI(ref B.ui_Sprite, B.music_Obj, B.sound_Obj); }
+		Active(B.tone_Root, is_Instrument_Tone && instrument._setting.ui);
+	}
+	public void Instrument__Input__Music () {
+		instrument.Input_Music(ref instrument__Buttons.music_Sprite);
+	}
+	public void Instrument__Input__Sound () {
+		instrument.Input_Sound(ref instrument__Buttons.sound_Sprite);
+	}
+	/// <summary>
+	/// The tone one step up, up to the upper tone.
+	/// </summary>
+	public void Instrument__Input__Tone__Upper () {
+		if (instrument._tone.step < instrument._tone._step.upper) {
+			instrument.Tone_Set(instrument__Buttons.tone_Obj, ref instrument__Buttons.tone_Sprite, instrument._tone.step + 1);
+		}
+		mag.sound.Tap();
+	}
+	/// <summary>
+	/// The tone one step down, down to the lower tone.
+	/// </summary>
+	public void Instrument__Input__Tone__Lower () {
+		if (instrument._tone.step > instrument._tone._step.lower) {
+			instrument.Tone_Set(instrument__Buttons.tone_Obj, ref instrument__Buttons.tone_Sprite, instrument._tone.step - 1);
+		}
+		mag.sound.Tap();
 	}
 }

@@ -130,10 +130,10 @@ public class UI__Gameplay__Instrument : MyBehaviour
     }
     public void     Step_Strong_Hand(GameObject Anchor, GameObject Pivot, GameObject Upper_Sprite_Obj, GameObject Lower_Sprite_Obj)
     {
-        // hand is +1 or -1. With -1 the anchor, the pivot x and both arrow sprites are mirrored.
-        // For example, the pivot goes from (15, 20) to (-15, 20).
+        // hand is +1 or -1. With -1, a left strong hand, the anchor, the pivot x and both arrow
+        // sprites are mirrored. For example, the pivot goes from (15, 20) to (-15, 20).
         int hand = 1;
-        if(Global.setting.player.strong_Hand == 0)  { Set(ref hand, -1); }
+        if(Global.setting.player.strong_Hand == mag.ui.menu.setting._player.button.strong_Hand.left)  { Set(ref hand, -1); }
         else                                        { Set(ref hand,  1); }
 
         PosSetX(Anchor, _Screen._anchor.width_Half.Opposite() * hand);
@@ -351,7 +351,7 @@ public class UI__Gameplay__Instrument : MyBehaviour
                 // Hiding always fades out. Showing again is skipped while the camera is at maximum
                 // zoom.
                 if      (  !Enable)                 { Shadow__Enable(false); }
-                else if (  !mag.camera.Term__Zoom__Max()) { Shadow__Enable(); }
+                else if (  !mag.camera.Term_Is_Zoom_Max()) { Shadow__Enable(); }
             }
             void    Shadow__Update()
             {

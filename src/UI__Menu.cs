@@ -62,6 +62,24 @@ public class UI__Menu : MyBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// The setting page's values: the strong-hand buttons' ids.
+	/// </summary>
+	public Setting setting = new Setting();
+	public class Setting {
+		public _Player _player = new _Player();
+		public class _Player {
+			public Button_ button = new Button_();
+			public class Button_ {
+				public Strong_Hand strong_Hand = new Strong_Hand();
+				public class Strong_Hand {
+					public readonly int right = 0;
+					public readonly int left = 1;
+				}
+			}
+		}
+	}
+
 	public _Close _close = new _Close();
 	public class _Close {
 		public readonly float obj_Position_X = 280f;

@@ -15,6 +15,15 @@ public static class _Screen {
 		public readonly int max = 480;
 	}
 
+	/// <summary>
+	/// The screen's width over its height; above the boundary (16:9) it is a wide screen.
+	/// </summary>
+	public static float ratio;
+	public static Ratio _ratio = new Ratio();
+	public class Ratio {
+		public readonly float boundary = 16f / 9f;
+	}
+
 	public static Anchor _anchor = new Anchor();
 	public class Anchor {
 		public float height;
@@ -25,6 +34,7 @@ public static class _Screen {
 	public static void Init () {
 		width = _width.standard;
 		height = Mathf.CeilToInt(_width.standard * (float)Screen.height / Screen.width);
+		ratio = (float)Screen.width / Screen.height;
 		_anchor.height = height;
 		_anchor.height_Half = MyExtension.Half(height);
 		_anchor.width_Half = MyExtension.Half(width);

@@ -42,11 +42,32 @@ public static class _Sound {
 				public int brandish;
 				public int hit;
 			}
+
+			/// <summary>
+			/// The instruments' notes: a melodic one's five keys in each of its three tones (lower, middle, upper), a
+			/// drum kit's pieces, the temple block, the taiko's middle (dong) and rim (ka).
+			/// </summary>
+			public Instrument instrument = new Instrument();
+			public class Instrument {
+				public int[] piano = new int[15];
+				public int[] vibraphone = new int[15];
+				public int[] trumpet = new int[15];
+				public Drum_Kit drum_Kit = new Drum_Kit();
+				public class Drum_Kit {
+					public int hi_Hats, crash, snare, floor, ride;
+				}
+				public int temple_Block;
+				public Taiko taiko = new Taiko();
+				public class Taiko {
+					public int dong, ka;
+				}
+			}
 		}
 
 		public Bgm bgm = new Bgm();
 		public class Bgm {
 			public int title;
+			public int gameplay;
 		}
 	}
 
@@ -98,7 +119,9 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.ball);
 		MyBehaviour.Order(ref Id, ref _id.se.slap.brandish);
 		MyBehaviour.Order(ref Id, ref _id.se.slap.hit);
+		MyBehaviour.Orders__Fields(ref Id, _id.se.instrument);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
+		MyBehaviour.Order(ref Id, ref _id.bgm.gameplay);
 		sources = new Source[Id + 1];
 		for (int i = 0; i < sources.Length; ++i) {
 			sources[i] = new Source();
