@@ -833,4 +833,15 @@ public class MyBehaviour : MonoBehaviour {
 	public static void AngleZero (GameObject Obj) {
 		AngleSet(Obj, 0f);
 	}
+
+/*
+	Instrument
+*/
+	public const string str_Piano = "_Piano";
+	public static void Switch (ref bool Value) {
+		Value = !Value;
+	}
+	public static void Sprite_Height (ref UISprite Sprite, int Height) {
+		Sprite.height = Height;
+	}
 }
