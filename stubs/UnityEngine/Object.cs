@@ -160,8 +160,6 @@ namespace UnityEngine {
 
 		public override Transform transform { get { return this; } }
 		public Transform parent { get { return parent_; } set { SetParent(value); } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		public void SetParent(Transform value) { SetParent(value, true); }
