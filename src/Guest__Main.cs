@@ -78,11 +78,7 @@ public class Guest__Main : MyBehaviour {
 		float Size = mag.camera.cameras[mag.camera._id._default].orthographicSize;
 		Vector2 Edge = new Vector2(MyExtension.Half(_Screen.width) * Size - _cursor.margin, MyExtension.Half(_Screen.height) * Size - _cursor.margin);
 		Vector2 At = Position + _cursor.offset;
-		Vector2 Inside = At;
-		Check_Target_Smaller(ref Inside.x, Inside.x, Edge.x);
-		Check_Target_Bigger(ref Inside.x, Inside.x, -Edge.x);
-		Check_Target_Smaller(ref Inside.y, Inside.y, Edge.y);
-		Check_Target_Bigger(ref Inside.y, Inside.y, -Edge.y);
+		Vector2 Inside = new Vector2(Mathf.Clamp(At.x, -Edge.x, Edge.x), Mathf.Clamp(At.y, -Edge.y, Edge.y));
 		PosSet(cursor.cursor_Obj, Inside.x - Position.x, Inside.y - Position.y);
 		PosSet(cursor.distance_Obj, Inside.x - Position.x, Inside.y - Position.y);
 		Active(cursor.distance_Obj, Inside != At);
