@@ -97,6 +97,7 @@ public static class Scene {
 		{ "Background__Weather.glow_Prefab", new[] { typeof(Background__Weather__Prefabs) } },
 		{ "Objects__Manager.bicycle_Prefab", new[] { typeof(Objects__Main), typeof(Objects__Bicycle) } },
 		{ "Objects__Manager.gacha_Ball_Prefab", new[] { typeof(Objects__Main), typeof(Objects__Gacha_Ball) } },
+		{ "Guest__Manager.prefab", new[] { typeof(Guest__Main), typeof(Guest__Cursor), typeof(Guest__Effect) } },
 	};
 	/// <summary>
 	/// The prefabs whose components' root is the prefab's own object.

@@ -74,7 +74,14 @@ public class Data__Manager : MyBehaviour {
 	}
 
 	public void World__Load (int Key) {
-		foreach (string Line in File.ReadAllLines(File__Path(Key))) {
+		World__Lines__Load(File.ReadAllLines(File__Path(Key)));
+	}
+
+	/// <summary>
+	/// Adds the tiles and objects of a world's lines.
+	/// </summary>
+	public void World__Lines__Load (string[] Lines) {
+		foreach (string Line in Lines) {
 			if (Line.StartsWith(_key.objects + str_Comma)) {
 				string[] Object = Line.Split(chr_Comma);
 				mag.objects.Add(int.Parse(Object[1]), new Vector2(String__To__Float(Object[3]), String__To__Float(Object[4])), int.Parse(Object[5]), int.Parse(Object[2]));
@@ -89,6 +96,10 @@ public class Data__Manager : MyBehaviour {
 	}
 
 	public void World__Save (int Key) {
+		File.WriteAllLines(File__Path(Key), World__Lines());
+	}
+
+	public List<string> World__Lines () {
 		List<string> Lines = new List<string>();
 		for (int x = 0; x < mag.tile.world_Size.width; x++) {
 			for (int y = 0; y < mag.tile.world_Size.height; y++) {
@@ -104,6 +115,23 @@ public class Data__Manager : MyBehaviour {
 			Lines.Add(_key.objects + str_Comma + Main.kind_Id + str_Comma + Main.object_Id + str_Comma + Main.phy.position.world.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + str_Comma +
 				Main.phy.position.world.y.ToString(System.Globalization.CultureInfo.InvariantCulture) + str_Comma + Main.phy.direction);
 		}
-		File.WriteAllLines(File__Path(Key), Lines);
+		return Lines;
+	}
+
+	/// <summary>
+	/// Takes every tile and object out of the world.
+	/// </summary>
+	public void World__Clear () {
+		for (int x = 0; x < mag.tile.world_Size.width; x++) {
+			for (int y = 0; y < mag.tile.world_Size.height; y++) {
+				for (int d = 0; d < _Tile.depth.number; d++) {
+					if (mag.tile.tiles[x, y, d].id != _Tile.id.empty) {
+						mag.tile.change.Remove(new Vector2(x, y), d);
+					}
+				}
+			}
+		}
+		foreach (Objects__Main Main in mag.objects.objects) { Destroy(Main.gameObject); }
+		mag.objects.objects.Clear();
 	}
 }

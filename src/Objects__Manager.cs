@@ -89,7 +89,7 @@ public class Objects__Manager : MyBehaviour {
 		}
 		return null;
 	}
-	Objects__Main Find (int Kind, string Parent_Name, int Parent_Id) {
+	public Objects__Main Find (int Kind, string Parent_Name, int Parent_Id) {
 		foreach (Objects__Main Main in objects) {
 			if (Main.kind_Id == Kind && Main._parent.name == Parent_Name && Main._parent.id == Parent_Id) { return Main; }
 		}
