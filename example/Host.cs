@@ -166,9 +166,8 @@ public class Host {
 				break;
 			case "leave": peer.Disconnect(); break;
 			case "kick":
-				if (peer.room == null || peer.room != PhotonNetwork.room) { output.WriteLine("peer: not in the player's room"); }
-				else if (peer.room.master == peer.player) { peer.RPC("Receive__Kick", PhotonNetwork.player); }
-				else { PhotonNetwork.RPC("Receive__Kick", peer.player); }
+				if (peer.room == null || peer.room != PhotonNetwork.room || peer.room.master != peer.player) { output.WriteLine("peer: not the leader of the player's room"); }
+				else { peer.RPC("Receive__Kick", PhotonNetwork.player); }
 				break;
 			case "send":
 				object[] Args = words.Length > 2 ? Receiver__Arguments(words) : null;

@@ -129,9 +129,7 @@ public class UI__Gameplay : MyBehaviour {
 		public GameObject tone_Obj;
 		public UISprite tone_Sprite;
 		public GameObject tone_Upper_Obj;
-		public UISprite tone_Upper_Sprite;
 		public GameObject tone_Lower_Obj;
-		public UISprite tone_Lower_Sprite;
 	}
 	[System.NonSerialized] public bool is_Instrument_Tone;
 

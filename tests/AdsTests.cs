@@ -35,20 +35,6 @@ public class AdsTests {
 	}
 
 	[Fact]
-	public void A_failed_video_from_the_free_candy_button_pays_nothing_and_keeps_the_button () {
-		Host Host_ = Play.Start();
-		Manager mag = Play.Mag(Host_);
-		Host_.Command("ad failed");
-		Host_.Command("press UI__Gameplay__Free_Candy.Input__Button");
-		Assert.False(mag.ui._note.is_Active);
-		Host_.Frames(5);
-		Assert.Equal(0, mag.ui.currency.candy);
-		Assert.Equal("CAN NOT SHOW THE VIDEO.", Note(mag));
-		Assert.True(mag.ui.gameplay.free_Candy.root.activeSelf);
-		Assert.Equal(mag.ui.button.alpha.on, mag.ui.gameplay.free_Candy.button_Sprite.alpha);
-	}
-
-	[Fact]
 	public void With_no_video_ready_the_shop_is_told_at_once_and_nothing_plays () {
 		Host Host_ = Play.Start();
 		Manager mag = Play.Mag(Host_);

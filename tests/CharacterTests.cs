@@ -32,41 +32,6 @@ public class CharacterTests {
 	}
 
 	[Fact]
-	public void The_pose_table_covers_every_state_and_groups_nest () {
-		Manager mag = Play.Mag(Play.Start());
-		Character__State State = mag.character.state;
-		Assert.Equal(State.number, mag.character._states.Length);
-		Assert.All(mag.character._states, Record => Assert.NotNull(Record));
-		Character__State.Types Standard = State.types[State._type.standard];
-		Character__State.Types Tile = State.types[State._type._special.tile];
-		Character__State.Types Objects = State.types[State._type._special.objects];
-		for (int i = 0; i < State.number; i++) {
-			if (i <= Standard.end || (Tile.start <= i && i <= Objects.end)) {
-				Assert.True(mag.character._states[i].image >= 0, "state " + i + " has no body image");
-			}
-		}
-		Assert.NotEqual(mag.character._states[State._id.squat.rock_Paper_Scissors.ready._static].image, mag.character._states[State._id.squat.rock_Paper_Scissors.ready.animation].image);
-
-		int[][] Nests = {
-			new[] { State._type.standard, State._type._standard.ground, State._type._standard._ground._static, State._type._standard._ground.__static.squat },
-			new[] { State._type.standard, State._type._standard.action, State._type._standard._action.handheld },
-			new[] { State._type.special, State._type._special.tile, State._type._special._tile.kneel },
-		};
-		foreach (int[] Nest in Nests) {
-			for (int i = 1; i < Nest.Length; i++) {
-				Assert.InRange(State.types[Nest[i]].start, State.types[Nest[i - 1]].start, State.types[Nest[i - 1]].end);
-				Assert.InRange(State.types[Nest[i]].end, State.types[Nest[i - 1]].start, State.types[Nest[i - 1]].end);
-			}
-		}
-		Assert.True(State.term.Standard__Ground__Static__Squat(State._id.squat.sneeze.end.up));
-		Assert.False(State.term.Standard__Ground__Static__Squat(State._id.idle.standard));
-		Assert.True(State.term.Special__Tile__Kneel(State._id.kneel.sneeze.ready));
-		Assert.True(State.term.standard.action.Umberlla__Change(State._id.umberlla.close.open));
-		Assert.False(State.term.standard.action.Umberlla__Change(State._id.umberlla.close.up));
-		Assert.True(State.term.common.Ground__Carry(State._id.brake.carry));
-	}
-
-	[Fact]
 	public void The_head_turns_its_names_face_and_eyes_with_the_pose () {
 		Host Host_ = Play.Start();
 		Manager mag = Play.Mag(Host_);

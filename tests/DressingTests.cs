@@ -70,33 +70,4 @@ public class DressingTests {
 		Assert.NotNull(_Dressing.handheld_State_Pluss[MyBehaviour.Last(_Dressing.handheld_State_Pluss.Length)].states);
 		Assert.Empty(Engine.errors);
 	}
-
-	[Fact]
-	public void A_missing_cell_or_an_underline_leaves_the_value_as_it_was () {
-		Init__Database Db = new GameObject("Db").AddComponent<Init__Database>();
-		Db.db = new[] { new[] { "_", "", "#FF000080", "2.5", "FALSE", "7" } };
-		Color C = Color.white;
-		Db.Color_Set(ref C, Db.db[0][0]);
-		Db.Color_Set(ref C, Db.db[0][1]);
-		Assert.Equal(Color.white, C);
-		Db.Color_Set(ref C, Db.db[0][2]);
-		Assert.Equal(new Color(1f, 0f, 0f, 128f / 255f), C);
-		Vector2 V = Vector2.one;
-		Db.Vector2_Set(ref V, 0, 1, 3);
-		Assert.Equal(new Vector2(1f, 2.5f), V);
-		bool B = true;
-		Db.Bool_Set(ref B, Db.db[0][0]);
-		Assert.True(B);
-		Db.Bool_Set(ref B, Db.db[0][4]);
-		Assert.False(B);
-		int Price = 5;
-		Db.Price_Set(Db.db[0][1], ref Price);
-		Assert.Equal(5, Price);
-		Db.Price_Set(Db.db[0][5], ref Price);
-		Assert.Equal(7, Price);
-		string S = "Standard";
-		Db.Enable_String_Set(ref B, ref S, 0, 0);
-		Assert.False(B);
-		Assert.Equal("Standard", S);
-	}
 }

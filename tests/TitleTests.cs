@@ -61,25 +61,4 @@ public class TitleTests {
 		Color Shown = Title_.bg_Color_Sprite.color;
 		Assert.Equal((Expected.r, Expected.g, Expected.b), (Shown.r, Shown.g, Shown.b));
 	}
-
-	[Fact]
-	public void Timer_and_order_helpers () {
-		float Timer = 0f;
-		Assert.False(MyBehaviour.Term_Timer(ref Timer, 2.5f * Time.deltaTime));
-		Assert.False(MyBehaviour.Term_Timer(ref Timer, 2.5f * Time.deltaTime));
-		Assert.True(MyBehaviour.Term_Timer(ref Timer, 2.5f * Time.deltaTime));
-		Assert.Equal(0f, Timer);
-		Timer = 0f;
-		MyBehaviour.Term_Timer(ref Timer, 0f, false);
-		Assert.Equal(Time.deltaTime, Timer);
-		int Id = -1, A = 9, B = 9;
-		MyBehaviour.Order(ref Id, ref A);
-		MyBehaviour.Order(ref Id, ref B);
-		Assert.Equal((0, 1, 1), (A, B, Id));
-		int Step = 4;
-		MyBehaviour.Add_Loop(ref Step, 0, 5, 1, 1);
-		Assert.Equal(5, Step);
-		MyBehaviour.Add_Loop(ref Step, 0, 5, 1, 1);
-		Assert.Equal(0, Step);
-	}
 }

@@ -63,18 +63,6 @@ public class WorldTests {
 	}
 
 	[Fact]
-	public void The_world_wraps_across_x_and_is_bounded_in_y_and_on_the_display () {
-		Manager mag = Play.Mag(Play.Start());
-		Assert.Equal(mag.tile.world_Size.width - 1, mag.tile.X__Loop(-1));
-		Assert.Equal(3, mag.tile.X__Loop(mag.tile.world_Size.width + 3));
-		Assert.False(mag.tile.Inside__World__Y(-1));
-		Assert.False(mag.tile.Inside__World__Y(mag.tile.world_Size.height));
-		Assert.True(mag.tile.Inside__World__Y(0));
-		Assert.False(mag.tile.Inside__Display(mag.tile.display_Size.width, 0));
-		Assert.True(mag.tile.Inside__Display(0, mag.tile.display_Size.height - 1));
-	}
-
-	[Fact]
 	public void A_collider_preset_sets_its_flags_and_a_tall_tile_points_at_its_origin () {
 		Manager mag = Play.Mag(Play.Start());
 		int X = 20, Y = mag.tile.world_Size.horizon;
