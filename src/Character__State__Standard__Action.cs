@@ -200,6 +200,7 @@ public class Character__State__Standard__Action : MyBehaviour {
 			public Position position = new Position();
 			public class Position {
 				public readonly Vector2 kneel = new Vector2(14f, 10f);
+				public readonly Vector2 stand = new Vector2(14f, 20f);
 			}
 		}
 	}
@@ -217,7 +218,23 @@ public class Character__State__Standard__Action : MyBehaviour {
 			public Position position = new Position();
 			public class Position {
 				public readonly Vector2 squat = new Vector2(12f, 12f);
+				public readonly Vector2 standard = new Vector2(12f, 24f);
 			}
+		}
+	}
+
+	/// <summary>
+	/// A held item's action: its ready pose, its action at the least and its end last these times; an umbrella's
+	/// raise, change and hold each last change.
+	/// </summary>
+	public _Handheld _handheld = new _Handheld();
+	public class _Handheld {
+		public Time_ _time = new Time_();
+		public class Time_ {
+			public readonly float ready = 0.3f;
+			public readonly float action = 0.3f;
+			public readonly float end = 0.3f;
+			public readonly float change = 0.2f;
 		}
 	}
 

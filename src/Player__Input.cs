@@ -115,15 +115,15 @@ public class Player__Input : MyBehaviour {
 
 	/// <summary>
 	/// The action of the pose: standing the hands' action (or the game on the table in front, the instrument in front,
-	/// the trumpet in hand; a watering can waters), looking up the one above, carrying the carry's, looking up carrying
+	/// the trumpet in hand; a held item acts), looking up the one above, carrying the carry's, looking up carrying
 	/// it charges a throw (let go, it throws), riding it rings the bell, squatting a pick up or put down in front, else
 	/// the squat's; during a slap or a clap it asks for another; playing, it strikes.
 	/// </summary>
 	public void Action__Began () {
 		True(ref action.keep);
 		Character__State._Id Id = mag.character.state._id;
-		if (Term__Idle(ply.state) && ply.Term__Handheld__Action(_Dressing._handheld._action.watering)) {
-			standard.action.handheld.Watering();
+		if (Term__Idle(ply.state) && standard.action.handheld.Action()) {
+			return;
 		} else if (Term__Idle(ply.state)) {
 			standard.action.hand.Action__Standard();
 		} else if (mag.character.state.term.standard.Look_Up__Static(ply.state)) {

@@ -69,6 +69,7 @@ public class Player__State : MyBehaviour {
 		updates[Id._throw.action.up] = standard.action.objects.Throw__Update;
 		updates[Id.bicycle.standard.idle] = updates[Id.bicycle.standard.normal] = standard.special.Bicycle__Update;
 		standard.special.Init();
+		standard.action.handheld.Init();
 
 		standard.Init();
 	}
