@@ -190,4 +190,85 @@ public class HeldItemTests {
 		Assert.True(Marker(Host_, Path.Combine("Dressing", "Handheld"), Glass.data_Name));
 		Assert.False(Marker(Host_, "Tile", "Nature_Object_Flower_Double_Blue"));
 	}
+
+	static void Act (Host Host_, int Item) {
+		Host_.Command("press Player__Manager.Handheld__Change " + Item);
+		Host_.Command(I + "Action__Began");
+	}
+	/// <summary>
+	/// Runs frames, action held for the first Hold, until the player is in State (false when it never is).
+	/// </summary>
+	static bool Reaches (Host Host_, Manager mag, int State, int Hold = 0) {
+		for (int i = 0; i < 60 && mag.player.state != State; i++) {
+			if (i < Hold) { Host_.Command("hold Player__Input.Action__Stationary 1"); } else { Host_.Frame(); }
+		}
+		return mag.player.state == State;
+	}
+
+	[Fact]
+	public void Standing_the_action_smells_a_rose_sweeps_a_broom_swings_a_saber_and_a_torch_keeps_the_plain_pose () {
+		Host Host_ = Play.Start();
+		Manager mag = Play.Mag(Host_);
+		Character__State._Id Id = mag.character.state._id;
+		_Dressing._Id.Handheld H = _Dressing._id.handheld;
+		GameObject Head = mag.player.image.head.head_Angle;
+
+		Act(Host_, H.rose.red);
+		Host_.Command("hold Player__Input.Action__Stationary 20");
+		Assert.Equal(Id.smell_Flower, mag.player.state);
+		Assert.NotEqual(0f, MyBehaviour.AngleZ(Head));
+		Host_.Frames(1);
+		Assert.Equal(Id.idle.standard, mag.player.state);
+		Assert.Equal(0f, MyBehaviour.AngleZ(Head));
+
+		Act(Host_, H.broom.hard.brown_B);
+		Host_.Frames(5);
+		Assert.True(Holds(mag, "Broom_Hard_Sweep_2"));
+		Assert.True(Reaches(Host_, mag, Id.broom_Sweep.combo));
+		Assert.True(Holds(mag, "Broom_Hard_Sweep_4"));
+		Assert.True(Reaches(Host_, mag, Id.idle.standard));
+
+		Act(Host_, H.light_Saber.red);
+		Assert.True(Reaches(Host_, mag, Id.slash.down.action.standard, 60));
+		Assert.True(mag.player.image.arm_Right_Upper_Root.AngleZ() > 90f);
+		Assert.True(Reaches(Host_, mag, Id.slash.up.action.standard, 60));
+		Assert.True(Reaches(Host_, mag, Id.idle.standard));
+
+		Host_.Command("press Player__State__Standard__Action__Handheld.Give__Ready");
+		Assert.Equal(Id.idle.standard, mag.player.state);
+		Act(Host_, H.torch.yellow);
+		Assert.Equal(Id.action.standard, mag.player.state);
+		Host_.Frames(10);
+		Act(Host_, H.rose.white);
+		Host_.Frames(2);
+		Host_.Command("press Player__State__Standard__Action__Handheld.Give__Ready");
+		Assert.True(Reaches(Host_, mag, Id.give.action));
+		Assert.True(Reaches(Host_, mag, Id.idle.standard));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void The_action_opens_a_closed_umbrella_and_closes_an_open_one () {
+		Host Host_ = Play.Start();
+		Manager mag = Play.Mag(Host_);
+		Character__State._Id Id = mag.character.state._id;
+		_Dressing._Id.Handheld.Umberlla_ Close = _Dressing._id.handheld.umberlla.close;
+		_Dressing._Id.Handheld.Umberlla_ Open = _Dressing._id.handheld.umberlla.open;
+
+		Act(Host_, Close.blue_A);
+		Assert.True(Holds(mag, "Umberlla_Close"));
+		Assert.True(Reaches(Host_, mag, Id.umberlla.close.open));
+		Assert.True(Holds(mag, "Umberlla_Change"));
+		Assert.True(Reaches(Host_, mag, Id.umberlla.open.up));
+		Assert.Equal(Open.blue_A, Held(mag));
+		Assert.True(Holds(mag, "Umberlla_Open_Back_Up"));
+		Assert.True(Reaches(Host_, mag, Id.idle.standard));
+		Assert.True(Holds(mag, "Umberlla_Open_Standard"));
+
+		Host_.Command(I + "Action__Began");
+		Assert.True(Reaches(Host_, mag, Id.umberlla.open.close));
+		Assert.True(Reaches(Host_, mag, Id.idle.standard));
+		Assert.Equal(Close.blue_A, Held(mag));
+		Assert.True(Holds(mag, "Umberlla_Close"));
+	}
 }
