@@ -117,7 +117,7 @@ public class Player__Input : MyBehaviour {
 	/// The action of the pose: standing the hands' action (or the game on the table in front, the instrument in front,
 	/// the trumpet in hand; a watering can waters), looking up the one above, carrying the carry's, looking up carrying
 	/// it charges a throw (let go, it throws), riding it rings the bell, squatting a pick up or put down in front, else
-	/// the squat's; during a slap or a clap it asks for another; playing, it strikes.
+	/// the squat's; during a slap or a clap it asks for another; playing, it strikes; seated, the seat's action.
 	/// </summary>
 	public void Action__Began () {
 		True(ref action.keep);
@@ -144,6 +144,8 @@ public class Player__Input : MyBehaviour {
 			True(ref ply.__state._clapping.combo);
 		} else if (mag.ui.gameplay.Term__Instrument()) {
 			standard.special.Instrument__Key(standard.special._key.action);
+		} else if (standard.special.Term__Seat()) {
+			standard.special.Seat__Action();
 		}
 	}
 	public void Action__Stationary () {

@@ -4,7 +4,8 @@ using UnityEngine;
 /// The player's special states (at a tile, riding an object, with a held item's own pose); they come with their issue.
 /// Instruments: the action facing an instrument's tile sits the player at it (with a trumpet in hand, raises the
 /// trumpet) and opens the instrument mode; each control then strikes, the strike's pose showing until the
-/// instrument's time is up; Stand_Up leaves and closes the mode. Riding a bicycle: the player gets on the one within
+/// instrument's time is up; Stand_Up leaves and closes the mode. Seats: the action facing a chair, a kneel cushion, a
+/// bed, a toilet or a swing seats the player on its tile in the seat's pose, where it idles until Stand_Up. Riding a bicycle: the player gets on the one within
 /// reach and it goes with the player; left or right held pedals that way up to the bicycle's top speed, let go it rolls
 /// to a stop; getting off leaves the bicycle where the player is, rolling on at the player's speed.
 /// </summary>
@@ -40,6 +41,21 @@ public class Player__State__Special : MyBehaviour {
 	}
 
 	/// <summary>
+	/// The seat taken: its tile (position, depth), the pose the player rests in there (idle), the swing's step the
+	/// rider last followed, the toilet's course (its poses in order, front and side).
+	/// </summary>
+	public _Seat _seat = new _Seat();
+	public class _Seat {
+		public Vector2 position;
+		public int depth;
+		public int idle;
+		public int step;
+		public int[] course;
+		public int[] course_Front;
+		public int[] course_Side;
+	}
+
+	/// <summary>
 	/// The controls that strike, from the lowest note to the highest.
 	/// </summary>
 	public _Key _key = new _Key();
@@ -62,6 +78,18 @@ public class Player__State__Special : MyBehaviour {
 				state.updates[State] = Instrument__Update;
 			}
 		}
+		Character__State._Id Id = mag.character.state._id;
+		Character__State._Id.Defecate.Front Front = Id.defecate.front;
+		Character__State._Id.Defecate.Side Side = Id.defecate.side;
+		_seat.course_Front = new int[] { Front.sit, Front.action, Front.end, Front.tissue.get, Front.tissue.brush, Front.tissue.down, Front.tissue.up, Front.tissue.down, Front.tissue.drop };
+		_seat.course_Side = new int[] { Side.sit, Side.action, Side.end, Side.tissue.get, Side.tissue.brush, Side.tissue.down, Side.tissue.up, Side.tissue.down, Side.tissue.drop };
+		for (int Step = 0; Step < _seat.course_Front.Length; Step++) {
+			state.updates[_seat.course_Front[Step]] = state.updates[_seat.course_Side[Step]] = Defecate__Update;
+		}
+		state.updates[Id.sit.front.jump] = state.updates[Id.sit.side.jump] = Sit__Jump__Update;
+		state.updates[Id.sit.front.action] = state.updates[Id.sit.side.action] = state.updates[Id.kowtow.standard] = state.updates[Id.kowtow.action] = state.updates[Id.sleep.side.action] = Seat__Action__Update;
+		state.updates[Id.kneel.standard] = state.updates[Id.kneel.sleep] = Kneel__Update;
+		state.updates[Id.swing] = Swing__Update;
 	}
 
 	//Instrument
@@ -112,11 +140,17 @@ public class Player__State__Special : MyBehaviour {
 		mag.ui.gameplay.Instrument__Start(Term__Tone());
 	}
 	/// <summary>
-	/// The player stops playing: it stands where it is, and the instrument mode closes.
+	/// The player stops playing (the instrument mode closes) or gets up from its seat: it stands where it is.
 	/// </summary>
 	public void Stand_Up () {
+		bool Is_Instrument = mag.ui.gameplay.Term__Instrument();
+		if (Term__Seat()) {
+			Seat__Leave();
+		}
 		standard.ground._static.Idle();
-		mag.ui.gameplay.Instrument__Close();
+		if (Is_Instrument) {
+			mag.ui.gameplay.Instrument__Close();
+		}
 	}
 
 	/// <summary>
@@ -295,6 +329,198 @@ public class Player__State__Special : MyBehaviour {
 		if (Key == _key.right) { return mag.input._right.keep; }
 		if (Key == _key.action) { return mag.input.action.keep; }
 		return false;
+	}
+
+	//Seats
+	//--------------------------------------------------
+	/// <summary>
+	/// The action facing a seat's tile at Position: true when there is one, and the player takes it. On a chair or a
+	/// sofa it hops into the sitting pose, front or sideways the way the seat faces (an office chair first turns to
+	/// face the sitter, who sits in it turned round); on a kneel cushion it kneels; in a bed it lies down; on a toilet
+	/// it sits and goes through the toilet's course; on a swing it rides.
+	/// </summary>
+	public bool Seat__Sit (Vector2 Position) {
+		Character__State._Id Id = mag.character.state._id;
+		_Tile.Interact Interact = _Tile.interact;
+		int Direction = ply.phy.direction;
+		for (int Depth = 0; Depth < _Tile.depth.collider; Depth++) {
+			Tile__Manager._Origin Origin = mag.tile.Origin(Position, Depth);
+			bool[] Interacts = _Tile.tiles[Origin.id].interacts;
+			if ((Interacts[Interact.sit.front] || Interacts[Interact.sit.right] || Interacts[Interact.sit.left]) && Chair__Turn(Origin, Depth, Direction.Opposite())) {
+				Seat__Take(Origin, Depth, Direction.Opposite(), Id.sit.side.standard, Id.sit.side.jump);
+			} else if (Interacts[Interact.sit.front]) { Seat__Take(Origin, Depth, Direction, Id.sit.front.standard, Id.sit.front.jump); }
+			else if (Interacts[Interact.sit.right]) { Seat__Take(Origin, Depth, right, Id.sit.side.standard, Id.sit.side.jump); }
+			else if (Interacts[Interact.sit.left]) { Seat__Take(Origin, Depth, left, Id.sit.side.standard, Id.sit.side.jump); }
+			else if (Interacts[Interact.kneel]) { Seat__Take(Origin, Depth, Direction, Id.kneel.standard, Id.kneel.standard); }
+			else if (Interacts[Interact.sleep.front]) { Seat__Take(Origin, Depth, Direction, Id.sleep.front._front.standard, Id.sleep.front._front.standard); }
+			else if (Interacts[Interact.sleep.right]) { Seat__Take(Origin, Depth, right, Id.sleep.side.standard, Id.sleep.side.standard); }
+			else if (Interacts[Interact.sleep.left]) { Seat__Take(Origin, Depth, left, Id.sleep.side.standard, Id.sleep.side.standard); }
+			else if (Interacts[Interact.defecate.front]) { Defecate(Origin, Depth, Direction, _seat.course_Front); }
+			else if (Interacts[Interact.defecate.right]) { Defecate(Origin, Depth, right, _seat.course_Side); }
+			else if (Interacts[Interact.defecate.left]) { Defecate(Origin, Depth, left, _seat.course_Side); }
+			else if (mag.tile.tiles[(int)Origin.position.x, (int)Origin.position.y, Depth].interacts[Interact.swing]) {
+				Set(ref _seat.step, -1);
+				Seat__Take(Origin, Depth, Direction, Id.swing, Id.swing);
+			} else { continue; }
+			return true;
+		}
+		return false;
+	}
+	/// <summary>
+	/// The player takes the seat at Origin facing Direction: it stands still on the seat's tile in pose State, at rest
+	/// there in Idle.
+	/// </summary>
+	void Seat__Take (Tile__Manager._Origin Origin, int Depth, int Direction, int Idle, int State) {
+		Set(ref _seat.position, Origin.position);
+		Set(ref _seat.depth, Depth);
+		Set(ref _seat.idle, Idle);
+		Set(ref ply.phy.direction, Direction);
+		Set(ref ply.phy.position.world.x, MyExtension.TPS((int)Origin.position.x) + Half(_Tile.pixel_Size));
+		mag.graphic.Player_Tile_Position_Refresh();
+		Zero(ref ply.__state.step);
+		Zero(ref ply.__state.timer);
+		state.Set__Speed_Zero(State);
+	}
+	/// <summary>
+	/// An office chair at Origin turns to face Direction (right, left; 0 the front), here and for the others: true
+	/// when it is an office chair.
+	/// </summary>
+	bool Chair__Turn (Tile__Manager._Origin Origin, int Depth, int Direction) {
+		Converter__Tile Converter = mag.converter.tile;
+		bool Is_Change = false;
+		int Id = Origin.id;
+		if (Direction == right) { Converter.Sit__Change_Direction__Right(ref Is_Change, ref Id, Origin.id); }
+		else if (Direction == left) { Converter.Sit__Change_Direction__Left(ref Is_Change, ref Id, Origin.id); }
+		else { Converter.Sit__Change_Direction__Front(ref Is_Change, ref Id, Origin.id); }
+		if (Is_Change && Id != Origin.id) {
+			mag.tile.record.Set_Change(Origin.position, Origin.id, string.Empty, Origin.position, Id, string.Empty);
+			mag.tile.change.Remove(Origin.position, Depth);
+			mag.tile.change.Add(Origin.position, Id, string.Empty);
+			mag.multi.passage.Tile_Replace(Origin.position, Depth, Id);
+			Set(ref Origin.id, Id);
+		}
+		return Is_Change;
+	}
+	/// <summary>
+	/// Seated, not playing an instrument.
+	/// </summary>
+	public bool Term__Seat () {
+		return mag.character.state.term.Special__Tile(ply.state) && !mag.character.state.term.Special__Tile__Instrument(ply.state);
+	}
+	/// <summary>
+	/// Back to the seat's resting pose.
+	/// </summary>
+	void Seat__Idle () {
+		Zero(ref ply.__state.timer);
+		state._Set(_seat.idle);
+	}
+	/// <summary>
+	/// Getting up: the rider's pose comes down off the swing's seat, an office chair turns back to the front.
+	/// </summary>
+	void Seat__Leave () {
+		PosSetY(ply.image_Pivot, 0f);
+		if (_seat.idle == mag.character.state._id.sit.side.standard) {
+			Tile__Manager._Origin Origin = mag.tile.Origin(_seat.position, _seat.depth);
+			Chair__Turn(Origin, _seat.depth, 0);
+		}
+	}
+	/// <summary>
+	/// The action while seated: on a swing it pushes the swing; a dozing kneeler wakes; sitting (and lying on a side
+	/// bed) the hands' action, kneeling a kowtow, each held while action is.
+	/// </summary>
+	public void Seat__Action () {
+		Character__State._Id Id = mag.character.state._id;
+		if (ply.state == Id.swing) {
+			mag.tile_Sprite.state.Term_Action_State(ply.phy.position.world, _seat.position);
+		} else if (ply.state == Id.kneel.sleep) {
+			Seat__Idle();
+		} else if (ply.state == _seat.idle && Seat__Action__State() >= 0) {
+			state.Set__Action(Seat__Action__State());
+		}
+	}
+	int Seat__Action__State () {
+		Character__State._Id Id = mag.character.state._id;
+		if (_seat.idle == Id.sit.front.standard) { return Id.sit.front.action; }
+		if (_seat.idle == Id.sit.side.standard) { return Id.sit.side.action; }
+		if (_seat.idle == Id.kneel.standard) { return Id.kowtow.standard; }
+		if (_seat.idle == Id.sleep.side.standard) { return Id.sleep.side.action; }
+		return -1;
+	}
+	/// <summary>
+	/// The seated action shows its first frame until the action's frame time (a kowtow bows down), then its second,
+	/// which stays while action is held.
+	/// </summary>
+	public void Seat__Action__Update () {
+		Character__State._Id Id = mag.character.state._id;
+		if (ply.__state.step == mag.character.state.standard.action._action.step.start) {
+			if (Term_Timer_Step(ref ply.__state.step, ref ply._sprite.timer, ply._sprite.time)) {
+				if (ply.state == Id.kowtow.standard) { state._Set(Id.kowtow.action); }
+				else if (ply.state == Id.sit.front.action) { sprite.Image_Set(_Image.state.sit.front.standard.action[1]); }
+				else if (ply.state == Id.sit.side.action) { sprite.Image_Set(_Image.state.sit.side.standard.action[1]); }
+				else { sprite.Image_Set(_Image.state.sleep.side.action[1]); }
+			}
+		} else if (!mag.input.action.keep) {
+			Seat__Idle();
+		}
+	}
+	/// <summary>
+	/// The hop onto the chair lasts its time, then the player sits.
+	/// </summary>
+	public void Sit__Jump__Update () {
+		if (Term_Timer(ref ply.__state.timer, mag.character.state.special.tile._sit.jump)) {
+			Seat__Idle();
+		}
+	}
+	/// <summary>
+	/// Kneeling at rest the player dozes off after a while; asleep, it breathes, its pose's frames taking turns.
+	/// </summary>
+	public void Kneel__Update () {
+		Character__State__Special__Tile._Kneel Kneel = mag.character.state.special.tile._kneel;
+		if (ply.state == mag.character.state._id.kneel.standard) {
+			if (Term_Timer(ref ply.__state.timer, Kneel.doze)) {
+				Zero(ref ply.__state.step);
+				state._Set(mag.character.state._id.kneel.sleep);
+			}
+		} else if (Term_Timer(ref ply.__state.timer, Kneel.breath)) {
+			Add_Loop(ref ply.__state.step, 0, _Image.state.kneel.sleep.Length - 1);
+			sprite.Image_Set(_Image.state.kneel.sleep[ply.__state.step]);
+		}
+	}
+	/// <summary>
+	/// On the toilet facing Direction, the course (Course) starts from sitting.
+	/// </summary>
+	void Defecate (Tile__Manager._Origin Origin, int Depth, int Direction, int[] Course) {
+		_seat.course = Course;
+		Seat__Take(Origin, Depth, Direction, Course[0], Course[0]);
+	}
+	/// <summary>
+	/// Each pose of the toilet's course lasts its time: pushing, done, a tissue taken, wiping, the tissue dropped; then
+	/// the toilet flushes and the player sits on.
+	/// </summary>
+	public void Defecate__Update () {
+		if (ply.__state.step >= _seat.course.Length || !Term_Timer(ref ply.__state.timer, mag.character.state.special.tile._defecate.time)) {
+			return;
+		}
+		ply.__state.step++;
+		if (ply.__state.step < _seat.course.Length) {
+			state._Set(_seat.course[ply.__state.step]);
+		} else {
+			mag.tile_Sprite.state.Term_Action_State(ply.phy.position.world, _seat.position);
+			Seat__Idle();
+		}
+	}
+	/// <summary>
+	/// The rider follows the swing's step: it rises with the seat towards either end of the sway, and leans into the
+	/// forward swing.
+	/// </summary>
+	public void Swing__Update () {
+		int Step = mag.tile.tiles[(int)_seat.position.x, (int)_seat.position.y, _seat.depth].state.step;
+		if (Step == _seat.step) {
+			return;
+		}
+		Set(ref _seat.step, Step);
+		PosSetY(ply.image_Pivot, Mathf.Min(Step % 9, 9 - Step % 9));
+		sprite.Image_Set(Inside_Equal(Step, 11, 16) ? _Image.state.swing[1] : _Image.state.swing[0]);
 	}
 
 	//Objects

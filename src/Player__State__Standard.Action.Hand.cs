@@ -73,6 +73,10 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
         {
             return true;
         }
+        if (standard.special.Seat__Sit(Position) == true)
+        {
+            return true;
+        }
 
         if (Term__Action__Standard__UI_Gameplay_(ref Tile_Id, Position, _Tile.id.office.calculator.grey, _Tile.interact.calculator) == true)
         {
