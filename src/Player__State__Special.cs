@@ -4,11 +4,11 @@ using UnityEngine;
 /// The player's special states (at a tile, riding an object, with a held item's own pose); they come with their issue.
 /// Instruments: the action facing an instrument's tile sits the player at it (with a trumpet in hand, raises the
 /// trumpet) and opens the instrument mode; each control then strikes, the strike's pose showing until the
-/// instrument's time is up; Stand_Up leaves and closes the mode. Seats: the action facing a chair, a kneel cushion, a
-/// bed, a toilet or a swing seats the player on its tile in the seat's pose, where it idles until Stand_Up. Riding a
-/// bicycle: the player gets on the one within reach and it goes with the player; left or right held pedals that way up
-/// to the bicycle's top speed, let go it rolls to a stop; getting off leaves the bicycle where the player is, rolling on
-/// at the player's speed.
+/// instrument's time is up; Stand_Up leaves and closes the mode. Riding a bicycle: the player gets on the one within
+/// reach and it goes with the player; left or right held pedals that way up to the bicycle's top speed, let go it rolls
+/// to a stop; getting off leaves the bicycle where the player is, rolling on at the player's speed.
+/// Seats: the action facing a chair, a kneel cushion, a bed, a toilet or a swing seats the player on its tile in the
+/// seat's pose, where it idles until Stand_Up.
 /// </summary>
 public class Player__State__Special : MyBehaviour {
 	public Manager mag;
