@@ -140,7 +140,7 @@ public class Host {
 	/// <summary>
 	/// The second client, standing in for another phone running the game: it makes its rooms as the game does, joins
 	/// the player's room (telling it where it stands, in world pixels, and its outfit's first dressing ids, the rest
-	/// the default), leaves, kicks (as the leader it kicks the player; in the player's room the player kicks it) and
+	/// the default), tells the room where it stands again (move), leaves, kicks (as the leader it kicks the player; in the player's room the player kicks it) and
 	/// sends room messages, typed as the game's receiver of that name takes them. What the server tells it is printed.
 	/// </summary>
 	void Peer(string[] words) {
@@ -163,6 +163,9 @@ public class Host {
 				}
 				peer.Connect(PhotonNetwork.room.region);
 				peer.JoinRoom(PhotonNetwork.room.name);
+				break;
+			case "move":
+				if (words.Length > 3) { peer.player.customProperties[Guest__Manager._property.position] = new Vector2(float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture)); }
 				break;
 			case "leave": peer.Disconnect(); break;
 			case "kick":

@@ -38,6 +38,19 @@ public class Character__State__Standard__Ground : MyBehaviour {
 	}
 
 	/// <summary>
+	/// The run's speed, and a walk's on a stair or a ladder (pixels a second), which the stair's and the ladder's rates
+	/// scale.
+	/// </summary>
+	public _Run _run = new _Run();
+	public class _Run {
+		public readonly float speed = 96f;
+	}
+	public _Walk _walk = new _Walk();
+	public class _Walk {
+		public readonly float speed = 48f;
+	}
+
+	/// <summary>
 	/// Standing still, the arms sway from where the pose holds them by offset.angle and back, over time; an arm
 	/// holding an open umbrella stays still.
 	/// </summary>

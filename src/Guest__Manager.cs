@@ -4,8 +4,9 @@ using UnityEngine;
 
 /// <summary>
 /// The other players in the room, as guests in this world: one comes (from prefab, under root) when a player joins
-/// the room or is found there on joining, standing where its phone said in its outfit (its player properties), and
-/// goes when it leaves or this phone leaves the room. The guests are drawn on copies of the player's figure as it
+/// the room or is found there on joining, standing where its phone said in its outfit (its player properties), moves
+/// as its phone tells where it stands, and goes when it leaves or this phone leaves the room. In a room the player
+/// tells where it stands whenever it moves. The guests are drawn on copies of the player's figure as it
 /// stood at init. What the player's actions do to a guest is here too.
 /// </summary>
 public class Guest__Manager : MyBehaviour {
@@ -34,7 +35,24 @@ public class Guest__Manager : MyBehaviour {
 	}
 
 	public void _Update () {
+		if (mag.multi.Term_Multiplay_Mode()) {
+			Position__Tell();
+			foreach (Player Player_ in PhotonNetwork.otherPlayers) {
+				int Id = Find(Player_.ID.ToString());
+				object Position = Player_.customProperties[_property.position];
+				if (Id >= 0 && Position != null) {
+					Set(ref guests[Id].phy.position.world, (Vector2)Position);
+				}
+			}
+		}
 		foreach (Guest__Main Guest in guests) { Guest._Update(); }
+	}
+	void Position__Tell () {
+		if (!Equals(PhotonNetwork.player.customProperties[_property.position], mag.player.phy.position.world)) {
+			Hashtable Properties = new Hashtable();
+			Properties[_property.position] = mag.player.phy.position.world;
+			PhotonNetwork.SetPlayerCustomProperties(Properties);
+		}
 	}
 
 	public bool Term_Have_Guest () {

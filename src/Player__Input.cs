@@ -52,13 +52,20 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Standing still the player turns that way; with a sneeze held, it sneezes that way; playing, it strikes.
+	/// Standing still the player turns that way (standing or carrying, it arms the run's combo); pressed again that way
+	/// within the combo's time, it runs; with a sneeze held, it sneezes that way; on a ladder, it climbs sideways;
+	/// playing, it strikes.
 	/// </summary>
 	void Direction__Began (int Direction, ref Keep Keep_) {
 		True(ref Keep_.keep);
-		if (Term__Idle(ply.state) || Term__Squat(ply.state) || mag.character.state.term.standard.Look_Up__Static(ply.state) || mag.character.state.term.standard.Idle__Carry(ply.state)) {
+		if (Term__Run(Direction)) {
+			standard.ground._static.dynamic.Run(Direction);
+		} else if (Term__Idle(ply.state) || Term__Squat(ply.state) || mag.character.state.term.standard.Look_Up__Static(ply.state) || mag.character.state.term.standard.Idle__Carry(ply.state)) {
 			Set(ref ply.phy.direction, Direction);
 			ply.Image__Set();
+			Run__Combo(Direction);
+		} else if (standard.interact.Term(ply.state)) {
+			standard.interact.Key(Direction == left ? mag.character.state.standard.interact._climb.direction.left : mag.character.state.standard.interact._climb.direction.right);
 		} else if (Term__Sneeze__End(ply.state)) {
 			if (Direction == left) { standard.ground._static.squat.Sneeze__End__Left(); }
 			else { standard.ground._static.squat.Sneeze__End__Right(); }
@@ -68,12 +75,17 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Standing, it gets on a bicycle within reach, or looks up; riding, it switches the bicycle's lamp.
+	/// Standing, it gets on a bicycle within reach, goes up a stair or takes hold of a ladder at hand, or looks up;
+	/// riding, it switches the bicycle's lamp; on a stair or a ladder, it goes up.
 	/// </summary>
 	public void Up__Began () {
 		True(ref _up.keep);
 		if (Term__Idle(ply.state) && standard.action.objects.Term__Ride()) {
 			standard.special.Bicycle__Ride();
+		} else if (Term__Idle(ply.state) && standard.interact.Term__Enter(mag.character.state.standard.interact._climb.direction.up)) {
+			standard.interact.Enter(mag.character.state.standard.interact._climb.direction.up);
+		} else if (standard.interact.Term(ply.state)) {
+			standard.interact.Key(mag.character.state.standard.interact._climb.direction.up);
 		} else if (Term__Idle(ply.state)) {
 			standard.ground._static.Look_Up();
 		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
@@ -91,12 +103,19 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Standing, it picks up an object within reach, or squats; carrying, it puts the object down; riding, it gets off.
+	/// Standing, it picks up an object within reach (running, on the move), goes down a stair or takes hold of a ladder
+	/// under it, or squats; carrying, it puts the object down; riding, it gets off; on a stair or a ladder, it goes down.
 	/// </summary>
 	public void Down__Began () {
 		True(ref _down.keep);
 		if (Term__Idle(ply.state) && standard.action.objects.Term__Pick()) {
 			standard.ground._static.Pick__Objects__Up(false);
+		} else if (ply.state == mag.character.state._id.run.standard && standard.action.objects.Term__Pick()) {
+			standard.ground._static.Pick__Objects__Up(true);
+		} else if (Term__Idle(ply.state) && standard.interact.Term__Enter(mag.character.state.standard.interact._climb.direction.down)) {
+			standard.interact.Enter(mag.character.state.standard.interact._climb.direction.down);
+		} else if (standard.interact.Term(ply.state)) {
+			standard.interact.Key(mag.character.state.standard.interact._climb.direction.down);
 		} else if (Term__Idle(ply.state)) {
 			standard.ground._static.squat.Idle();
 		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
@@ -153,9 +172,11 @@ public class Player__Input : MyBehaviour {
 	//Frame
 	//--------------------------------------------------
 	/// <summary>
-	/// Releasing up stops looking up, releasing down stands up, releasing action ends a held sneeze or throws.
+	/// The run's combo runs out; releasing up stops looking up, releasing down stands up, releasing action ends a held
+	/// sneeze or throws.
 	/// </summary>
 	public void _Update () {
+		Check_Target_Bigger(ref move_Combo.run.timer, move_Combo.run.timer - Time.deltaTime, 0f);
 		if (!_up.keep && mag.character.state.term.standard.Look_Up__Static(ply.state)) {
 			standard.ground._static.Idle();
 		} else if (!_up.keep && mag.character.state.term.standard.Look_Up__Carry(ply.state)) {
@@ -180,6 +201,22 @@ public class Player__Input : MyBehaviour {
 		False(ref _right.keep);
 	}
 
+	/// <summary>
+	/// Standing or carrying still, pressed the way the run's combo was armed before its time ran out.
+	/// </summary>
+	bool Term__Run (int Direction) {
+		return (ply.state == mag.character.state._id.idle.standard || ply.state == mag.character.state._id.idle.carry) && move_Combo.run.timer > 0f && move_Combo.run.direction == Direction;
+	}
+	/// <summary>
+	/// Standing or carrying still, a turn arms the run's combo that way.
+	/// </summary>
+	void Run__Combo (int Direction) {
+		if (ply.state == mag.character.state._id.idle.standard) {
+			standard.ground._static.Idle(true, Direction);
+		} else if (ply.state == mag.character.state._id.idle.carry) {
+			standard.ground._static.Idle__Carry(true, Direction);
+		}
+	}
 	/// <summary>
 	/// A pose the player rests in: standing, reeling after a slap, a rock-paper-scissors hand, lying down.
 	/// </summary>

@@ -44,6 +44,14 @@ public class Player__State : MyBehaviour {
 		updates[Id.squat.sneeze.end.standard] = Squat.Sneeze__End__Standard__Update;
 
 		updates[Id.slide] = Static.dynamic.Slide__Update;
+		updates[Id.run.standard] = updates[Id.run.carry] = Static.dynamic.Run__Update;
+		updates[Id.brake.standard] = updates[Id.brake.carry] = Static.dynamic.Brake__Update;
+		updates[Id.jump.standard] = updates[Id.jump.carry] = standard.air.Fall__Update;
+		updates[Id.stair.up.idle] = updates[Id.stair.up.walk] = updates[Id.stair.up.run] = standard.interact.Stair__Update;
+		updates[Id.stair.down.idle] = updates[Id.stair.down.walk] = updates[Id.stair.down.run] = standard.interact.Stair__Update;
+		updates[Id.climb.idle] = standard.interact.Climb__Idle__Update;
+		updates[Id.climb.move.standard] = standard.interact.Climb__Move__Update;
+		updates[Id.climb.move.fast] = standard.interact.Climb__Move__Fast__Update;
 
 		updates[Id.action.standard] = updates[Id.action.up] = Hand.Action__Update;
 		updates[Id.action.carry] = Hand.Action__Carry__Update;
@@ -74,10 +82,11 @@ public class Player__State : MyBehaviour {
 	}
 
 	/// <summary>
-	/// The input's releases first, then the current state's update.
+	/// The input's releases first, then a fall where the floor has gone, then the current state's update.
 	/// </summary>
 	public void _Update () {
 		input._Update();
+		standard.air.Fall__Check();
 		if (updates[ply.state] != null) {
 			updates[ply.state]();
 		}

@@ -6,6 +6,8 @@ using UnityEngine;
 public class Player__State__Standard__Air : MyBehaviour {
 	public Manager mag;
 	public Player__Manager ply;
+	public Player__State state;
+	public Player__State__Common common;
 
 	/// <summary>
 	/// The player's body, made where it stands.
@@ -18,5 +20,31 @@ public class Player__State__Standard__Air : MyBehaviour {
 	/// </summary>
 	public void Air__Transform__Run () {
 		mag.physics.Gravity_Run(ref ply.phy, ply._physics.gravity, ply._physics.fall_Limit);
+	}
+
+	/// <summary>
+	/// Standing, carrying or running where the physics found no floor under it (its floor has gone), the player falls.
+	/// </summary>
+	public void Fall__Check () {
+		Character__State__Term Term = mag.character.state.term;
+		if (!ply.phy.contact.bottom && !ply.phy.is_Refresh && (Term.common.Ground__Standard__Static(ply.state) || Term.common.Ground__Carry(ply.state) || Term.standard.Run(ply.state))) {
+			Fall();
+		}
+	}
+	/// <summary>
+	/// A fall in the air's pose (carrying, the carry's), with the speed it has.
+	/// </summary>
+	public void Fall () {
+		state._Set(ply.objects.cls ? mag.character.state._id.jump.carry : mag.character.state._id.jump.standard);
+	}
+	/// <summary>
+	/// It falls until it lands, and rests.
+	/// </summary>
+	public void Fall__Update () {
+		if (ply.phy.contact.bottom) {
+			common.Action__End__State();
+		} else {
+			Air__Transform__Run();
+		}
 	}
 }

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Puts tiles into the world and takes them out, over every cell a tile covers, with the cells' colliders.
+/// Puts tiles into the world and takes them out, over every cell a tile covers, with the cells' colliders; where one
+/// goes, the player's floor is checked again.
 /// </summary>
 public class Tile__Change : MyBehaviour {
 	public Manager mag;
@@ -46,6 +47,7 @@ public class Tile__Change : MyBehaviour {
 				mag.tile.Collider__Set(x, Origin_Y - j, Depth, mag.tile._collider.empty);
 			}
 		}
+		True(ref mag.player.phy.is_Refresh);
 		mag.graphic.Refresh_Now();
 	}
 

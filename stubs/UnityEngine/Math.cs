@@ -15,6 +15,14 @@ namespace UnityEngine {
 		public static Vector2 operator *(float b, Vector2 a) { return new Vector2(a.x * b, a.y * b); }
 		public static Vector2 operator /(Vector2 a, float b) { return new Vector2(a.x / b, a.y / b); }
 		public static bool operator ==(Vector2 a, Vector2 b) { return a.x == b.x && a.y == b.y; }
+		/// <summary>
+		/// current moved toward target by maxDistanceDelta at most, onto target when it is nearer.
+		/// </summary>
+		public static Vector2 MoveTowards(Vector2 current, Vector2 target, float maxDistanceDelta) {
+			Vector2 d = target - current;
+			float m = (float)Math.Sqrt(d.x * d.x + d.y * d.y);
+			return m <= maxDistanceDelta ? target : current + d / m * maxDistanceDelta;
+		}
 		public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
