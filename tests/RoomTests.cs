@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 public class RoomTests {
-	static Host Room (StringWriter Output, string Join = "peer join") {
+	internal static Host Room (StringWriter Output, string Join = "peer join") {
 		Host Host_ = Play.Start(Output);
 		foreach (string Line in new[] {
 			"press Network__Single__Multiplayer__World__Create.Process", "press Network__Single__Multiplayer__World__Create.Process__Input__Button_Bottom",
