@@ -140,7 +140,7 @@ public class Host {
 	/// <summary>
 	/// The second client, standing in for another phone running the game: it makes its rooms as the game does, joins
 	/// the player's room (telling it where it stands, in world pixels, and its outfit's first dressing ids, the rest
-	/// the default), tells the room where it stands again (move), leaves, kicks (as the leader it kicks the player; in the player's room the player kicks it) and
+	/// the default), tells the room where it stands again (move), leaves, kicks (as the leader it kicks the player) and
 	/// sends room messages, typed as the game's receiver of that name takes them. What the server tells it is printed.
 	/// </summary>
 	void Peer(string[] words) {
