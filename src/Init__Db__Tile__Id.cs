@@ -4,7 +4,9 @@ using UnityEngine;
 /// <summary>
 /// Numbers the palette categories, every tile id and the tile enums. The nature and village palettes and the
 /// japanese to text palettes are numbered line by line by their own files; the palettes between them are numbered
-/// here in the order their ids are declared, each palette's hidden tiles (its hide group) after its selectable ones.
+/// here in the order their ids are declared, each palette's hidden tiles (its hide group) after its selectable ones,
+/// but for the tables whose renderers test a range across their ids (a frame from its floor.top to its square, a
+/// wallpaper from red._2 to black ...): those are numbered line by line below, in the order the ranges imply.
 /// </summary>
 public class Init__Db__Tile__Id : MyBehaviour {
 	public Init__Db__Tile__Id__Nature nature;
@@ -98,6 +100,7 @@ public class Init__Db__Tile__Id : MyBehaviour {
 	/// out Skip.
 	/// </summary>
 	void Order__Fields (ref int i, object Table, FieldInfo Skip = null) {
+		if (Order__Range(ref i, Table)) { return; }
 		foreach (FieldInfo Field in Table.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
 			if (Field == Skip || Field.IsInitOnly) { continue; }
 			if (Field.FieldType == typeof(int)) {
@@ -108,5 +111,95 @@ public class Init__Db__Tile__Id : MyBehaviour {
 				Order__Fields(ref i, Field.GetValue(Table));
 			}
 		}
+	}
+
+	/// <summary>
+	/// Numbers a table whose ids a renderer tests as a range in the order the range needs (false for the others):
+	/// a potty's standard ones before the chinese, a platform's stair first and its bridge last, ...
+	/// </summary>
+	bool Order__Range (ref int i, object Table) {
+		if (Table is _Tile.Id.Home.Frame.Frame_ Frame) {
+			Order__Frame(ref i, Frame);
+		} else if (Table is _Tile.Id.Home.Wallpaper.Wallpaper_ Wallpaper) {
+			Order__Wallpaper(ref i, Wallpaper);
+		} else if (Table is _Tile.Id.Home.Wallpaper._Batten Batten) {
+			Order__Batten(ref i, Batten);
+		} else if (Table is _Tile.Id.Home.Toilet.Potty Potty) {
+			Order__Fields(ref i, Potty.standard);
+			Order(ref i, ref Potty.chinese);
+		} else if (Table is _Tile.Id.Home.Other._Platform Platform) {
+			Order__Fields(ref i, Platform.stair);
+			Order(ref i, ref Platform.standard);
+			Order(ref i, ref Platform.front);
+			Order(ref i, ref Platform.bridge);
+		} else if (Table is _Tile.Id.Workshop.Hogshead Hogshead) {
+			Order__Fields(ref i, Hogshead.brown_B);
+			Order__Fields(ref i, Hogshead.brown_A);
+			Order(ref i, ref Hogshead.red);
+		} else if (Table is _Tile.Id.Factory.Gear.Small Gear) {
+			Order__Fields(ref i, Gear.grey);
+			Order__Fields(ref i, Gear.brown);
+			Order__Fields(ref i, Gear.orange);
+			Order__Fields(ref i, Gear.green);
+			Order(ref i, ref Gear.blue_B);
+			Order(ref i, ref Gear.purple_B);
+			Order(ref i, ref Gear.pink_B);
+		} else {
+			return false;
+		}
+		return true;
+	}
+	void Order__Frame (ref int i, _Tile.Id.Home.Frame.Frame_ Frame) {
+		Order(ref i, ref Frame.floor.top);
+		Order(ref i, ref Frame.floor.bottom);
+		Order__Left_Right(ref i, ref Frame.floor.slope);
+		Order(ref i, ref Frame.horizontal.plane);
+		Order__Left_Right(ref i, ref Frame.horizontal.stair);
+		Order__Left_Right(ref i, ref Frame.horizontal.slope);
+		Order(ref i, ref Frame.two.horizontal);
+		Order(ref i, ref Frame.two.vertical);
+		Order(ref i, ref Frame.vertical);
+		Order(ref i, ref Frame.four);
+		Order(ref i, ref Frame.square);
+	}
+	void Order__Wallpaper (ref int i, _Tile.Id.Home.Wallpaper.Wallpaper_ Wallpaper) {
+		Order__Fields(ref i, Wallpaper.red);
+		Order__Fields(ref i, Wallpaper.orange_A);
+		Order__Fields(ref i, Wallpaper.orange_B);
+		Order__Fields(ref i, Wallpaper.yellow);
+		Order__Fields(ref i, Wallpaper.green_A);
+		Order__Fields(ref i, Wallpaper.green_B);
+		Order__Fields(ref i, Wallpaper.greenblue);
+		Order__Fields(ref i, Wallpaper.blue_A);
+		Order__Fields(ref i, Wallpaper.blue_B);
+		Order__Fields(ref i, Wallpaper.purple_A);
+		Order__Fields(ref i, Wallpaper.purple_B);
+		Order__Fields(ref i, Wallpaper.pink_A);
+		Order__Fields(ref i, Wallpaper.pink_B);
+		Order__Fields(ref i, Wallpaper.brown_A);
+		Order__Fields(ref i, Wallpaper.brown_B);
+		Order__Fields(ref i, Wallpaper.grey);
+		Order(ref i, ref Wallpaper.white);
+		Order(ref i, ref Wallpaper.black);
+	}
+	void Order__Batten (ref int i, _Tile.Id.Home.Wallpaper._Batten Batten) {
+		Order__Fields(ref i, Batten.red);
+		Order__Fields(ref i, Batten.orange_A);
+		Order__Fields(ref i, Batten.orange_B);
+		Order__Fields(ref i, Batten.yellow);
+		Order__Fields(ref i, Batten.green_A);
+		Order__Fields(ref i, Batten.green_B);
+		Order__Fields(ref i, Batten.greenblue);
+		Order__Fields(ref i, Batten.blue_A);
+		Order__Fields(ref i, Batten.blue_B);
+		Order__Fields(ref i, Batten.purple_A);
+		Order__Fields(ref i, Batten.purple_B);
+		Order__Fields(ref i, Batten.pink_A);
+		Order__Fields(ref i, Batten.pink_B);
+		Order__Fields(ref i, Batten.brown_A);
+		Order__Fields(ref i, Batten.brown_B);
+		Order__Fields(ref i, Batten.grey);
+		Order(ref i, ref Batten.white);
+		Order(ref i, ref Batten.black);
 	}
 }

@@ -90,7 +90,7 @@ public class ItemSlotTests {
 
 		// The home frames lie on the back layer, drawn by their kind in two sprites; the land's front layer goes.
 		Slots.Tiles__Set(_Tile.slot_Type.home.frame);
-		Assert.Equal(new[] { _Tile.depth.back + " Tile_Tile_Vertical_Back_Single", _Tile.depth.back + " Tile_Tile_Vertical_Front_Single" }, Tile_Slot(mag, 0));
+		Assert.Equal(new[] { _Tile.depth.back + " Tile_Tile_Floor_Top_Back_Bottom_Single", _Tile.depth.back + " Tile_Tile_Floor_Top_Front_Single" }, Tile_Slot(mag, 0));
 		// The kitchen's first cooker has its kettle on.
 		Slots.Tiles__Set(_Tile.slot_Type.home.kitchen);
 		Assert.Equal(new[] { _Tile.depth.front + " Tile_Cooker_Off", _Tile.depth.front + " Tile_Cooker_Kettle" }, Tile_Slot(mag, 0));
