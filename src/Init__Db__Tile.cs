@@ -4,8 +4,10 @@ using UnityEngine;
 
 /// <summary>
 /// Reads the tile table into _Tile.tiles, a row per tile id in id order, and makes the tile atlases. A cell
-/// holding str_Underline leaves the default: white, scale 1, a sprite the tile's size. Atlas, interact and
-/// collider cells name their ids by path ("front.nature", "liquid.water;pick.up").
+/// holding str_Underline leaves the default, and what no row needs has no column: a tile is one cell wide, drawn
+/// white at scale 1 as a sprite its size, named Tile_ + its data name. toggle_Max is the last of the states a
+/// tile switches through. Atlas, interact and collider cells name their ids by path ("front.nature",
+/// "liquid.water;pick.up").
 /// </summary>
 public class Init__Db__Tile : MyBehaviour {
 	public Init__Database db;
@@ -13,16 +15,12 @@ public class Init__Db__Tile : MyBehaviour {
 	_Column _column = new _Column();
 	class _Column {
 		public int data_Name;
-		public int sprite_Name;
 		public int altas;
-		public Size size = new Size();
-		public class Size { public int width; public int height; }
+		public int height;
 		public int type;
 		public int depth;
 		public int unlock;
-		public int editor;
-		public Sprite sprite = new Sprite();
-		public class Sprite { public int angle; public int x; public int y; public int width; public int height; public int scale_X; public int scale_Y; public int color; public int type; }
+		public int toggle_Max;
 		public int interacts;
 		public int colliders;
 	}
@@ -45,23 +43,12 @@ public class Init__Db__Tile : MyBehaviour {
 	void Column_ () {
 		int i = -1;
 		Order(ref i, ref _column.data_Name);
-		Order(ref i, ref _column.sprite_Name);
 		Order(ref i, ref _column.altas);
-		Order(ref i, ref _column.size.width);
-		Order(ref i, ref _column.size.height);
+		Order(ref i, ref _column.height);
 		Order(ref i, ref _column.type);
 		Order(ref i, ref _column.depth);
 		Order(ref i, ref _column.unlock);
-		Order(ref i, ref _column.editor);
-		Order(ref i, ref _column.sprite.angle);
-		Order(ref i, ref _column.sprite.x);
-		Order(ref i, ref _column.sprite.y);
-		Order(ref i, ref _column.sprite.width);
-		Order(ref i, ref _column.sprite.height);
-		Order(ref i, ref _column.sprite.scale_X);
-		Order(ref i, ref _column.sprite.scale_Y);
-		Order(ref i, ref _column.sprite.color);
-		Order(ref i, ref _column.sprite.type);
+		Order(ref i, ref _column.toggle_Max);
 		Order(ref i, ref _column.interacts);
 		Order(ref i, ref _column.colliders);
 	}
@@ -79,28 +66,20 @@ public class Init__Db__Tile : MyBehaviour {
 		string[] Row = db.db[Id];
 		_Tile.Tiles Tile = _Tile.tiles[Id];
 		db.String_Set(ref Tile.data_Name, Row[_column.data_Name]);
-		db.String_Set(ref Tile.sprite_Name, Row[_column.sprite_Name]);
+		if (Id != _Tile.id.empty) {
+			Set(ref Tile.sprite_Name, _Tile.data_Key + Tile.data_Name);
+		}
 		Id_Set(ref Tile.altas, _Tile.altas_Type, Row[_column.altas]);
-		Int_Set(ref Tile.size.width, Row[_column.size.width]);
-		Int_Set(ref Tile.size.height, Row[_column.size.height]);
+		Int_Set(ref Tile.size.height, Row[_column.height]);
 		Id_Set(ref Tile.type, _Tile.type, Row[_column.type]);
 		Id_Set(ref Tile.depth, _Tile.depth, Row[_column.depth]);
 		db.Bool_Set(ref Tile.unlock, Row[_column.unlock]);
-		db.Bool_Set(ref Tile.toggle.editor, Row[_column.editor]);
-		Int_Set(ref Tile.sprite.angle, Row[_column.sprite.angle]);
-		db.Float_Set(ref Tile.sprite.position.x, Row[_column.sprite.x]);
-		db.Float_Set(ref Tile.sprite.position.y, Row[_column.sprite.y]);
+		Int_Set(ref Tile.toggle.state.max, Row[_column.toggle_Max]);
 		Set(ref Tile.sprite.size.width, Tile.size.width);
 		Set(ref Tile.sprite.size.height, Tile.size.height);
-		Int_Set(ref Tile.sprite.size.width, Row[_column.sprite.width]);
-		Int_Set(ref Tile.sprite.size.height, Row[_column.sprite.height]);
 		Set(ref Tile.sprite.scale.x, 1f);
 		Set(ref Tile.sprite.scale.y, 1f);
-		db.Float_Set(ref Tile.sprite.scale.x, Row[_column.sprite.scale_X]);
-		db.Float_Set(ref Tile.sprite.scale.y, Row[_column.sprite.scale_Y]);
 		Set(ref Tile.sprite.color, Color.white);
-		db.Color_Set(ref Tile.sprite.color, Row[_column.sprite.color]);
-		Id_Set(ref Tile.sprite.type, _Tile.sprite_Type, Row[_column.sprite.type]);
 		Tile.interacts = Ids_Set(_Tile.interact, _Tile.interact.number, Row[_column.interacts]);
 		Tile.colliders = Ids_Set(_Tile.collider, _Tile.collider.number, Row[_column.colliders]);
 		if (Tile.sprite_Name.Length > 0) {

@@ -74,6 +74,9 @@ public class Network__Passage : MyBehaviour {
 	public void Tile_Replace (Vector2 Position, int Depth, int Id) {
 		Send__Others("Receive__Tile_Replace", Position, Depth, Id);
 	}
+	public void Tile_Toggle (Vector2 Position, int Depth, int State) {
+		Send__Others("Receive__Tile_Toggle", Position, Depth, State);
+	}
 	public void Objects_Pick_Up (int Kind, int Object, int Parent_Id) {
 		Send__Others("Receive__Objects_Pick_Up", Kind, Object, Parent_Id);
 	}
@@ -125,6 +128,10 @@ public class Network__Passage : MyBehaviour {
 	public void Receive__Tile_Replace (Vector2 Position, int Depth, int Id) {
 		mag.tile.change.Remove(Position, Depth);
 		mag.tile.change.Add(Position, Id, string.Empty);
+	}
+	public void Receive__Tile_Toggle (Vector2 Position, int Depth, int State) {
+		Set(ref mag.tile.tiles[(int)Position.x, (int)Position.y, Depth].toggle.state, State);
+		mag.graphic.Refresh_Now();
 	}
 	public void Receive__Objects_Pick_Up (int Kind, int Object, int Parent_Id, PhotonMessageInfo Info) {
 		mag.objects.Pick_Up(Kind, Object, Info.sender.ID.ToString(), Parent_Id);

@@ -61,7 +61,7 @@ public class Player__State__Common : MyBehaviour {
 		Toogle__Start(Toggle);
 	}
 	/// <summary>
-	/// A tile at Toggle that switches goes to its next state, after its last back to its first.
+	/// A tile at Toggle that switches goes to its next state, after its last back to its first, here and for the others.
 	/// </summary>
 	public void Toogle__Start (Vector2 Toggle) {
 		Vector2 Position = mag.physics.Position_Offset_Tile(ply.phy, Toggle);
@@ -69,8 +69,10 @@ public class Player__State__Common : MyBehaviour {
 			Tile__Manager._Origin Origin = mag.tile.Origin(Position, Depth);
 			int Max = _Tile.tiles[Origin.id].toggle.state.max;
 			if (Max > 0) {
-				Add_Loop(ref mag.tile.tiles[(int)Origin.position.x, (int)Origin.position.y, Depth].toggle.state, 0, Max);
+				Tile__Manager.Tile Cell = mag.tile.tiles[(int)Origin.position.x, (int)Origin.position.y, Depth];
+				Add_Loop(ref Cell.toggle.state, 0, Max);
 				mag.graphic.Refresh_Now();
+				mag.multi.passage.Tile_Toggle(Origin.position, Depth, Cell.toggle.state);
 			}
 		}
 	}

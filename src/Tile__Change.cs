@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Puts tiles into the world and takes them out, over every cell a tile covers, with the cells' colliders.
+/// Puts tiles into the world and takes them out, over every cell a tile covers. A cell's colliders are those of the
+/// tiles that stand in it, at every depth.
 /// </summary>
 public class Tile__Change : MyBehaviour {
 	public Manager mag;
@@ -22,7 +23,7 @@ public class Tile__Change : MyBehaviour {
 				Set(ref Cell._string, String_);
 				Set(ref Cell.toggle.state, _Tile.tiles[Id].toggle.state.init);
 				Set(ref Cell.state.id, mag.tile.__state.id._null);
-				Collider__Set(x, Y - j, Id);
+				Collider__Set(x, Y - j);
 			}
 		}
 		mag.graphic.Refresh_Now();
@@ -43,20 +44,22 @@ public class Tile__Change : MyBehaviour {
 				Set(ref Cell._string, string.Empty);
 				Set(ref Cell.toggle.state, 0);
 				Set(ref Cell.state.id, mag.tile.__state.id._null);
-				mag.tile.Collider__Set(x, Origin_Y - j, Depth, mag.tile._collider.empty);
+				Collider__Set(x, Origin_Y - j);
 			}
 		}
 		mag.graphic.Refresh_Now();
 	}
 
 	/// <summary>
-	/// The tile's own collider flags from the tile table, where it has any.
+	/// The cell's collider flags from the tile table: those of each tile standing in it.
 	/// </summary>
-	void Collider__Set (int X, int Y, int Id) {
-		bool[] Colliders = _Tile.tiles[Id].colliders;
-		if (Colliders != null) {
+	void Collider__Set (int X, int Y) {
+		bool[] Flags = mag.tile.colliders[X, Y];
+		Falses(ref Flags);
+		for (int Depth = 0; Depth < _Tile.depth.number; Depth++) {
+			bool[] Colliders = _Tile.tiles[mag.tile.Origin(new Vector2(X, Y), Depth).id].colliders;
 			for (int i = 0; i < Colliders.Length; i++) {
-				Set(ref mag.tile.colliders[X, Y][i], Colliders[i]);
+				if (Colliders[i]) { True(ref Flags[i]); }
 			}
 		}
 	}
