@@ -126,6 +126,35 @@ public class RoomTests {
 	}
 
 	[Fact]
+	public void Action_switches_the_door_and_the_lamp_in_front_for_the_peer_too_and_they_stay_so_after_a_restart () {
+		StringWriter Output = new StringWriter();
+		Host Host_ = Room(Output);
+		Manager mag = Play.Mag(Host_);
+		int Door = _Tile.id.home.door.standard.a.brown_B_Light, Lamp = _Tile.id.park.lamp.black.white, Depth = _Tile.tiles[Door].depth;
+		mag.tile.change.Add(new Vector2(101, 51), Door, string.Empty);
+		mag.tile.change.Add(new Vector2(99, 51), Lamp, string.Empty);
+		Host_.Frames(2);
+		Assert.Contains("sprite Tile_Door_Close_Door_Standard ", Host_.Screen());
+		foreach (string Line in new[] { "press Player__Input.Action__Began", "frames 20", "press Player__Input.Left__Began", "frames 2", "press Player__Input.Action__Began", "frames 20" }) {
+			Host_.Command(Line);
+		}
+		Assert.Equal(1, mag.tile.tiles[101, 51, Depth].toggle.state);
+		Assert.Equal(1, mag.tile.tiles[99, 51, _Tile.tiles[Lamp].depth].toggle.state);
+		Assert.Contains("sprite Tile_Door_Standard_A ", Host_.Screen());
+		Assert.Contains("peer: Receive__Tile_Toggle (101, 51) " + Depth + " 1", Output.ToString());
+		Host_.Command("peer send Receive__Tile_Toggle 99 51 " + Depth + " 0");
+		Host_.Frames(2);
+		Assert.Equal(0, mag.tile.tiles[99, 51, _Tile.tiles[Lamp].depth].toggle.state);
+
+		Host_.Command("press UI__Manager.Fade_Set 1 2 " + mag.ui.fade.states.quit);
+		Host_.Frames(20);
+		mag = Play.Mag(Play.Start(null, Host_.folder));
+		Assert.Equal(1, mag.tile.tiles[101, 51, Depth].toggle.state);
+		Assert.Equal(0, mag.tile.tiles[99, 51, _Tile.tiles[Lamp].depth].toggle.state);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void The_players_slap_makes_the_guest_reel_and_the_peers_slap_and_effect_reach_the_player () {
 		StringWriter Output = new StringWriter();
 		Host Host_ = Room(Output, "peer join 1622 800");
