@@ -12,6 +12,7 @@ using UnityEngine;
 public class Init__Db__Tile : MyBehaviour {
 	public Init__Database db;
 
+	readonly string sprite_Name_Start = "Tile_";
 	_Column _column = new _Column();
 	class _Column {
 		public int data_Name;
@@ -67,7 +68,7 @@ public class Init__Db__Tile : MyBehaviour {
 		_Tile.Tiles Tile = _Tile.tiles[Id];
 		db.String_Set(ref Tile.data_Name, Row[_column.data_Name]);
 		if (Id != _Tile.id.empty) {
-			Set(ref Tile.sprite_Name, _Tile.data_Key + Tile.data_Name);
+			Set(ref Tile.sprite_Name, sprite_Name_Start + Tile.data_Name);
 		}
 		Id_Set(ref Tile.altas, _Tile.altas_Type, Row[_column.altas]);
 		Int_Set(ref Tile.size.height, Row[_column.height]);
