@@ -92,6 +92,7 @@ public class Network__Passage : MyBehaviour {
 	}
 	public void Receive__Effect (int Id, Vector2 Position, int Direction) {
 		mag.effect._Set(Id, Position, Direction);
+		mag.player._state.standard.ground._static.common.Shy__Receive(Id, Position);
 	}
 	public void Receive__Sound (int Id, Vector2 Position) {
 		mag.sound.Play(Id, Position);

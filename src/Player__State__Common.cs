@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The steps the player's states share: ending an action, acting on the tile in front, the actions' effects (shown
 /// here and sent to the others in the room), timers that wait for a control's release, and what an action does to
-/// the guests near it (they turn shy).
+/// the guests near it (they turn shy), as another phone's does to the player.
 /// </summary>
 public class Player__State__Common : MyBehaviour {
 	public Manager mag;
@@ -94,6 +94,20 @@ public class Player__State__Common : MyBehaviour {
 				mag.guest.State__Shy(i);
 			}
 		}
+	}
+	/// <summary>
+	/// Another phone's kiss, air kiss or fart within range makes the player shy, in the form its state has.
+	/// </summary>
+	public void Shy__Receive (int Effect_Id, Vector2 Position) {
+		Effect__Manager.__Id E = mag.effect._id;
+		Character__State._Id Id = mag.character.state._id;
+		float Range = Effect_Id == E.kiss || Effect_Id == E.fart.standard ? _shy.range : Effect_Id == E.air_Kiss || Effect_Id == E.fart.charge ? _shy.range_Charge : -1f;
+		if (Range < 0f || !Position_Inside_Range(Position, ply.phy.position.world + mag.character.state.standard.action._slap.interact.guest_Position_Offset, Range)) { return; }
+		if (ply.state == Id.idle.standard) { standard.ground._static.Idle__Shy(); }
+		else if (ply.state == Id.look_Up.standard) { standard.ground._static.Look_Up__Shy(); }
+		else if (ply.state == Id.squat.standard) { standard.ground._static.squat.Idle__Shy(); }
+		else if (ply.state == Id.idle.carry) { standard.ground._static.Idle__Carry__Shy(); }
+		else if (ply.state == Id.look_Up.carry) { standard.ground._static.Look_Up__Carry__Shy(); }
 	}
 
 	//Eat

@@ -197,6 +197,8 @@ public class Player__State__Standard__Ground__Static__Squat : MyBehaviour
 
         // Shy.
         Vector2 Position_World = mag.character.state.standard.action.Fart__Action__Effect__Position(ply.phy.position.world, ply.phy.direction);
+        mag.effect._Set(mag.effect._id.fart.standard, Position_World, ply.phy.direction);
+        mag.multi.passage.Effect(mag.effect._id.fart.standard, Position_World, ply.phy.direction);
 
         common.Fart__Interact__Shy(mag.effect._id.fart.standard, Position_World, ply.phy.direction); 
     }

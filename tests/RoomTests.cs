@@ -146,6 +146,24 @@ public class RoomTests {
 		Host_.Frames(1);
 		Assert.Equal(Id(mag).slap_Bear._1._2, mag.player.state);
 		Assert.Contains(mag.effect.effects, E => E.active && E.id == mag.effect._id.kiss && E.position == new Vector2(1600, 820));
+
+		Host_.Frames(40);
+		Host_.Command("press Player__Input.Down__Began");
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.air_Kiss + " 1630 840 1");
+		Host_.Command("hold Player__Input.Down__Stationary 1");
+		Assert.Equal(Id(mag).squat.shy, mag.player.state);
+		Host_.Command("press Player__State__Standard__Ground__Static__Squat.Fart__Ready");
+		Host_.Command("hold Player__Input.Down__Stationary 2");
+		Assert.Equal(Id(mag).squat.fart.action, mag.player.state);
+		Assert.Contains(mag.effect.effects, E => E.active && E.id == mag.effect._id.fart.standard);
+		Assert.Contains("peer: Receive__Effect " + mag.effect._id.fart.standard, Output.ToString());
+		Host_.Frames(30);
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.kiss + " 1630 840 1");
+		Host_.Frames(1);
+		Assert.Equal(Id(mag).idle.standard, mag.player.state);
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.fart.standard + " 1616 820 1");
+		Host_.Frames(1);
+		Assert.Equal(Id(mag).idle.shy, mag.player.state);
 		Assert.Empty(Engine.errors);
 	}
 
