@@ -9,8 +9,10 @@ public class UI__Gameplay__Free_Candy : MyBehaviour {
 
 	public GameObject root;
 	public UISprite button_Sprite;
+	[System.NonSerialized] public bool paid;
 
 	public void _Start () {
+		if (paid) { return; }
 		True(root);
 		Sprite_Alpha(ref button_Sprite, mag.ui.button.alpha.on);
 	}
@@ -25,6 +27,7 @@ public class UI__Gameplay__Free_Candy : MyBehaviour {
 	}
 
 	public void Finished () {
+		True(ref paid);
 		Disable();
 	}
 

@@ -18,6 +18,10 @@ public class AdsTests {
 		Assert.Equal(Free, PlayerPrefs.GetInt(mag.ui.currency.data_Key, 0));
 		Assert.Equal("GAINED " + Free + " CANDIES!", Note(mag));
 		Assert.False(mag.ui.gameplay.free_Candy.root.activeSelf);
+		mag.tile.change.Add(new Vector2(101, 51), _Tile.id.stage.piano.standard_Black_Front, string.Empty);
+		Host_.Command("press Player__Input.Action__Began");
+		Host_.Command("press Player__State__Special.Stand_Up");
+		Assert.False(mag.ui.gameplay.free_Candy.root.activeSelf);
 		Assert.Empty(Engine.errors);
 	}
 

@@ -104,6 +104,7 @@ public class InstrumentTests {
 		Assert.Equal(Id.idle.standard, mag.player.state);
 		Assert.True(mag.ui.item_Slot.root.activeSelf);
 		Assert.True(gp.storage.root.activeSelf);
+		Assert.True(gp.free_Candy.root.activeSelf);
 		Assert.True(mag.player.is_Tile_Change);
 		Assert.False(B.root.activeSelf);
 		Assert.True(_Sound.sources[Fire].is_Playing);
