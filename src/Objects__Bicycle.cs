@@ -232,7 +232,7 @@ public class Objects__Bicycle : MyBehaviour {
 	}
 	void Sprite__Init__Name() {
 		// The names array is sized from number, so it has to be built after the ids are assigned.
-		__sprite.names = new string[Last(__sprite.id.number)];
+		__sprite.names = new string[__sprite.id.number];
 	}
 	void Sprite__Init__Direction() {
 		int i = -1;
@@ -324,6 +324,7 @@ public class Objects__Bicycle : MyBehaviour {
 
 		String_Add(ref __sprite.names[__sprite.id.light_Back], str_Light + str_Back, 0);
 		String_Add(ref __sprite.names[__sprite.id.light_Front], str_Light + str_Front, 0);
+		String_Add(ref __sprite.names[__sprite.id.light_Trilinear], str_Light, 0);
 
 		Sprite_Wheel_Refresh();
 		Sprite_Refresh(ref om.sprites[__sprite.id.frame_Back], __sprite.names[__sprite.id.frame_Back], 0);
@@ -333,6 +334,7 @@ public class Objects__Bicycle : MyBehaviour {
 		Sprite_Refresh(ref om.sprites[__sprite.id.handle], __sprite.names[__sprite.id.handle], 0);
 		Sprite_Refresh(ref om.sprites[__sprite.id.light_Back], __sprite.names[__sprite.id.light_Back], 0);
 		Sprite_Refresh(ref om.sprites[__sprite.id.light_Front], __sprite.names[__sprite.id.light_Front], 0);
+		Sprite_Refresh(ref om.sprites[__sprite.id.light_Trilinear], __sprite.names[__sprite.id.light_Trilinear], 0);
 	}
 	void Sprite_Wheel_Refresh() {
 		Sprite_Refresh(ref om.sprites[__sprite.id.wheel_Net], __sprite.names[__sprite.id.wheel_Net], __sprite.step.wheel);

@@ -166,6 +166,7 @@ public class ObjectsTests {
 		Host_.Command("press Background__Weather.Change 7");
 		Host_.Frames(30);
 		Assert.Equal(Bike.bicycle._light.alpha_Max, Bike.sprites[S.light_Trilinear].alpha, 3);
+		Assert.EndsWith("_Light", Bike.sprites[S.light_Trilinear].spriteName);
 		Assert.Empty(Engine.errors);
 	}
 
