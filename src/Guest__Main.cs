@@ -49,6 +49,21 @@ public class Guest__Main : MyBehaviour {
 		mag.character.sprite.part.Hat_Trilinear_Set(ref image.head, dressing_Id, 0, state, eff._hat_Trilinear.step, eff._hat_Trilinear.timer, ref eff._hat_Trilinear.scale_Type, ref eff._hat_Trilinear.alpha, phy.position.world);
 	}
 
+	/// <summary>
+	/// The object it picks up hangs on its figure, above its head as the player carries one; put down, it goes back
+	/// into the world.
+	/// </summary>
+	public void Objects_Bind (Objects__Main Main) {
+		Main.root.transform.SetParent(image.root.transform, false);
+		PosSet(Main.root, mag.character.part.objects.position.carry);
+		Main._Sprites_Depth(_Sprite.depth.player_Images[0].objects_Backs);
+		State__Set(mag.character.state._id.idle.carry);
+	}
+	public void Objects_Unbind (Objects__Main Main) {
+		Main.root.transform.SetParent(mag.objects.root.transform);
+		State__Set(mag.character.state._id.idle.standard);
+	}
+
 	public void _Update () {
 		Character__State._Id Id = mag.character.state._id;
 		if ((state == Id.slap_Bear._1._1 || state == Id.slap_Bear._1._2) && Term_Timer(ref timer, mag.character.state.standard.ground._slap_Bear.time)) {

@@ -65,6 +65,12 @@ public class Guest__Manager : MyBehaviour {
 	}
 
 	public void Remove (int Id) {
+		foreach (Objects__Main Main in mag.objects.objects) {
+			if (Main._parent.name == guests[Id].name) {
+				guests[Id].Objects_Unbind(Main);
+				mag.objects.Pick_Down(Main.kind_Id, Main._parent.name, Main._parent.id, guests[Id].phy.position.world, guests[Id].phy.direction);
+			}
+		}
 		guests[Id].effect.End();
 		Destroy(guests[Id].gameObject);
 		guests.RemoveAt(Id);

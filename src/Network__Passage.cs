@@ -129,8 +129,10 @@ public class Network__Passage : MyBehaviour {
 	}
 	public void Receive__Objects_Pick_Up (int Kind, int Object, int Parent_Id, PhotonMessageInfo Info) {
 		mag.objects.Pick_Up(Kind, Object, Info.sender.ID.ToString(), Parent_Id);
+		mag.guest.guests[mag.guest.Find(Info.sender.ID.ToString())].Objects_Bind(mag.objects.Find(Kind, Object));
 	}
 	public void Receive__Objects_Pick_Down (int Kind, int Parent_Id, Vector2 Position, int Direction, PhotonMessageInfo Info) {
+		mag.guest.guests[mag.guest.Find(Info.sender.ID.ToString())].Objects_Unbind(mag.objects.Find(Kind, Info.sender.ID.ToString(), Parent_Id));
 		mag.objects.Pick_Down(Kind, Info.sender.ID.ToString(), Parent_Id, Position, Direction);
 	}
 

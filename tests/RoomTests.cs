@@ -184,17 +184,24 @@ public class RoomTests {
 		Assert.Equal("2", Ball._parent.name);
 		Assert.Equal(3, Ball._parent.id);
 		Assert.Equal(Guest.phy.position.world, Ball.phy.position.world);
+		Assert.Same(Guest.image.root.transform, Ball.root.transform.parent);
 		Host_.Command("peer send Receive__Objects_Pick_Down " + Ball.kind_Id + " 3 1700 816 " + MyBehaviour.left);
 		Host_.Frames(1);
 		Assert.Equal(string.Empty, Ball._parent.name);
 		Assert.Equal(1700, Ball.phy.position.world.x);
 		Assert.Equal(MyBehaviour.left, Ball.phy.direction);
+		Assert.Same(mag.objects.root.transform, Ball.root.transform.parent);
 
 		Objects__Main Bike = mag.objects.Add(_Objects.id._object.bicycle.red, Guest.phy.position.world, MyBehaviour.right);
 		mag.objects.Ride(Bike.kind_Id, Bike.object_Id, "2", 4);
 		Host_.Command("peer send Receive__Objects_Bicycle_Light_Step " + Bike.kind_Id + " Player__Manager 4 " + Bike.bicycle._light._step.white);
 		Host_.Frames(1);
 		Assert.Equal(Bike.bicycle._light._step.white, Bike.bicycle._light.step);
+		Host_.Command("peer send Receive__Objects_Pick_Up " + Ball.kind_Id + " " + Ball.object_Id + " 5");
+		Host_.Command("peer leave");
+		Host_.Frames(2);
+		Assert.Same(mag.objects.root.transform, Ball.root.transform.parent);
+		Assert.Equal(string.Empty, Ball._parent.name);
 		Assert.Empty(Engine.errors);
 	}
 }
