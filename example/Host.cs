@@ -119,8 +119,8 @@ public class Host {
 	}
 
 	/// <summary>
-	/// The words from start as the method's arguments (a Vector2 two numbers; a room message's sender, its last
-	/// parameter, is not typed), or null where their number does not fit.
+	/// The words from start as the method's arguments (a Vector2 two numbers, an array one word; a room message's
+	/// sender, its last parameter, is not typed), or null where their number does not fit.
 	/// </summary>
 	static object[] Arguments(MethodInfo method, string[] words, int start) {
 		List<ParameterInfo> P = new List<ParameterInfo>(method.GetParameters());
@@ -132,9 +132,20 @@ public class Host {
 		for (int i = 0, w = start; i < P.Count; ++i, ++w) {
 			Args[i] = P[i].ParameterType == typeof(Vector2)
 				? new Vector2(float.Parse(words[w], CultureInfo.InvariantCulture), float.Parse(words[++w], CultureInfo.InvariantCulture))
+				: P[i].ParameterType.IsArray ? Items(words[w], P[i].ParameterType.GetElementType())
 				: Convert.ChangeType(words[w], P[i].ParameterType, CultureInfo.InvariantCulture);
 		}
 		return Args;
+	}
+
+	/// <summary>
+	/// An array argument: its items in one word, joined by commas.
+	/// </summary>
+	static Array Items(string word, Type type) {
+		string[] Parts = word.Split(',');
+		Array Items_ = Array.CreateInstance(type, Parts.Length);
+		for (int i = 0; i < Parts.Length; ++i) { Items_.SetValue(Convert.ChangeType(Parts[i], type, CultureInfo.InvariantCulture), i); }
+		return Items_;
 	}
 
 	/// <summary>

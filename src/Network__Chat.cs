@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The room's chat: a voice message is recorded from the microphone, up to its time limit, and sent to the others in
-/// the room, whose phones keep the last one received.
+/// the room, whose phones play it as it arrives.
 /// </summary>
 public class Network__Chat : MyBehaviour {
 	public Manager mag;
@@ -60,5 +60,6 @@ public class Network__Chat : MyBehaviour {
 	public void Receive__Voice (float[] Samples, int Frequency) {
 		Set(ref _voice.receive, AudioClip.Create("Voice", Samples.Length, 1, Frequency, false));
 		_voice.receive.SetData(Samples, 0);
+		_Sound.Play(_Sound._id.se.voice, 1f, false);
 	}
 }

@@ -43,6 +43,7 @@ public static class _Sound {
 				public int brandish;
 				public int hit;
 			}
+			public int voice;
 
 			/// <summary>
 			/// The instruments' notes: a melodic one's five keys in each of its three tones (lower, middle, upper), a
@@ -121,6 +122,7 @@ public static class _Sound {
 		MyBehaviour.Order(ref Id, ref _id.se.button_Switch);
 		MyBehaviour.Order(ref Id, ref _id.se.slap.brandish);
 		MyBehaviour.Order(ref Id, ref _id.se.slap.hit);
+		MyBehaviour.Order(ref Id, ref _id.se.voice);
 		MyBehaviour.Orders__Fields(ref Id, _id.se.instrument);
 		MyBehaviour.Order(ref Id, ref _id.bgm.title);
 		MyBehaviour.Order(ref Id, ref _id.bgm.gameplay);

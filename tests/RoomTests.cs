@@ -36,6 +36,12 @@ public class RoomTests {
 		float Limit = mag.multi.chat._voice.record.time_Limit * mag.multi.chat._voice.frequency;
 		Assert.InRange(mag.multi.chat._voice.record.position, Limit * 0.99f, Limit);
 		Assert.Contains("peer: Receive__Voice Single[" + mag.multi.chat._voice.record.position + "]", Output.ToString());
+
+		int Voices = _Sound.sources[_Sound._id.se.voice].count;
+		Host_.Command("peer send Receive__Voice 0,0.5,-0.5 " + mag.multi.chat._voice.frequency);
+		Host_.Frames(1);
+		Assert.Equal(3, mag.multi.chat._voice.receive.samples);
+		Assert.Equal(Voices + 1, _Sound.sources[_Sound._id.se.voice].count);
 	}
 
 	[Fact]
