@@ -668,8 +668,8 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
 
 
     /// <summary>
-    /// Must run after the handheld dressing has changed, because the refresh and network message
-    /// read the new dressing id.
+    /// Must run after the handheld dressing has changed (which tells the others), because the
+    /// refresh reads the new dressing id.
     /// </summary>
     void Pick__Handheld(int State)
     {
@@ -678,9 +678,6 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
 
         // Sprite.
         sprite.Handheld_Refresh();
-
-        // Handheld.
-        mag.multi.passage.Dressing_Change_Self(_Dressing._type.handheld, ply.dressing_Id[_Dressing._type.handheld]);
 
         // Play_Sound.
         mag.sound.Play(_Sound._id.se.pick);

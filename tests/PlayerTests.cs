@@ -130,6 +130,13 @@ public class PlayerTests {
 		Assert.Equal(mag.tile.__state.id.swing, mag.tile.tiles[101, 50, _Tile.tiles[Swing].depth].state.id);
 		Host_.Frames(10);
 		Assert.Equal(Id.idle.standard, State(mag));
+
+		Host_.Command(I + "Left__Began");
+		Tile(mag, 99, 50, _Tile.id.nature._object.flower.single.yellow);
+		Host_.Command(I + "Down__Began");
+		Host_.Command(I + "Action__Began");
+		Host_.Command("hold Player__Input.Down__Stationary 10");
+		Assert.Single(Got, G => G == "Receive__Dressing_Change " + _Dressing._type.handheld + " " + _Dressing._id.handheld.flower.single.yellow);
 		Assert.Empty(Engine.errors);
 	}
 
