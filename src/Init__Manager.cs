@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The main scene's init steps, one or more frames each, with the loading panels showing their progress.
+/// The main scene's init steps, one or more frames each, with the loading panels showing their progress: a step is
+/// worth as many units as the grid step makes lines, one a line.
 /// </summary>
 public class Init__Manager : MyBehaviour {
 	public Manager mag;
@@ -92,9 +93,10 @@ public class Init__Manager : MyBehaviour {
 
 	public void _Update () {
 		int Step = step;
+		int Lines = mag.tile.display_Size.width + mag.tile.display_Size.height;
 		if (step == _step.loading) {
 			mag.ui.loading.Init();
-			mag.ui.loading.Progress__New(_step.end);
+			mag.ui.loading.Progress__New(_step.end * Lines);
 			step++;
 		} else
 		if (step == _step.resolution) {
@@ -237,7 +239,7 @@ public class Init__Manager : MyBehaviour {
 			False(ref active);
 		}
 		if (step != Step) {
-			mag.ui.loading.Progress__Set(step);
+			mag.ui.loading.Progress__Set(mag.ui.loading.progress + (Step == _step.grid ? 0 : (step - Step) * Lines));
 		}
 		mag.ui.loading.Flower__Run__Init();
 	}

@@ -49,17 +49,20 @@ public class DressingTests {
 		while (Host_.scene != "Main") { Host_.Frame(); }
 		Manager mag = Play.Mag(Host_);
 		List<int> Steps = new List<int>();
+		int Lines = mag.tile.display_Size.width + mag.tile.display_Size.height, Shown = 0;
 		do {
 			int Step = mag.init.step;
 			Host_.Frame();
+			Assert.True(mag.ui.loading.progress >= Shown);
+			Shown = mag.ui.loading.progress;
 			if (mag.init.step == Step) { continue; }
 			Steps.Add(Step);
 			if (Step >= mag.init._step.db.eyes && Step <= mag.init._step.db.color) {
 				Assert.Equal(mag.db.length, mag.db.progress);
 				Assert.False(mag.db.reading);
 			}
-			Assert.Equal(mag.init._step.end, mag.ui.loading.progress_Max);
-			Assert.Equal(mag.init.step, mag.ui.loading.progress);
+			Assert.Equal(mag.init._step.end * Lines, mag.ui.loading.progress_Max);
+			Assert.Equal(mag.init.step * Lines, mag.ui.loading.progress);
 		} while (mag.init.active);
 		Assert.Equal(mag.init._step.end, Steps.Count);
 		Assert.Equal(Steps.Count - 1, Steps[Steps.Count - 1]);
