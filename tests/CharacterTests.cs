@@ -16,6 +16,7 @@ public class CharacterTests {
 		Assert.Contains("sprite Player_Hat_Miner__Orange ", Screen);
 		Assert.Contains("sprite Player_Eyes_Eyeball__Rect__1_1 ", Screen);
 		Assert.Contains("sprite Player_Mouth_Empty__Standard ", Screen);
+		Assert.DoesNotContain("sprite Player_Eyes_Parts_", Screen);
 		Assert.Equal(mag.character.state._id.idle.standard, mag.player.state);
 		Assert.Equal(new Vector2(mag.tile.world_Size.width / 2, mag.tile.world_Size.horizon), mag.player.phy.position.tile);
 		Assert.Equal(mag.player.root.transform, mag.player.image.transform.parent);
