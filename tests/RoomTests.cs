@@ -36,6 +36,12 @@ public class RoomTests {
 		float Limit = mag.multi.chat._voice.record.time_Limit * mag.multi.chat._voice.frequency;
 		Assert.InRange(mag.multi.chat._voice.record.position, Limit * 0.99f, Limit);
 		Assert.Contains("peer: Receive__Voice Single[" + mag.multi.chat._voice.record.position + "]", Output.ToString());
+
+		int Voices = _Sound.sources[_Sound._id.se.voice].count;
+		Host_.Command("peer send Receive__Voice 0,0.5,-0.5 " + mag.multi.chat._voice.frequency);
+		Host_.Frames(1);
+		Assert.Equal(3, mag.multi.chat._voice.receive.samples);
+		Assert.Equal(Voices + 1, _Sound.sources[_Sound._id.se.voice].count);
 	}
 
 	[Fact]
@@ -175,6 +181,24 @@ public class RoomTests {
 		Host_.Frames(1);
 		Assert.Equal(Id(mag).slap_Bear._1._2, mag.player.state);
 		Assert.Contains(mag.effect.effects, E => E.active && E.id == mag.effect._id.kiss && E.position == new Vector2(1600, 820));
+
+		Host_.Frames(40);
+		Host_.Command("press Player__Input.Down__Began");
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.air_Kiss + " 1630 840 1");
+		Host_.Command("hold Player__Input.Down__Stationary 1");
+		Assert.Equal(Id(mag).squat.shy, mag.player.state);
+		Host_.Command("press Player__State__Standard__Ground__Static__Squat.Fart__Ready");
+		Host_.Command("hold Player__Input.Down__Stationary 2");
+		Assert.Equal(Id(mag).squat.fart.action, mag.player.state);
+		Assert.Contains(mag.effect.effects, E => E.active && E.id == mag.effect._id.fart.standard);
+		Assert.Contains("peer: Receive__Effect " + mag.effect._id.fart.standard, Output.ToString());
+		Host_.Frames(30);
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.kiss + " 1630 840 1");
+		Host_.Frames(1);
+		Assert.Equal(Id(mag).idle.standard, mag.player.state);
+		Host_.Command("peer send Receive__Effect " + mag.effect._id.fart.standard + " 1616 820 1");
+		Host_.Frames(1);
+		Assert.Equal(Id(mag).idle.shy, mag.player.state);
 		Assert.Empty(Engine.errors);
 	}
 
@@ -195,17 +219,24 @@ public class RoomTests {
 		Assert.Equal("2", Ball._parent.name);
 		Assert.Equal(3, Ball._parent.id);
 		Assert.Equal(Guest.phy.position.world, Ball.phy.position.world);
+		Assert.Same(Guest.image.root.transform, Ball.root.transform.parent);
 		Host_.Command("peer send Receive__Objects_Pick_Down " + Ball.kind_Id + " 3 1700 816 " + MyBehaviour.left);
 		Host_.Frames(1);
 		Assert.Equal(string.Empty, Ball._parent.name);
 		Assert.Equal(1700, Ball.phy.position.world.x);
 		Assert.Equal(MyBehaviour.left, Ball.phy.direction);
+		Assert.Same(mag.objects.root.transform, Ball.root.transform.parent);
 
 		Objects__Main Bike = mag.objects.Add(_Objects.id._object.bicycle.red, Guest.phy.position.world, MyBehaviour.right);
 		mag.objects.Ride(Bike.kind_Id, Bike.object_Id, "2", 4);
 		Host_.Command("peer send Receive__Objects_Bicycle_Light_Step " + Bike.kind_Id + " Player__Manager 4 " + Bike.bicycle._light._step.white);
 		Host_.Frames(1);
 		Assert.Equal(Bike.bicycle._light._step.white, Bike.bicycle._light.step);
+		Host_.Command("peer send Receive__Objects_Pick_Up " + Ball.kind_Id + " " + Ball.object_Id + " 5");
+		Host_.Command("peer leave");
+		Host_.Frames(2);
+		Assert.Same(mag.objects.root.transform, Ball.root.transform.parent);
+		Assert.Equal(string.Empty, Ball._parent.name);
 		Assert.Empty(Engine.errors);
 	}
 }
