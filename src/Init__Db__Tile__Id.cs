@@ -121,9 +121,9 @@ public class Init__Db__Tile__Id : MyBehaviour {
 		if (Table is _Tile.Id.Home.Frame.Frame_ Frame) {
 			Order__Frame(ref i, Frame);
 		} else if (Table is _Tile.Id.Home.Wallpaper.Wallpaper_ Wallpaper) {
-			Order__Wallpaper(ref i, Wallpaper);
+			Order__Colors(ref i, Wallpaper, ref Wallpaper.white, ref Wallpaper.black);
 		} else if (Table is _Tile.Id.Home.Wallpaper._Batten Batten) {
-			Order__Batten(ref i, Batten);
+			Order__Colors(ref i, Batten, ref Batten.white, ref Batten.black);
 		} else if (Table is _Tile.Id.Home.Toilet.Potty Potty) {
 			Order__Fields(ref i, Potty.standard);
 			Order(ref i, ref Potty.chinese);
@@ -162,44 +162,14 @@ public class Init__Db__Tile__Id : MyBehaviour {
 		Order(ref i, ref Frame.four);
 		Order(ref i, ref Frame.square);
 	}
-	void Order__Wallpaper (ref int i, _Tile.Id.Home.Wallpaper.Wallpaper_ Wallpaper) {
-		Order__Fields(ref i, Wallpaper.red);
-		Order__Fields(ref i, Wallpaper.orange_A);
-		Order__Fields(ref i, Wallpaper.orange_B);
-		Order__Fields(ref i, Wallpaper.yellow);
-		Order__Fields(ref i, Wallpaper.green_A);
-		Order__Fields(ref i, Wallpaper.green_B);
-		Order__Fields(ref i, Wallpaper.greenblue);
-		Order__Fields(ref i, Wallpaper.blue_A);
-		Order__Fields(ref i, Wallpaper.blue_B);
-		Order__Fields(ref i, Wallpaper.purple_A);
-		Order__Fields(ref i, Wallpaper.purple_B);
-		Order__Fields(ref i, Wallpaper.pink_A);
-		Order__Fields(ref i, Wallpaper.pink_B);
-		Order__Fields(ref i, Wallpaper.brown_A);
-		Order__Fields(ref i, Wallpaper.brown_B);
-		Order__Fields(ref i, Wallpaper.grey);
-		Order(ref i, ref Wallpaper.white);
-		Order(ref i, ref Wallpaper.black);
-	}
-	void Order__Batten (ref int i, _Tile.Id.Home.Wallpaper._Batten Batten) {
-		Order__Fields(ref i, Batten.red);
-		Order__Fields(ref i, Batten.orange_A);
-		Order__Fields(ref i, Batten.orange_B);
-		Order__Fields(ref i, Batten.yellow);
-		Order__Fields(ref i, Batten.green_A);
-		Order__Fields(ref i, Batten.green_B);
-		Order__Fields(ref i, Batten.greenblue);
-		Order__Fields(ref i, Batten.blue_A);
-		Order__Fields(ref i, Batten.blue_B);
-		Order__Fields(ref i, Batten.purple_A);
-		Order__Fields(ref i, Batten.purple_B);
-		Order__Fields(ref i, Batten.pink_A);
-		Order__Fields(ref i, Batten.pink_B);
-		Order__Fields(ref i, Batten.brown_A);
-		Order__Fields(ref i, Batten.brown_B);
-		Order__Fields(ref i, Batten.grey);
-		Order(ref i, ref Batten.white);
-		Order(ref i, ref Batten.black);
+	/// <summary>
+	/// A wallpaper's or a batten's colours, each colour's shades in turn, then its white and its black.
+	/// </summary>
+	void Order__Colors (ref int i, object Table, ref int White, ref int Black) {
+		foreach (FieldInfo Field in Table.GetType().GetFields()) {
+			if (Field.FieldType != typeof(int)) { Order__Fields(ref i, Field.GetValue(Table)); }
+		}
+		Order(ref i, ref White);
+		Order(ref i, ref Black);
 	}
 }

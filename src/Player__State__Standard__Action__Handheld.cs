@@ -23,7 +23,7 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {
 		System.Action[] Updates = state.updates;
 		Updates[Id.smell_Flower] = Smell_Flower__Update;
 		Updates[Id.drink.standard.ready] = Drink__Ready__Update;
-		Updates[Id.drink.standard.action] = Drink__Action__Update;
+		Updates[Id.drink.standard.action] = Updates[Id.japanese_Reign_Title.positive.up] = Action__Update;
 		Updates[Id.sneeze.ready] = Sneeze__Ready__Update;
 		Updates[Id.sneeze.action] = Sneeze__Action__Update;
 		Updates[Id.sneeze.end.standard] = Sneeze__End__Standard__Update;
@@ -42,8 +42,7 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {
 		Updates[Id.gun_Shoot.shoot] = Gun_Shoot__Update;
 		Updates[Id.gun_Shoot.end] = Gun_Shoot__End__Update;
 		Updates[Id.japanese_Reign_Title.positive.down] = Japanese_Reign_Title__Down__Update;
-		Updates[Id.japanese_Reign_Title.positive.up] = Japanese_Reign_Title__Up__Update;
-		Updates[Id.give.ready] = Give__Ready__Update;
+				Updates[Id.give.ready] = Give__Ready__Update;
 		Updates[Id.give.action] = Give__Action__Update;
 	}
 
@@ -159,7 +158,10 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {
 			state._Set(mag.character.state._id.drink.standard.action);
 		}
 	}
-	public void Drink__Action__Update () {
+	/// <summary>
+	/// Its least time up and action let go, back to standing.
+	/// </summary>
+	public void Action__Update () {
 		if (Term__Action__End()) {
 			common.Action__End__State();
 		}
@@ -361,11 +363,6 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {
 	public void Japanese_Reign_Title__Down__Update () {
 		if (Term__Ready()) {
 			state._Set(mag.character.state._id.japanese_Reign_Title.positive.up);
-		}
-	}
-	public void Japanese_Reign_Title__Up__Update () {
-		if (Term__Action__End()) {
-			common.Action__End__State();
 		}
 	}
 
