@@ -15,7 +15,7 @@ using UnityEngine;
 /// otherwise (for a prefab's component, by its asset's name first); a label array by font type (X_Text_Objs,
 /// X_Text_Labels) is two long. A prefab's components stand for their types inside it, and where `roots` names the
 /// prefab their root is its own object. An object sits under the field X_Pivot the same way, X_Pivot winning over X_Root, and
-/// under (a widget: on) the one of its index of the field that `under` names, and X_Objs under X_Pivots the same way.
+/// under (a widget: on) the one of its index of the field that `under` names, and X_Objs under X_Pivots (or X_Roots) the same way.
 /// The objects that `hidden` names start inactive.
 /// Widgets `sprites` sit on `objs`; a field named pivot holds the other objects of its class; a [Serializable] class's
 /// objects sit where an object of its field's name would.
@@ -207,7 +207,7 @@ public static class Scene {
 
 	static object Holder(string name, string key, Dictionary<string, object> made) {
 		if (under.TryGetValue(key, out string Under)) { return made[Under]; }
-		if (name.EndsWith("_Objs") && made.TryGetValue(name.Substring(0, name.Length - 5) + "_Pivots", out object Pivots)) { return Pivots; }
+		if (name.EndsWith("_Objs") && (made.TryGetValue(name.Substring(0, name.Length - 5) + "_Pivots", out object Pivots) || made.TryGetValue(name.Substring(0, name.Length - 5) + "_Roots", out Pivots))) { return Pivots; }
 		foreach (string Suffix in widget_Suffixes) {
 			if (Suffix.EndsWith("s") && name == Suffix.Substring(1).ToLower() && made.TryGetValue("objs", out object Bare)) { return Bare; }
 			if (name.EndsWith(Suffix)) {

@@ -43,7 +43,8 @@ public class Player__State__Special : MyBehaviour {
 
 	/// <summary>
 	/// The seat taken: its tile (position, depth), the pose the player rests in there (idle), the swing's step the
-	/// rider last followed, the toilet's course (its poses in order, front and side).
+	/// rider last followed, the toilet's course (its poses in order, front and side, and the step that takes the tissue),
+	/// the item held before the tissue (-1 while no tissue is taken).
 	/// </summary>
 	public _Seat _seat = new _Seat();
 	public class _Seat {
@@ -54,6 +55,8 @@ public class Player__State__Special : MyBehaviour {
 		public int[] course;
 		public int[] course_Front;
 		public int[] course_Side;
+		public readonly int tissue_Step = 3;
+		public int handheld = -1;
 	}
 
 	/// <summary>
@@ -121,7 +124,6 @@ public class Player__State__Special : MyBehaviour {
 		Set(ref _instrument.depth, Depth);
 		if (Is_On_Tile) {
 			Set(ref ply.phy.position.world.x, MyExtension.TPS((int)Origin.position.x) + Half(_Tile.pixel_Size));
-			mag.graphic.Player_Tile_Position_Refresh();
 		}
 		Instrument__Start(Type);
 	}
@@ -377,7 +379,6 @@ public class Player__State__Special : MyBehaviour {
 		Set(ref _seat.idle, Idle);
 		Set(ref ply.phy.direction, Direction);
 		Set(ref ply.phy.position.world.x, MyExtension.TPS((int)Origin.position.x) + Half(_Tile.pixel_Size));
-		mag.graphic.Player_Tile_Position_Refresh();
 		Zero(ref ply.__state.step);
 		Zero(ref ply.__state.timer);
 		state.Set__Speed_Zero(State);
@@ -416,10 +417,12 @@ public class Player__State__Special : MyBehaviour {
 		state._Set(_seat.idle);
 	}
 	/// <summary>
-	/// Getting up: the rider's pose comes down off the swing's seat, an office chair turns back to the front.
+	/// Getting up: the rider's pose comes down off the swing's seat, a tissue still held gives back the item held before,
+	/// an office chair turns back to the front.
 	/// </summary>
 	void Seat__Leave () {
 		PosSetY(ply.image_Pivot, 0f);
+		Defecate__Tissue__Return();
 		if (_seat.idle == mag.character.state._id.sit.side.standard) {
 			Tile__Manager._Origin Origin = mag.tile.Origin(_seat.position, _seat.depth);
 			Chair__Turn(Origin, _seat.depth, 0);
@@ -505,9 +508,23 @@ public class Player__State__Special : MyBehaviour {
 		ply.__state.step++;
 		if (ply.__state.step < _seat.course.Length) {
 			state._Set(_seat.course[ply.__state.step]);
+			if (ply.__state.step == _seat.tissue_Step) {
+				Set(ref _seat.handheld, ply.dressing_Id[_Dressing._type.handheld]);
+				ply.Handheld__Change(_Dressing._id.handheld.tissue.white);
+			}
 		} else {
+			Defecate__Tissue__Return();
 			mag.tile_Sprite.state.Term_Action_State(ply.phy.position.world, _seat.position);
 			Seat__Idle();
+		}
+	}
+	/// <summary>
+	/// The hand holds again what it held before the tissue.
+	/// </summary>
+	void Defecate__Tissue__Return () {
+		if (_seat.handheld >= 0) {
+			ply.Handheld__Change(_seat.handheld);
+			Set(ref _seat.handheld, -1);
 		}
 	}
 	/// <summary>

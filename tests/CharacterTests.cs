@@ -62,6 +62,11 @@ public class CharacterTests {
 		Assert.True(Image.head.face_Lower_Root.activeSelf);
 		Assert.True(Image.head.face_Plus_Upper_Objs[0].activeSelf);
 		Assert.Equal("Player_Face_Plus_Plane", Image.head.face_Plus_Upper_Sprites[0].spriteName);
+		mag.character.sprite.Set(ref Image, Dressing, State._id.idle.standard, MyBehaviour.right, 0, 1);
+		Assert.False(Image.head.face_Plus_Upper_Objs[0].activeInHierarchy);
+
+		mag.character.sprite.Set(ref Image, Dressing, State._id.kneel.sleep, MyBehaviour.right, 0, 1);
+		Assert.Equal("Player_Eyes_Blink", Image.head.eyeball_Right_Sprite.spriteName);
 		Assert.Empty(Engine.errors);
 	}
 

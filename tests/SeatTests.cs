@@ -13,10 +13,12 @@ public class SeatTests {
 		Manager mag = Play.Mag(Host_);
 		Character__State._Id Id = mag.character.state._id;
 		mag.tile.change.Add(new Vector2(101, 51), _Tile.id.home.furniture.a.chair_Red, string.Empty);
+		Host_.Frames(60);
 		Host_.Command(Action);
 		Assert.Equal(Id.sit.front.jump, mag.player.state);
 		Assert.Equal(101 * 16 + 8f, mag.player.phy.position.world.x);
 		Host_.Frames(10);
+		Assert.Equal(101 - mag.tile.display_Size.width / 2, mag.graphic.tile.world.bottom_Left.x);
 		Assert.Equal(Id.sit.front.standard, mag.player.state);
 		Assert.Equal("Player_Body_Upper_Full_Sit_Front_Standard_Idle", Body(mag));
 		Host_.Command(Action);
@@ -31,7 +33,11 @@ public class SeatTests {
 		Assert.Equal(Id.defecate.front.sit, mag.player.state);
 		Host_.Frames(16);
 		Assert.Equal(Id.defecate.front.action, mag.player.state);
-		Host_.Frames(140);
+		int Hand = mag.player.dressing_Id[_Dressing._type.handheld];
+		Host_.Frames(60);
+		Assert.Equal(_Dressing._id.handheld.tissue.white, mag.player.dressing_Id[_Dressing._type.handheld]);
+		Host_.Frames(80);
+		Assert.Equal(Hand, mag.player.dressing_Id[_Dressing._type.handheld]);
 		Assert.Equal(Id.defecate.front.sit, mag.player.state);
 		Assert.Equal(mag.tile.__state.id.closestool, mag.tile.tiles[102, 51, _Tile.depth.front].state.id);
 		Host_.Frames(30);
