@@ -5,8 +5,8 @@ using UnityEngine;
 /// <summary>
 /// Reads the tile table into _Tile.tiles, a row per tile id in id order, and makes the tile atlases. A cell
 /// holding str_Underline leaves the default, and what no row needs has no column: a tile is one cell wide, drawn
-/// white at scale 1 as a sprite its size, named Tile_ + its data name. toggle_Max is the last of the states a
-/// tile switches through. Atlas, interact and collider cells name their ids by path ("front.nature",
+/// white at scale 1 as a sprite its size, named Tile_ + its data name, turned by its angle. toggle_Max is the last of
+/// the states a tile switches through. Atlas, interact and collider cells name their ids by path ("front.nature",
 /// "liquid.water;pick.up").
 /// </summary>
 public class Init__Db__Tile : MyBehaviour {
@@ -24,6 +24,7 @@ public class Init__Db__Tile : MyBehaviour {
 		public int toggle_Max;
 		public int interacts;
 		public int colliders;
+		public int angle;
 	}
 
 	public void Init () {
@@ -52,6 +53,7 @@ public class Init__Db__Tile : MyBehaviour {
 		Order(ref i, ref _column.toggle_Max);
 		Order(ref i, ref _column.interacts);
 		Order(ref i, ref _column.colliders);
+		Order(ref i, ref _column.angle);
 	}
 
 	public void Progress () {
@@ -76,6 +78,7 @@ public class Init__Db__Tile : MyBehaviour {
 		Id_Set(ref Tile.depth, _Tile.depth, Row[_column.depth]);
 		db.Bool_Set(ref Tile.unlock, Row[_column.unlock]);
 		Int_Set(ref Tile.toggle.state.max, Row[_column.toggle_Max]);
+		Int_Set(ref Tile.sprite.angle, Row[_column.angle]);
 		Set(ref Tile.sprite.size.width, Tile.size.width);
 		Set(ref Tile.sprite.size.height, Tile.size.height);
 		Set(ref Tile.sprite.scale.x, 1f);

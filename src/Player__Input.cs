@@ -133,18 +133,20 @@ public class Player__Input : MyBehaviour {
 	}
 
 	/// <summary>
-	/// The action of the pose: standing the hands' action (or the game on the table in front, the instrument in front,
-	/// the trumpet in hand; a held item acts), looking up the one above, carrying the carry's, looking up carrying
+	/// The action of the pose: standing the hands' action (or the game on the table in front, the instrument or seat in
+	/// front, the gacha machine or the tile that switches in front, whatever is in hand; where there is none of these, a
+	/// held item acts, or the trumpet in hand), looking up the one above, carrying the carry's, looking up carrying
 	/// it charges a throw (let go, it throws), riding it rings the bell, squatting a pick up or put down in front, else
 	/// the squat's; during a slap or a clap it asks for another; playing, it strikes; seated, the seat's action.
 	/// </summary>
 	public void Action__Began () {
 		True(ref action.keep);
 		Character__State._Id Id = mag.character.state._id;
-		if (Term__Idle(ply.state) && standard.action.handheld.Action()) {
-			return;
-		} else if (Term__Idle(ply.state)) {
-			standard.action.hand.Action__Standard();
+		if (Term__Idle(ply.state)) {
+			Vector2 Front = mag.physics.Position_Offset_Tile(ply.phy, mag.character.state.standard.action._action.position.toggle.standard);
+			if (!standard.action.hand.Term__Action__Standard__UI_Gameplay(Front) && (Term__Switch(Front) || !standard.action.handheld.Action())) {
+				standard.action.hand.Action__Standard();
+			}
 		} else if (mag.character.state.term.standard.Look_Up__Static(ply.state)) {
 			standard.action.hand.Action__Up();
 		} else if (mag.character.state.term.standard.Idle__Carry(ply.state)) {
@@ -222,6 +224,16 @@ public class Player__Input : MyBehaviour {
 	/// <summary>
 	/// A pose the player rests in: standing, reeling after a slap, a rock-paper-scissors hand, lying down.
 	/// </summary>
+	/// <summary>
+	/// A gacha machine or a tile that switches stands at Position: the standing action goes to it, not to the held item.
+	/// </summary>
+	bool Term__Switch (Vector2 Position) {
+		for (int Depth = 0; Depth < _Tile.depth.collider; Depth++) {
+			int Id = mag.tile.Origin_Id(Position, Depth);
+			if (_Tile.tiles[Id].toggle.state.max > 0 || _Tile.tiles[Id].interacts[_Tile.interact.gacha]) { return true; }
+		}
+		return false;
+	}
 	bool Term__Idle (int State) {
 		Character__State._Id Id = mag.character.state._id;
 		return mag.character.state.term.standard.Idle__Static(State) || Inside_Equal(State, Id.slap_Bear._2._1, Id.slap_Bear._2._2) ||

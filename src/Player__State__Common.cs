@@ -61,7 +61,8 @@ public class Player__State__Common : MyBehaviour {
 		Toogle__Start(Toggle);
 	}
 	/// <summary>
-	/// A tile at Toggle that switches goes to its next state, after its last back to its first, here and for the others.
+	/// A tile at Toggle that switches goes to its next state, after its last back to its first, here and for the others;
+	/// it takes the direction the player faces (a door opens that way).
 	/// </summary>
 	public void Toogle__Start (Vector2 Toggle) {
 		Vector2 Position = mag.physics.Position_Offset_Tile(ply.phy, Toggle);
@@ -71,6 +72,7 @@ public class Player__State__Common : MyBehaviour {
 			if (Max > 0) {
 				Tile__Manager.Tile Cell = mag.tile.tiles[(int)Origin.position.x, (int)Origin.position.y, Depth];
 				Add_Loop(ref Cell.toggle.state, 0, Max);
+				Set(ref Cell.toggle.direction, ply.phy.direction);
 				mag.graphic.Refresh_Now();
 				mag.multi.passage.Tile_Toggle(Origin.position, Depth, Cell.toggle.state);
 			}

@@ -141,11 +141,12 @@ public class RoomTests {
 		mag.tile.change.Add(new Vector2(99, 51), Lamp, string.Empty);
 		Host_.Frames(2);
 		Assert.Contains("sprite Tile_Door_Close_Door_Standard ", Host_.Screen());
-		foreach (string Line in new[] { "press Player__Input.Action__Began", "frames 20", "press Player__Input.Left__Began", "frames 2", "press Player__Input.Action__Began", "frames 20" }) {
+		foreach (string Line in new[] { "press Player__Manager.Handheld__Change " + _Dressing._id.handheld.rose.red, "press Player__Input.Action__Began", "frames 20", "press Player__Input.Left__Began", "frames 2", "press Player__Input.Action__Began", "frames 20" }) {
 			Host_.Command(Line);
 		}
 		Assert.Equal(1, mag.tile.tiles[101, 51, Depth].toggle.state);
 		Assert.Equal(1, mag.tile.tiles[99, 51, _Tile.tiles[Lamp].depth].toggle.state);
+		Assert.Equal(MyBehaviour.left, mag.tile.tiles[99, 51, _Tile.tiles[Lamp].depth].toggle.direction);
 		Assert.Contains("sprite Tile_Door_Standard_A ", Host_.Screen());
 		Assert.Contains("peer: Receive__Tile_Toggle (101, 51) " + Depth + " 1", Output.ToString());
 		Host_.Command("peer send Receive__Tile_Toggle 99 51 " + Depth + " 0");

@@ -69,6 +69,7 @@ public class TileTableTests {
 		Assert.Equal(new[] { "Tile_Wallpaper_Back", "Tile_Wallpaper_Rhombus" }, Names(mag, 98, Y, Back));
 		Assert.NotEqual(Color.white, Sprite(mag, 98, Y, Back).color);
 		Assert.StartsWith("Tile_Batten", Names(mag, 97, Y, Back)[0]);
+		Assert.Equal(270f, Sprite(mag, 97, Y, Back).transform.localEulerAngles.z);
 		Assert.Equal("Tile_Hogshead_Standard_Back", Names(mag, 102, Y, Front)[0]);
 		Assert.NotEqual(Color.white, Sprite(mag, 102, Y, Front).color);
 		Assert.Empty(Engine.errors);
@@ -86,17 +87,19 @@ public class TileTableTests {
 		Assert.Empty(Engine.errors);
 	}
 
-	[Fact]
-	public void A_cup_put_down_facing_left_is_picked_up_again () {
+	[Theory]
+	[InlineData("drink.cup.mug.white.right", "drink.hide.cup.mug.white.left")]
+	[InlineData("drink.hide.carton.rectangle.milk.right", "drink.carton.rectangle.milk.left")]
+	public void A_cup_or_carton_put_down_facing_left_is_picked_up_again (string Right, string Left) {
 		Host Host_ = Play.Start();
 		Manager mag = Play.Mag(Host_);
 		string I = "press Player__Input.";
-		int Cup = _Tile.id.drink.cup.mug.white.right, Depth = _Tile.tiles[Cup].depth;
+		int Cup = Id(Right), Depth = _Tile.tiles[Cup].depth;
 		mag.tile.change.Add(new Vector2(101, 52), Cup, string.Empty);
 		foreach (string Line in new[] { "Up__Began", "Action__Began", "frames 10", "Left__Began", "frames 2", "Up__Began", "Action__Began", "frames 10" }) {
 			Host_.Command(Line.StartsWith("frames") ? Line : I + Line);
 		}
-		Assert.Equal(_Tile.id.drink.hide.cup.mug.white.left, mag.tile.tiles[99, 52, Depth].id);
+		Assert.Equal(Id(Left), mag.tile.tiles[99, 52, Depth].id);
 		Assert.True(mag.player.Term__Handheld__Empty());
 		Host_.Command(I + "Up__Began");
 		Host_.Command(I + "Action__Began");
