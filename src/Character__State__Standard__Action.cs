@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The figures' action poses: the slash swings the arm down from arm_Angle_Animation.down.start to 0 over time. The
-/// hand actions' timings (seconds) and places (pixels in front of and above the feet) follow.
+/// The figures' action poses: the slash swings the arm down from arm_Angle_Animation.down.start to 0 over time, and
+/// its effect reaches objects within interact.effect.radius (the slap's object hit reads it too). The hand actions'
+/// timings (seconds) and places (pixels in front of and above the feet) follow.
 /// </summary>
 public class Character__State__Standard__Action : MyBehaviour {
 	public Manager mag;
@@ -16,6 +17,13 @@ public class Character__State__Standard__Action : MyBehaviour {
 				public readonly float start = 135f;
 				public readonly float time = 0.15f;
 				public AnimationCurve curve;
+			}
+		}
+		public Interact interact = new Interact();
+		public class Interact {
+			public Effect effect = new Effect();
+			public class Effect {
+				public readonly float radius = 12f;
 			}
 		}
 	}

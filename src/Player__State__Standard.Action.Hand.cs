@@ -630,7 +630,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
     private bool Term__Slap__Action__Interact__Objects()
     {
         Vector2 Position = mag.physics.Position_Offset(ply.phy, mag.character.state.standard.action._slap.interact.position);
-        if (mag.objects.Hit_Slap(Position, mag.character.state.standard.action._slap.interact.range) == true)
+        if (mag.objects.Hit_Slap(Position, mag.character.state.standard.action._slash.interact.effect.radius) == true)
         {
             ply.sound.Play_Send(_Sound._id.se.slap.hit);
             return true;

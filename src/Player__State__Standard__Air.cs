@@ -23,11 +23,15 @@ public class Player__State__Standard__Air : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Standing, carrying or running where the physics found no floor under it (its floor has gone), the player falls.
+	/// Standing, carrying or running where the physics found no floor under it (its floor has gone), or on a stair or a
+	/// ladder that has gone, the player falls.
 	/// </summary>
 	public void Fall__Check () {
 		Character__State__Term Term = mag.character.state.term;
 		if (!ply.phy.contact.bottom && !ply.phy.is_Refresh && (Term.common.Ground__Standard__Static(ply.state) || Term.common.Ground__Carry(ply.state) || Term.standard.Run(ply.state))) {
+			Fall();
+		} else if (state.standard.interact.Term__Gone()) {
+			True(ref ply.phy.is_Refresh);
 			Fall();
 		}
 	}

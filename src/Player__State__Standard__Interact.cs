@@ -42,6 +42,14 @@ public class Player__State__Standard__Interact : MyBehaviour {
 	public bool Term (int State) {
 		return Term__Stair(State) || Term__Climb(State);
 	}
+	/// <summary>
+	/// On a stair whose tile has gone, or hanging on a ladder with none left at its feet or under them (a climb's move
+	/// checks its ladder itself).
+	/// </summary>
+	public bool Term__Gone () {
+		if (Term__Stair(ply.state)) { return Interact__Id(__state.tile, _Tile.interact.stair) == _Tile.id.empty; }
+		return ply.state == mag.character.state._id.climb.idle && !Term__Ladder(1f) && !Term__Ladder(-1f);
+	}
 	bool Term__Stair (int State) {
 		return mag.character.state.term.standard.Stair__Up(State) || mag.character.state.term.standard.Stair__Down(State);
 	}
@@ -164,7 +172,8 @@ public class Player__State__Standard__Interact : MyBehaviour {
 		}
 	}
 	/// <summary>
-	/// The next cell of the stair the way the player goes; where the stair ends, it stands where it is.
+	/// The next cell of the stair the way the player goes; where the stair ends, it stands there (at the foot, in the
+	/// middle of the column the stair leads down to, clear of the stair).
 	/// </summary>
 	void Stair__Next () {
 		Vector2 Next = new Vector2(mag.tile.X__Loop((int)__state.tile.x + __state.side * __state.way), __state.tile.y + __state.way);
@@ -173,6 +182,9 @@ public class Player__State__Standard__Interact : MyBehaviour {
 			Set(ref __state.tile, Next);
 			Set(ref __state.side, Stair__Side(Id));
 		} else {
+			if (__state.way == -1) {
+				Set(ref ply.phy.position.world.x, MyExtension.TPS(mag.tile.X__Loop((int)__state.tile.x + __state.side * __state.way)) + Half(_Tile.pixel_Size));
+			}
 			standard.ground._static.Idle();
 			True(ref ply.phy.is_Refresh);
 		}

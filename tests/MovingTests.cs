@@ -94,7 +94,42 @@ public class MovingTests {
 		Assert.Equal(Id.stair.down.run, mag.player.state);
 		Host_.Command("hold Player__Input.Down__Stationary 8");
 		Assert.Equal(Id.idle.standard, mag.player.state);
-		Assert.Equal(new Vector2(1616f, 800f), mag.player.phy.position.world);
+		Assert.Equal(new Vector2(1608f, 800f), mag.player.phy.position.world);
+		Host_.Command(I + "Right__Began");
+		Host_.Command(I + "Right__Began");
+		Host_.Command("hold Player__Input.Right__Stationary 20");
+		Assert.InRange(mag.player.phy.position.world.x, 1608f, 1610f);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void Where_its_stair_or_ladder_goes_the_player_falls_and_lands () {
+		Host Host_ = Play.Start();
+		Manager mag = Play.Mag(Host_);
+		Character__State._Id Id = mag.character.state._id;
+		int Stair = _Tile.id.nature.element.land.slope.grass.light.stair.left, Ladder = _Tile.id.workshop.ladder.a.grey;
+		Tile(mag, 101, 50, Stair);
+		Host_.Command(I + "Up__Began");
+		Host_.Command("hold Player__Input.Up__Stationary 5");
+		Host_.Frames(1);
+		Assert.Equal(Id.stair.up.idle, mag.player.state);
+		mag.tile.change.Remove(new Vector2(101, 50), _Tile.tiles[Stair].depth);
+		Host_.Frames(2);
+		Assert.Equal(Id.jump.standard, mag.player.state);
+		Host_.Frames(20);
+		Assert.Equal(Id.idle.standard, mag.player.state);
+
+		int X = (int)mag.player.phy.position.tile.x;
+		Tile(mag, X, 50, Ladder);
+		Tile(mag, X, 51, Ladder);
+		Host_.Command(I + "Up__Began");
+		Host_.Frames(10);
+		Assert.Equal(Id.climb.idle, mag.player.state);
+		mag.tile.change.Remove(new Vector2(X, 51), _Tile.tiles[Ladder].depth);
+		mag.tile.change.Remove(new Vector2(X, 50), _Tile.tiles[Ladder].depth);
+		Host_.Frames(20);
+		Assert.Equal(Id.idle.standard, mag.player.state);
+		Assert.Equal(800f, mag.player.phy.position.world.y);
 		Assert.Empty(Engine.errors);
 	}
 
