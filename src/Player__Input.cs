@@ -222,9 +222,6 @@ public class Player__Input : MyBehaviour {
 		}
 	}
 	/// <summary>
-	/// A pose the player rests in: standing, reeling after a slap, a rock-paper-scissors hand, lying down.
-	/// </summary>
-	/// <summary>
 	/// A gacha machine or a tile that switches stands at Position: the standing action goes to it, not to the held item.
 	/// </summary>
 	bool Term__Switch (Vector2 Position) {
@@ -234,6 +231,9 @@ public class Player__Input : MyBehaviour {
 		}
 		return false;
 	}
+	/// <summary>
+	/// A pose the player rests in: standing, reeling after a slap, a rock-paper-scissors hand, lying down.
+	/// </summary>
 	bool Term__Idle (int State) {
 		Character__State._Id Id = mag.character.state._id;
 		return mag.character.state.term.standard.Idle__Static(State) || Inside_Equal(State, Id.slap_Bear._2._1, Id.slap_Bear._2._2) ||

@@ -183,7 +183,7 @@ public class Player__State__Standard__Interact : MyBehaviour {
 			Set(ref __state.side, Stair__Side(Id));
 		} else {
 			if (__state.way == -1) {
-				Set(ref ply.phy.position.world.x, MyExtension.TPS(mag.tile.X__Loop((int)__state.tile.x + __state.side * __state.way)) + Half(_Tile.pixel_Size));
+				Set(ref ply.phy.position.world.x, MyExtension.TPS((int)Next.x) + Half(_Tile.pixel_Size));
 			}
 			standard.ground._static.Idle();
 			True(ref ply.phy.is_Refresh);
