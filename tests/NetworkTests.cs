@@ -31,6 +31,7 @@ public class NetworkTests {
 	[Fact]
 	public void A_private_room_is_created_a_peer_joins_it_and_its_name_is_kept_for_the_next () {
 		Global.multiplayer.world.create.room.type = Global.multiplayer.world.create.room._type._public;
+		Global.multiplayer.world.create.room.password = string.Empty;
 		StringWriter Output = new StringWriter();
 		Host Host_ = Play.Start(Output);
 		Manager mag = Play.Mag(Host_);

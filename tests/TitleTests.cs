@@ -22,6 +22,8 @@ public class TitleTests {
 		Host_.Frames(20);
 		Assert.True(Title_.cameras[1].orthographicSize < 0.7f);
 		Assert.Equal("Main", Host_.scene);
+		// The main scene stops in its first steps, past the drop of the catalogue's key table: giving it back lets the next start read the catalogue.
+		_Dressing._data_Key = new _Dressing._Data_Key();
 	}
 
 	[Fact]
