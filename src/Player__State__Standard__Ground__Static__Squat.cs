@@ -122,7 +122,7 @@ public class Player__State__Standard__Ground__Static__Squat : MyBehaviour
                 // Tile_Shy.
                 common.Fart__Interact__Shy(mag.effect._id.fart.charge, Position, ply.phy.direction);
 
-                Vector2 Position_Tile = mag.physics.Position_Offset_Tile(ply.phy, mag.character.state.standard.action._action.position.toggle.standard, -1, 1);
+                Vector2 Position_Tile = mag.physics.Position_Offset_Tile(ply.phy, mag.character.state.standard.action._action.position.toggle.squat, -1, 1);
 
                 common.Fart__Interact__Explode(Position_Tile);
             }

@@ -241,11 +241,14 @@ public class PlayerTests {
 		Host Host_ = Play.Start();
 		Manager mag = Play.Mag(Host_);
 		Physics__Manager.Physics Phy = mag.player.phy;
+		int Tnt = _Tile.id.factory.tnt.explosive.white;
+		Tile(mag, 99, 50, Tnt);
 		Host_.Command(I + "Down__Began");
 		Host_.Command("press Player__State__Standard__Ground__Static__Squat.Fart__Ready");
 		Host_.Command("hold Player__Input.Action__Stationary 25");
 		Host_.Frames(1);
 		Assert.Equal(mag.character.state._id.slide, State(mag));
+		Assert.Equal(_Tile.id.empty, Id_At(mag, 99, 50, Tnt));
 		float Top = 0f;
 		for (int i = 0; i < 90 && State(mag) == mag.character.state._id.slide; i++) {
 			Host_.Frames(1);
