@@ -310,6 +310,7 @@ public class Tile_Sprite__Factory : MyBehaviour
         // Front Position
         if      (Term__Bulb__Bottom(Id)) ts._String_Add(str_Bottom, 0);
         else if (Term__Bulb__Top   (Id)) ts._String_Add(str_Top   , 0);
+        else if (Term__Bulb__Right (Id)) ts._String_Add(str_Right , 0);
         else                             ts._String_Add(str_Left  , 0);
         // Temp
         int _Toggle_State = Tiles[X, Y, Depth].toggle.state;
