@@ -1388,7 +1388,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         if (mag.tile.Inside__World__Y(y))
         {
             int id_Depth = _Tile.tiles[Id_Plane].depth;
-            int id_Loop = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
+            int id_Loop = Tiles[ts.tp.loop.x_Left._1, Y, id_Depth].id;
 
             if (id_Loop == Id_Plane)
             {
