@@ -182,9 +182,9 @@ public void _Set(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int I, i
         ts.Tile_Reset_Multi(Id, 3, _table.sprite_Name, false);
 
         int child_Count = 0;
-        if     ( Term__Table__Type__A(Id) ) { ts._String_Add(str_A, child_Count); }
-        else if( Term__Table__Type__B(Id) ) { ts._String_Add(str_B, child_Count); }
-        // Child 0 already got its A or B suffix above, so the shared part names are applied again
+        if     ( Term__Table__Type__A(Id) ) { ts._Strings_Add(str_A, child_Count); }
+        else if( Term__Table__Type__B(Id) ) { ts._Strings_Add(str_B, child_Count); }
+        // Every child already got its A or B suffix above, so the part names are applied again
         // from child 0; this second pass is what gives every child the bottom, top-back and
         // top-front names in turn.
         Zero(ref child_Count);
