@@ -1068,6 +1068,11 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour {
             if (Term__Ice_Cube__Input__Began__Change(Id)) {
                 float Power = _ice_Cube.input.timer / _ice_Cube.input.time;
                 Ice_Cube__Hit(_ice_Cube.input.lock_Id, Power);
+
+                if (!ice_Cubes[Id].exist) {
+                    Ice_Cube__Input__Clear();
+                    return;
+                }
             }
 
             True(ref _ice_Cube.input.active);

@@ -149,6 +149,15 @@ public class PenguinTrapTests {
 		Hit(Host_, 10, 1);
 		Assert.False(Standing(Board, 18));
 		Assert.True(Ended(Board));
+
+		Board.Receive__State__Start(Vector2.zero, Text(14, 26, 13, 10));
+		Host_.Frames(60);
+		foreach (int Id in new[] { 14, 26, 13 }) { Hit(Host_, Id, 1); }
+		Host_.Command("press " + P + "Input__Ice_Cube__Began 10");
+		Host_.Command("hold " + P + "Input__Ice_Cube__Stationary 2 10");
+		Hit(Host_, 18, 12);
+		Assert.False(Standing(Board, 18));
+		Assert.Equal(1f, Hp(Board, 18));
 		Assert.Empty(Engine.errors);
 	}
 
