@@ -65,8 +65,9 @@ public class Init__Db__Dressing__Handheld__State__Plus : MyBehaviour
     }
 
     /// <summary>
-    /// Numbers every pose across all props into one shared index range; the final count in
-    /// _handheld.__state.plus.number sizes both the column layout and each prop's states array.
+    /// Numbers every pose across all props into one shared index range. The column layout and each
+    /// prop's states array are sized by the fixed _handheld.__state.plus.number instead, the most poses
+    /// one prop has.
     /// </summary>
     void State__Id ()
     {
@@ -284,7 +285,6 @@ public class Init__Db__Dressing__Handheld__State__Plus : MyBehaviour
         int i = negative;
         Orders (ref i, ref _column.names);
 
-        // Must run after State__Id, because the pose count it depends on is only set there.
         _column.states = new State [_handheld.__state.plus.number];
         for (int k = 0; k < _column.states.Length; k++)
         {
