@@ -1,11 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// The figures' poses in the air; the player's states that run them come with their issue.
+/// The figures' poses in the air.
 /// </summary>
 public class Character__State__Standard__Air : MyBehaviour {
 	/// <summary>
-	/// The air poses hold no set-up of their own yet.
+	/// The air poses hold no set-up of their own.
 	/// </summary>
 	public void Init () {
 	}

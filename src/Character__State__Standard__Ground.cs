@@ -67,7 +67,7 @@ public class Character__State__Standard__Ground : MyBehaviour {
 	}
 
 	/// <summary>
-	/// The ground poses hold no set-up of their own yet.
+	/// The ground poses hold no set-up of their own.
 	/// </summary>
 	public void Init () {
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The player's special states (at a tile, riding an object, with a held item's own pose); they come with their issue.
+/// The player's special states (at a tile, riding an object, with a held item's own pose).
 /// Instruments: the action facing an instrument's tile sits the player at it (with a trumpet in hand, raises the
 /// trumpet) and opens the instrument mode; each control then strikes, the strike's pose showing until the
 /// instrument's time is up; Stand_Up leaves and closes the mode. Riding a bicycle: the player gets on the one within

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Walking hand in hand with a guest; it comes with its issue.
+/// Walking hand in hand with a guest.
 /// </summary>
 public class Player__State__Standard__Action__Hand__Hand_In_Hand : MyBehaviour {
 }
