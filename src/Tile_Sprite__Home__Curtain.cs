@@ -491,7 +491,7 @@ public class Tile_Sprite__Home__Curtain : MyBehaviour {
         if (Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.red._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.red._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.red._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.orange_A._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.orange_A._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.orange_A._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.orange_B._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.orange_B._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.orange_B._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.yellow._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.yellow._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.yellow._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.green_A._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.green_A._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.green_A._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.green_B._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.green_B._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.green_B._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.greenblue._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.greenblue._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.greenblue._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.blue_A._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.blue_A._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.blue_A._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.blue_B._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.blue_B._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.blue_B._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.purple_A._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.purple_A._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.purple_A._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.purple_B._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.purple_B._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.purple_B._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.pink_A._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.pink_A._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.pink_A._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.pink_B._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.pink_B._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.pink_B._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.brown_A._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.brown_A._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.brown_A._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.brown_B._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.brown_B._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.brown_B._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.white) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.grey._2) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.grey._3) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.grey._4) || Term__Curtain__Open__Full__Check (Tiles, Depth, X, Y, Id, _Tile.id.home.curtain.black)) {
         }
         // Must come after the checks, because the collider reads y_Top. Note that this path sets
-        // y_Bottom and the sides, not y_Top.
+        // y_Top, y_Bottom and the sides.
         Curtain__Collider (Tiles, Depth, X, Y);
         Curtain__Open__Full__Set (Id);
     }
@@ -502,14 +502,13 @@ public class Tile_Sprite__Home__Curtain : MyBehaviour {
     bool Term__Curtain__Open__Full__Check(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int Id, _Tile.Id.Home.Curtain._Curtain Curtain) {
         if (Id == Curtain.open.full) {
             ts.Check_Same_Vertical (Tiles, Depth, X, Y, Id);
-            var a = ts.Y__Bottom (Y, Id);
-            if (mag.tile.Inside__World__Y (a)) {
+            var Y__Bottom = ts.Y__Bottom (Y, Id);
+            if (mag.tile.Inside__World__Y (Y__Bottom)) {
                 // The half curtain may sit on its own depth layer, so its depth is looked up from
                 // the tile table rather than using this tile's Depth. Quarter is assumed to share
                 // that layer.
-                var _Open_Half = _Tile.tiles [Curtain.open.half];
-                var Depth__Open_Half = _Open_Half.depth;
-                var Id__Open_Half = Tiles [X, a, Depth__Open_Half].id;
+                var Depth__Open_Half = _Tile.tiles [Curtain.open.half].depth;
+                var Id__Open_Half = Tiles [X, Y__Bottom, Depth__Open_Half].id;
                 // A half or quarter curtain below means this full curtain continues downward, so
                 // no joint suffix is used.
                 if (Id__Open_Half == Curtain.open.half || Id__Open_Half == Curtain.open.quarter) {
@@ -519,7 +518,7 @@ public class Tile_Sprite__Home__Curtain : MyBehaviour {
                     // With nothing partly open below, the tile below on this tile's own depth is
                     // read instead. The variable is reused to test for a closed left or right
                     // curtain, which sets the matching side flag.
-                    var Id__Tile = Tiles [X, a, Depth].id;
+                    var Id__Tile = Tiles [X, Y__Bottom, Depth].id;
                     Set (ref Id__Open_Half, Id__Tile);
                     if (Term__Curtain__Close__Left (Id__Open_Half)) {
                         True (ref ts.tp.term [ts.tp.x_Left]);
@@ -612,12 +611,11 @@ public class Tile_Sprite__Home__Curtain : MyBehaviour {
     /// </summary>
     bool Term__Curtain__Open__Partly__Check(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int Id, _Tile.Id.Home.Curtain._Curtain Curtain) {
         if (Id == Curtain.open.half || Id == Curtain.open.quarter) {
-            var a = ts.Y__Top (Y, Id);
-            if (mag.tile.Inside__World__Y (a)) {
-                // Holds a depth, not an id, despite its name. It comes from where open.full tiles
-                // live, which may differ from this tile's Depth.
-                var Id__Open_Full = _Tile.tiles [Curtain.open.full].depth;
-                if (Tiles [X, a, Id__Open_Full].id == Curtain.open.full) {
+            var Y__Top = ts.Y__Top (Y, Id);
+            if (mag.tile.Inside__World__Y (Y__Top)) {
+                // The depth where open.full tiles live, which may differ from this tile's Depth.
+                var Depth__Open_Full = _Tile.tiles [Curtain.open.full].depth;
+                if (Tiles [X, Y__Top, Depth__Open_Full].id == Curtain.open.full) {
                     True (ref ts.tp.term [ts.tp.y_Top]);
                 }
             }
@@ -714,9 +712,9 @@ public class Tile_Sprite__Home__Curtain : MyBehaviour {
     /// afterwards and may set more flags.
     /// </summary>
     void Curtain__Close__Check(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int Id) {
-        var a = ts.Y__Top (Y, Id);
-        if (mag.tile.Inside__World__Y (a)) {
-            var Id__Tile = Tiles [X, a, Depth].id;
+        var Y__Top = ts.Y__Top (Y, Id);
+        if (mag.tile.Inside__World__Y (Y__Top)) {
+            var Id__Tile = Tiles [X, Y__Top, Depth].id;
             if (Id__Tile == Id || Term__Curtain__Open__Full (Id__Tile) || Term__Curtain__Close__Full (Id__Tile)) {
                 True (ref ts.tp.term [ts.tp.y_Top]);
             }

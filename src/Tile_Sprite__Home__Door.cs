@@ -93,8 +93,8 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                 gate = "Tile_Door_Gate"
                 ;
                 /// <summary>
-                /// Closed doors are drawn as two layers, a door body and a handle, whatever the
-                /// door type.
+                /// Closed doors are drawn as two layers, a door body and a handle, except the gate
+                /// and small doors, which are one sprite.
                 /// </summary>
                 public class _Close {
                     public class Door {
@@ -384,7 +384,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
         /// where that row is inside the world (a door on row 0 has none).
         /// </summary>
         void Door__Standard(Tile__Manager.Tile [,,] Tiles , int Depth , int X , int Y , int I , int J , int Id) {
-            if (Tiles[X,Y,Depth].toggle.state == 0) {
+            if (Tiles[X,Y,Depth].toggle.state == off) {
                 mag.tile.toggle.Collider(X , Y , Depth , mag.tile._collider.solid);
             }
             else {
@@ -404,17 +404,17 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
         /// true, so the preview is neither shifted nor moved to the front.
         /// </summary>
         public void Door__Standard__Slot(int Id) {
-            Door__Standard__Set(Id , 1 , right);
+            Door__Standard__Set(Id , on , right);
         }
         /// <summary>
         /// State 0 means closed, and any other value means open. Each door kind sets its layer
-        /// count: closed is always two layers (body and handle); open is one, two or three layers
-        /// depending on the kind. Colours are applied after _Sprites_Refresh so they are not
-        /// overwritten.
+        /// count: closed is two layers (body and handle) except the one-sprite gate; open is one,
+        /// two or three layers depending on the kind. Colours are applied after _Sprites_Refresh
+        /// so they are not overwritten.
         /// </summary>
         void Door__Standard__Set(int Id , int State , int Direction , bool Is_Slot = true) {
                 if (Term__Door__Standard__A(Id)) { 
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.standard.a.brown_B_Light) {
@@ -445,7 +445,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Standard__B(Id)) { 
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
                         
                         if (Id == _Tile.id.home.door.standard.b.brown_B_Light) {
@@ -462,7 +462,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Standard__C(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.standard.c.brown_B_Middle) {
@@ -498,7 +498,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Standard__D(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.standard.d.brown_B_Middle) {
@@ -545,7 +545,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Standard__E(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.standard.e.brown_B_Middle) {
@@ -560,7 +560,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Standard__F(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.standard.f.brown_B_Middle) {
@@ -573,7 +573,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Glass_Window__A(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.glass_Window.a.brown_B_Middle) {
@@ -613,7 +613,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Glass_Window__B(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.glass_Window.b.brown_B_Dark) {
@@ -650,7 +650,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Glass_Window__C(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.glass_Window.c.brown_B_Middle) {
@@ -687,7 +687,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Glass_Window__D(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.glass_Window.d.brown_B_Dark) {
@@ -725,8 +725,8 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                 }
                 else if (Term__Door__Glass_Window__E(Id)) {
                     // Type E uses the same grey 50 handle colour whether open or closed, unlike
-                    // types A to D, whose open handles use grey 30.
-                    if (State == 0) { 
+                    // types A and D, whose open handles use grey 30.
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.glass_Window.e.brown_B_Dark) {
@@ -763,7 +763,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Wood(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
 
                         if (Id == _Tile.id.home.door.wood.brown_B_Middle) {
@@ -796,7 +796,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Chinese_Bless(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.chinese_Bless) {
@@ -809,7 +809,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Color(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
                         ts._Sprite_Color(_Palette._grey._30,1);
                     }
@@ -878,7 +878,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Color__Glass_Window(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_4);
                         ts._Sprite_Color(_Palette._grey._30,1);
                     }
@@ -917,7 +917,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Office(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.office.grey_Light) {
@@ -952,7 +952,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Fire(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.standard , _door.sprite_Name._close.handle.standard_2);
 
                         if (Id == _Tile.id.home.door.fire) {
@@ -967,7 +967,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                 else if (Term__Door__Glass(Id)) {
                     // Glass doors use the light-glass body and a four-handle sprite when closed.
                     // When open, layer 0 is a border (str_Border, not str_Board).
-                    if (State == 0) { 
+                    if (State == off) { 
                         Door__Standard__Sprite__Close(Id , _door.sprite_Name._close.door.light_Glass , _door.sprite_Name._close.handle.light_4);
 
                         if (Id == _Tile.id.home.door.glass.white) {
@@ -1001,7 +1001,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                     }
                 }
                 else if (Term__Door__Gate(Id)) {
-                    if (State == 0) { 
+                    if (State == off) { 
                         ts._Set_Sprite_Name(_door.sprite_Name.gate + str_Close,0);
                     }
                     else {
@@ -1041,7 +1041,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
         /// switches between solid and platform.
         /// </summary>
         void Door__Small(Tile__Manager.Tile [,,] Tiles , int Depth , int X , int Y , int I , int J , int Id) {
-            if (Tiles[X,Y,Depth].toggle.state == 0) {
+            if (Tiles[X,Y,Depth].toggle.state == off) {
                 mag.tile.Collider__Set(X , Y , Depth , mag.tile._collider.solid);
             }
             else {
@@ -1051,7 +1051,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
             Door__Small__Set(Id , Tiles[X,Y,Depth].toggle.state , Tiles[X,Y,Depth].toggle.direction , false);
         }
         public void Door__Small__Slot(int Id) {
-            Door__Small__Set(Id , 1 , right);
+            Door__Small__Set(Id , on , right);
         }
         /// <summary>
         /// The sprite name and colour are set first. For a closed door str_Close is appended to the
@@ -1077,7 +1077,7 @@ public class Tile_Sprite__Home__Door : MyBehaviour {
                 ts._Sprite_Color(_Palette.white,0);
             }
 
-            if (State == 0) {
+            if (State == off) {
                 ts._String_Add(str_Close,0);
             }
             ts._Sprite_Refresh(0,Same);

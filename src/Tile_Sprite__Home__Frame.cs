@@ -143,7 +143,7 @@ public class Tile_Sprite__Home__Frame : MyBehaviour
 		} else if (Term__Tile__Color__Pink_A__3 (Id)) {
 			ts._Sprite_Color (_Palette._pink.a._1_75, _Palette._pink.a._1_25, 0);
 		} else if (Term__Tile__Color__White (Id)) {
-			// White is the only pair whose second shade is lighter than the first.
+			// White pairs grey 10 with pure white.
 			ts._Sprite_Color (_Palette._grey._10, _Palette.white, 0);
 		} else if (Term__Tile__Color__Grey__2 (Id)) {
 			ts._Sprite_Color (_Palette._grey._30, _Palette._grey._20, 0);
@@ -574,12 +574,12 @@ _Tile.id.home.frame.black.square)) {
 		// The slope is stored at its own depth layer, which is looked up from the tile table, so
 		// it is read from a different layer than Depth.
 		int 
-		Id_Left = Tiles [X, Y, Depth].id,
+		Id_Side = Tiles [X, Y, Depth].id,
 		Depth_Slope = _Tile.tiles [Id_Slope].depth,
-		Id_Left_Slope = Tiles [X, Y, Depth_Slope].id;
-		if (Id_Left == Id || Id_Left_Slope == Id_Slope) {
+		Id_Side_Slope = Tiles [X, Y, Depth_Slope].id;
+		if (Id_Side == Id || Id_Side_Slope == Id_Slope) {
 			ts.tp.term [Term_Horizontal] = true;
-			if (Id_Left_Slope == Id_Slope) ts.tp.term [Term_Slope] = true;
+			if (Id_Side_Slope == Id_Slope) ts.tp.term [Term_Slope] = true;
 		}
 	}
 	/// <summary>
@@ -1270,9 +1270,9 @@ _Tile.id.home.frame.black.square)) {
 	private void Tile__Horizontal__Plane__Check__Corner (Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int Id, ref bool Is_Corner, ref int Corner_Direction, int X_Hor, int Id_Slope, int Direction)
 	{
 		int
-		Id_Left_H = Tiles [X_Hor, Y, Depth].id,
-		Id_Left_B = Tiles [X, ts.tp.y_Top, Depth].id;
-		if (Id_Left_H == Id_Slope && Id_Left_B == Id_Slope) {
+		Id_Side = Tiles [X_Hor, Y, Depth].id,
+		Id_Top = Tiles [X, ts.tp.y_Top, Depth].id;
+		if (Id_Side == Id_Slope && Id_Top == Id_Slope) {
 			Is_Corner = true;
 			Corner_Direction = Direction;
 		}

@@ -112,8 +112,8 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour {
 		Bed__Color (Id);
 	}
 	/// <summary>
-	/// Slot 0 is reset to white each time. Only slot 2, the quilt back layer added third, gets the
-	/// scheme colour.
+	/// Slots 0 and 1 are reset to white each time. The pair colours slots 2 and 3, the quilt back and
+	/// quilt front.
 	/// </summary>
 	void Bed__Color(int Id)
 	{
@@ -528,7 +528,7 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour {
 		return false;
 	}
 	/// <summary>
-	/// Uses two sprite layers with step 0, so there is no toggle state. The colour goes to layer 0.
+	/// Uses two sprite layers with step 0, so there is no toggle state. Layers 0 and 1 take the pair.
 	/// </summary>
 	public void Cabinet(int Id)
 	{
@@ -710,7 +710,7 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour {
 		return false;
 	}
 	/// <summary>
-	/// Uses three layers with step 0. Layer 0 takes the scheme colour and layer 2 is always white.
+	/// Uses three layers with step 0. Layers 0 and 1 take the scheme colour and layer 2 is always white.
 	/// </summary>
 	public void Armoire__Dressing(int Id)
 	{

@@ -738,8 +738,8 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 			// Only single flowers animate. Flower__Step picks a frame from the position and step,
 			// so neighbouring pots can show different frames. Step flowers and roses always use
 			// frame 0.
-			int b = ts._nature_Object.Flower__Step( X , Y , Step );
-			Sprite_Refresh( ref ts.tp.sprites[ a ] , ts.tp.sprite_Names[ a ] , b );
+			int Flower_Step = ts._nature_Object.Flower__Step( X , Y , Step );
+			Sprite_Refresh( ref ts.tp.sprites[ a ] , ts.tp.sprite_Names[ a ] , Flower_Step );
 		}
 		else{ Sprite_Refresh( ref ts.tp.sprites[ a ] , ts.tp.sprite_Names[ a ] , 0 ); }
 
@@ -900,8 +900,8 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 		// neighbours.
 		ts.Same__Container__Slot__Omni();
 
-		int a = 0;
-		Coat_Hanger__Pole__Check( Tiles , Depth , X , Y , Id , ref a );
+		int Line_Id = 0;
+		Coat_Hanger__Pole__Check( Tiles , Depth , X , Y , Id , ref Line_Id );
 
 		// A pole gets a platform collider when nothing of the same pole colour stands above it (it
 		// is the top of its stack), or when a washing line joins it on either side. A pole in the
@@ -909,9 +909,9 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 		if( !ts.tp.term[ ts.tp.y_Top ] || ts.tp.term[ ts.tp.x_Left ] || ts.tp.term[ ts.tp.x_Right ] ){ mag.tile.Collider__Set( X , Y , Depth , mag.tile._collider.platform ); }
 		else{ mag.tile.Collider__Set( X , Y , Depth , mag.tile._collider.empty ); }
 
-		// a holds the joined line id, or 0 when no line joins. Line colour then matches no branch
-		// and nothing is tinted.
-		Coat_Hanger__Pole__Set( Id , a );
+		// Line_Id holds the joined line id, or 0 when no line joins. Line colour then matches no
+		// branch and nothing is tinted.
+		Coat_Hanger__Pole__Set( Id , Line_Id );
 	}
 	void Coat_Hanger__Pole__Check( Tile__Manager.Tile[,,] Tiles , int Depth , int X , int Y , int Id , ref int Line_Id )
 	{
@@ -924,22 +924,22 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 		// The horizontal neighbour columns come from ts.tp.loop after this call, so it must run
 		// before the Tiles reads below.
 		ts.Horizontal__Loop__Tile( X , Id );
-		int a1 = Tiles[ ts.tp.loop.x_Left._1 , Y , Depth ].id;
-		int a2 = Tiles[ ts.tp.loop.x_Right._1 , Y , Depth ].id;
+		int Id__Left = Tiles[ ts.tp.loop.x_Left._1 , Y , Depth ].id;
+		int Id__Right = Tiles[ ts.tp.loop.x_Right._1 , Y , Depth ].id;
 
-		if( Term__Coat_Hanger__Line( a1 ) ){ True( ref ts.tp.term[ ts.tp.x_Left ] ); }
-		if( Term__Coat_Hanger__Line( a2 ) ){ True( ref ts.tp.term[ ts.tp.x_Right ] ); }
+		if( Term__Coat_Hanger__Line( Id__Left ) ){ True( ref ts.tp.term[ ts.tp.x_Left ] ); }
+		if( Term__Coat_Hanger__Line( Id__Right ) ){ True( ref ts.tp.term[ ts.tp.x_Right ] ); }
 
 		// Both sides hold a line. They count as joined only if both tiles carry the same line id,
 		// so the pole takes one colour for its line sprite. If the two ids differ, both flags are
 		// cleared and the pole is drawn with no line at all.
 		if( ts.tp.term[ ts.tp.x_Left ] && ts.tp.term[ ts.tp.x_Right ] )
 		{
-			if( a1 == a2 ){ Set( ref Line_Id , a1 ); }
+			if( Id__Left == Id__Right ){ Set( ref Line_Id , Id__Left ); }
 			else{ False( ref ts.tp.term[ ts.tp.x_Left ] ); False( ref ts.tp.term[ ts.tp.x_Right ] ); }
 		}
-		else if( ts.tp.term[ ts.tp.x_Left ] && !ts.tp.term[ ts.tp.x_Right ] ){ Set( ref Line_Id , a1 ); }
-		else if( !ts.tp.term[ ts.tp.x_Left ] && ts.tp.term[ ts.tp.x_Right ] ){ Set( ref Line_Id , a2 ); }
+		else if( ts.tp.term[ ts.tp.x_Left ] && !ts.tp.term[ ts.tp.x_Right ] ){ Set( ref Line_Id , Id__Left ); }
+		else if( !ts.tp.term[ ts.tp.x_Left ] && ts.tp.term[ ts.tp.x_Right ] ){ Set( ref Line_Id , Id__Right ); }
 	}
 	void Coat_Hanger__Pole__Check__Vertical( Tile__Manager.Tile[,,] Tiles , int Depth , int X , int Y , int Id , int Term )
 	{
@@ -947,15 +947,15 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 		// then treated as having no neighbour there.
 		if( mag.tile.Inside__World__Y( Y ) )
 		{
-			int a = Tiles[ X , Y , Depth ].id;
+			int Id__Neighbour = Tiles[ X , Y , Depth ].id;
 
 			if( Term__Coat_Hanger__Pole__Color__Brown_B( Id ) )
 			{
-				if( Term__Coat_Hanger__Pole__Color__Brown_B( a ) ){ True( ref ts.tp.term[ Term ] ); }
+				if( Term__Coat_Hanger__Pole__Color__Brown_B( Id__Neighbour ) ){ True( ref ts.tp.term[ Term ] ); }
 			}
 			else if( Term__Coat_Hanger__Pole__Color__Grey( Id ) )
 			{
-				if( Term__Coat_Hanger__Pole__Color__Grey( a ) ){ True( ref ts.tp.term[ Term ] ); }
+				if( Term__Coat_Hanger__Pole__Color__Grey( Id__Neighbour ) ){ True( ref ts.tp.term[ Term ] ); }
 			}
 		}
 	}
@@ -1109,10 +1109,10 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 	{
 		// The brown_B line id is used only to find the depth layer that line tiles live on. This
 		// assumes every line colour shares that depth.
-		int a1 = _Tile.id.home.garden.coat_Hanger.line.brown_B;
-		int a2 = Tiles[ X , Y , _Tile.tiles[ a1 ].depth ].id;
+		int Line_Id = _Tile.id.home.garden.coat_Hanger.line.brown_B;
+		int Tile_Id = Tiles[ X , Y , _Tile.tiles[ Line_Id ].depth ].id;
 		// is_Joint must be cleared by the caller first, because this only ever sets it true.
-		if( Term__Coat_Hanger__Line( a2 ) ){ True( ref ts.tp.is_Joint ); }
+		if( Term__Coat_Hanger__Line( Tile_Id ) ){ True( ref ts.tp.is_Joint ); }
 	}
 
 	void Coat_Hanger__Hanger__Color( int Id )
@@ -1635,13 +1635,13 @@ public class Tile_Sprite__Home__Garden : MyBehaviour
 	{
 		False( ref ts.tp.is_Joint );
 
-		// a1 starts as the brown_B line. It is replaced by the actual line id found at this cell,
-		// so the quilt's line segment takes that line's colour. Without a line, the brown_B
+		// Line_Id starts as the brown_B line. It is replaced by the actual line id found at this
+		// cell, so the quilt's line segment takes that line's colour. Without a line, the brown_B
 		// default is never drawn because is_Joint stays false.
-		int a1 = _Tile.id.home.garden.coat_Hanger.line.brown_B;
-		int a2 = Tiles[ X , Y , _Tile.tiles[ a1 ].depth ].id;
-		if( Term__Coat_Hanger__Line( a2 ) ){ True( ref ts.tp.is_Joint ); Set( ref a1 , a2 ); }
-		Coat_Hanger__Quilt__Set( Id , a1 );
+		int Line_Id = _Tile.id.home.garden.coat_Hanger.line.brown_B;
+		int Tile_Id = Tiles[ X , Y , _Tile.tiles[ Line_Id ].depth ].id;
+		if( Term__Coat_Hanger__Line( Tile_Id ) ){ True( ref ts.tp.is_Joint ); Set( ref Line_Id , Tile_Id ); }
+		Coat_Hanger__Quilt__Set( Id , Line_Id );
 	}
 	public void Coat_Hanger__Quilt__Slot( int Id )
 	{

@@ -375,12 +375,12 @@ public class Tile_Sprite__Home__Object : MyBehaviour
    else if(Step.Inside_Equal(5, 6)) MyBehaviour.String_Add(ref ts.tp.sprite_Names[1], str_3);
    ts._Sprites_Refresh(0);
    // Both hands are forced to half the tile pixel size regardless of the sprite they load.
-   int hand_Scale;
-   hand_Scale = ((int)_Tile.pixel_Size.Half());
-   ts.tp.sprites[2].width = hand_Scale;
-   ts.tp.sprites[2].height = hand_Scale;
-   ts.tp.sprites[3].width = hand_Scale;
-   ts.tp.sprites[3].height = hand_Scale;
+   int hand_Size;
+   hand_Size = ((int)_Tile.pixel_Size.Half());
+   ts.tp.sprites[2].width = hand_Size;
+   ts.tp.sprites[2].height = hand_Size;
+   ts.tp.sprites[3].width = hand_Size;
+   ts.tp.sprites[3].height = hand_Size;
    // The hand offset is added to every object from index 2 on, moving both hands onto the dial
    // face.
    MyBehaviour.PosAdds(ts.tp.objs, _clock.hand_Position.old.hang, 2);
@@ -421,12 +421,12 @@ public class Tile_Sprite__Home__Object : MyBehaviour
     MyBehaviour.Set(ref ts.tp.scale_Y, 1 + ts.sprite.scale_Offset / _Tile.tiles[Id].sprite.size.height);
     MyBehaviour.ScaleSetXY(ts.tp.objs[hand_Id], ts.tp.scale_X * _Tile.tiles[Id].sprite.scale.x, ts.tp.scale_Y * _Tile.tiles[Id].sprite.scale.y);
    }
-   int hand_Scale;
-   hand_Scale = ((int)_Tile.pixel_Size.Half());
-   ts.tp.sprites[2].width = hand_Scale;
-   ts.tp.sprites[2].height = hand_Scale;
-   ts.tp.sprites[3].width = hand_Scale;
-   ts.tp.sprites[3].height = hand_Scale;
+   int hand_Size;
+   hand_Size = ((int)_Tile.pixel_Size.Half());
+   ts.tp.sprites[2].width = hand_Size;
+   ts.tp.sprites[2].height = hand_Size;
+   ts.tp.sprites[3].width = hand_Size;
+   ts.tp.sprites[3].height = hand_Size;
    MyBehaviour.PosAdds(ts.tp.objs, _clock.hand_Position.old.upright, 2);
    MyBehaviour.AngleSet(ts.tp.objs[2], (_clock.hour * 360 + _clock.minute * 30).Opposite());
    MyBehaviour.AngleSet(ts.tp.objs[3], (_clock.minute     * 360).Opposite());
@@ -489,19 +489,19 @@ public class Tile_Sprite__Home__Object : MyBehaviour
   else if(day > 31) MyBehaviour.Set(ref day, 31);
   int id;
   id = 1;
-  string tens;
-  tens = day.ToString();
+  string day_Text;
+  day_Text = day.ToString();
   // Two-digit days split into tens and units, placed at -x and +x around the centre. For day 25,
   // "_2" sits at -2 and "_5" at +2, both 0.5 down.
-  if(tens.Length >= 2)
+  if(day_Text.Length >= 2)
   {
    string ten;
    ten = string.Empty;
    string unit;
    unit = string.Empty;
    MyBehaviour.One(ref id);
-   MyBehaviour.Term_String_Get_Length(ref ten, ref tens, id);
-   MyBehaviour.Term_String_Get_Length(ref unit, ref tens, id);
+   MyBehaviour.Term_String_Get_Length(ref ten, ref day_Text, id);
+   MyBehaviour.Term_String_Get_Length(ref unit, ref day_Text, id);
    ts._String_Add(str_Underline + ten, id);
    id++;
    ts._String_Add(str_Underline + unit, id);
@@ -516,7 +516,7 @@ public class Tile_Sprite__Home__Object : MyBehaviour
    string unit;
    unit = string.Empty;
    MyBehaviour.One(ref id);
-   MyBehaviour.Term_String_Get_Length(ref unit, ref tens, id);
+   MyBehaviour.Term_String_Get_Length(ref unit, ref day_Text, id);
    id++;
    ts._String_Add(str_Underline + unit, id);
    MyBehaviour.PosAddY(ts.tp.objs[id], _calendar_Day.number.position.y);
@@ -524,7 +524,7 @@ public class Tile_Sprite__Home__Object : MyBehaviour
   ts._Sprites_Refresh(0);
   // Digit sprites are forced to 3 by 5, the size the offsets above assume.
   ts._Sprites_Size(_calendar_Day.number.sprite.width, _calendar_Day.number.sprite.height, 1, 2);
-  // id is reset to 1 here, so the colour calls below apply to that slot whichever branch ran
+  // id is reset to 1 here, so the colour calls below apply to slots 1 and 2 whichever branch ran
   // above.
   MyBehaviour.One(ref id);
   ts._Sprite_Color(_Palette._green.b._4, _Palette._green.b._4, id);
@@ -593,7 +593,7 @@ public class Tile_Sprite__Home__Object : MyBehaviour
   return false;
  }
  /// <summary>
- /// Sprite 0 stays white and sprite 1 takes a two-tone pair (first and second colour) per variant.
+ /// Sprite 0 stays white and sprites 1 and 2 take a two-tone pair (first and second colour) per variant.
  /// The white box inverts the usual order, with a light grey first and white second.
  /// </summary>
  public void Tissue_Box(int Id)

@@ -98,7 +98,7 @@ public class Tile_Sprite__Home__Other : MyBehaviour
 	/// <summary>
 	/// The first colour range that contains the id wins. An id in no range leaves the sprite colour
 	/// untouched, since there is no fallback branch. Each call passes two palette shades, darker
-	/// first in most branches. White breaks this pattern, passing grey 10 and then pure white.
+	/// first.
 	/// </summary>
 	void Platform__Color(int Id)
 	{
@@ -649,9 +649,7 @@ public class Tile_Sprite__Home__Other : MyBehaviour
 		
 		ts.Same_Slot_Vertical();
 		
-		// The joint flag is reset with slot index 2 before each stair check. It must be cleared
-		// here because the checks only ever set flags true, so a stale flag would survive from the
-		// last tile.
+		// The joint flag takes slot index 2.
 		Set(ref ts.tp.joint, 2);	
 	}
 	
@@ -677,15 +675,15 @@ public class Tile_Sprite__Home__Other : MyBehaviour
 			True(ref ts.tp.term[ts.tp.y_Top]);
 		}
 		
-		// Despite the name, X here is the neighbour column passed in by the caller, so this reads
+		// X here is the neighbour column passed in by the caller, so this reads
 		// the tile beside this stair on the same row. A matching opposite stair or a flat platform
 		// there counts as a piece above, which makes the stair join into it.
-		int Platfrom_Right_Check = Tiles[X, Y, Depth].id;
+		int Platfrom_Side_Check = Tiles[X, Y, Depth].id;
 		
 		// A left stair passes its right stair here, and a right stair passes its left one. Only
 		// the opposite stair of the same colour, or that colour's standard piece, gives the join.
 		// Other colours never join.
-		if (Platfrom_Right_Check == Platform_Stair_Side || Platfrom_Right_Check == Platform.standard)
+		if (Platfrom_Side_Check == Platform_Stair_Side || Platfrom_Side_Check == Platform.standard)
 		{
 			True(ref ts.tp.term[ts.tp.y_Top]);
 		}
@@ -819,16 +817,16 @@ public class Tile_Sprite__Home__Other : MyBehaviour
 					True(ref ts.tp.term[ts.tp.y_Bottom]);
 				}
 				
-				int Platform_Right_Check = Tiles[X, Y_Bottom, Depth].id;
+				int Platform_Bottom_Check = Tiles[X, Y_Bottom, Depth].id;
 				
 				// The piece directly below this left stair is any platform tile but another left
 				// stair. That marks both a piece below and a joint, so the slope gets the extra
 				// joint sprite cut out instead of stacking a joint on a continuing left run.
-				if (Term__Platform(Platform_Right_Check))
+				if (Term__Platform(Platform_Bottom_Check))
 				{
 					// Another left stair directly below means the same slope continues downward,
 					// so no joint is set for it.
-					if (!Term__Platform__Stair__Left(Platform_Right_Check))
+					if (!Term__Platform__Stair__Left(Platform_Bottom_Check))
 					{
 						True(ref ts.tp.term[ts.tp.y_Bottom]);
 						
@@ -988,13 +986,13 @@ public class Tile_Sprite__Home__Other : MyBehaviour
 					True(ref ts.tp.term[ts.tp.y_Bottom]);
 				}
 				
-				int Platform_Left_Check = Tiles[X, Y_Bottom, Depth].id;
+				int Platform_Bottom_Check = Tiles[X, Y_Bottom, Depth].id;
 				
 				// This mirrors the left stair. Any platform directly below, other than another
 				// right stair, sets both the piece-below flag and the joint flag.
-				if (Term__Platform(Platform_Left_Check))
+				if (Term__Platform(Platform_Bottom_Check))
 				{
-					if (!Term__Platform__Stair__Right(Platform_Left_Check))
+					if (!Term__Platform__Stair__Right(Platform_Bottom_Check))
 					{
 						True(ref ts.tp.term[ts.tp.y_Bottom]);
 						

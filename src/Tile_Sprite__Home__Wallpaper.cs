@@ -79,7 +79,7 @@ public class Tile_Sprite__Home__Wallpaper : MyBehaviour
     /// <summary>
     /// Depth_1 gets the first shade and Depth_2 gets the second. The caller chooses which sprite
     /// layer each index is, so the same pair can land on overlay or background. For red shade 2 the
-    /// shades are _Palette._red._1 then _0_75, so the second is a quarter step darker. An id that
+    /// shades are _Palette._red._1 then _0_75, so the second is a quarter step lighter. An id that
     /// matches no colour leaves both layers' colours untouched.
     /// </summary>
     void Wallpaper__Color(int Id, int Depth_1, int Depth_2)
@@ -220,8 +220,8 @@ public class Tile_Sprite__Home__Wallpaper : MyBehaviour
         // never on the background.
         int i = 1;
 
-        // Rhombus passes depths (1, 0), the reverse of every other pattern. Its first, lighter
-        // shade colours the overlay and its darker shade colours the background. The other
+        // Rhombus passes depths (1, 0), the reverse of every other pattern. Its first, darker
+        // shade colours the overlay and its second, lighter shade colours the background. The other
         // patterns put the first shade on the background.
         if (Term__Wallpaper__Rhombus(Id) == true) { Wallpaper_(Id, _wallpaper.sprite_Name.rhombus, 1, 0); }
         else if (Term__Wallpaper__Square__Four(Id) == true) { Wallpaper_(Id, _wallpaper.sprite_Name.square_Four, 0, 1); }

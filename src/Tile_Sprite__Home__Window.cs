@@ -265,12 +265,12 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
     {
         // The two depths come from the tile table, so plane and slopes may sit on different
         // layers; checking both finds joins across layers.
-        int plane = _Tile.tiles[Id].depth;
-        int slope = _Tile.tiles[Glass.slope.top.left].depth;
-        // tiles and slots are reused for every neighbour and overwritten before each test, so no
+        int depth_Plane = _Tile.tiles[Id].depth;
+        int depth_Slope = _Tile.tiles[Glass.slope.top.left].depth;
+        // id_Plane and id_Slope are reused for every neighbour and overwritten before each test, so no
         // result carries over.
-        int tiles = 0;
-        int slots = 0;
+        int id_Plane = 0;
+        int id_Slope = 0;
 
         ts.Horizontal__Loop__Tile(X, Id);
 
@@ -279,33 +279,33 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
         int y = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y))
         {
-            Set(ref tiles, Tiles[ts.tp.loop.x_Left._1,  y, plane].id);
-            Set(ref slots, Tiles[ts.tp.loop.x_Left._1,  y, slope].id);
+            Set(ref id_Plane, Tiles[ts.tp.loop.x_Left._1,  y, depth_Plane].id);
+            Set(ref id_Slope, Tiles[ts.tp.loop.x_Left._1,  y, depth_Slope].id);
             // Diagonal corners also accept a slope whose shape touches that corner. For example,
             // at top-left, bottom-left qualifies but bottom-right does not.
-            if (tiles == Id ||
-                slots == Glass.slope.top.left ||
-                slots == Glass.slope.top.right ||
-                slots == Glass.slope.bottom.left)
+            if (id_Plane == Id ||
+                id_Slope == Glass.slope.top.left ||
+                id_Slope == Glass.slope.top.right ||
+                id_Slope == Glass.slope.bottom.left)
             {
                 True(ref ts.tp.term_2[ts.tp.x_Left, ts.tp.y_Top]);
             }
 
-            Set(ref tiles, Tiles[        X, y, plane].id);
-            Set(ref slots, Tiles[        X, y, slope].id);
-            if (tiles == Id ||
-                slots == Glass.slope.top.left ||
-                slots == Glass.slope.top.right)
+            Set(ref id_Plane, Tiles[        X, y, depth_Plane].id);
+            Set(ref id_Slope, Tiles[        X, y, depth_Slope].id);
+            if (id_Plane == Id ||
+                id_Slope == Glass.slope.top.left ||
+                id_Slope == Glass.slope.top.right)
             {
                 True(ref ts.tp.term_2[ts.tp.x_Middle, ts.tp.y_Top]);
             }
 
-            Set(ref tiles, Tiles[ts.tp.loop.x_Right._1, y, plane].id);
-            Set(ref slots, Tiles[ts.tp.loop.x_Right._1, y, slope].id);
-            if (tiles == Id ||
-                slots == Glass.slope.top.left ||
-                slots == Glass.slope.top.right ||
-                slots == Glass.slope.bottom.right)
+            Set(ref id_Plane, Tiles[ts.tp.loop.x_Right._1, y, depth_Plane].id);
+            Set(ref id_Slope, Tiles[ts.tp.loop.x_Right._1, y, depth_Slope].id);
+            if (id_Plane == Id ||
+                id_Slope == Glass.slope.top.left ||
+                id_Slope == Glass.slope.top.right ||
+                id_Slope == Glass.slope.bottom.right)
             {
                 True(ref ts.tp.term_2[ts.tp.x_Right, ts.tp.y_Top]);
             }
@@ -315,31 +315,31 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
         Set(ref y, ts.Y__Bottom(Y, Id));
         if (mag.tile.Inside__World__Y(y))
         {
-            Set(ref tiles, Tiles[ts.tp.loop.x_Left._1,  y, plane].id);
-            Set(ref slots, Tiles[ts.tp.loop.x_Left._1,  y, slope].id);
-            if (tiles == Id ||
-                slots == Glass.slope.top.left ||
-                slots == Glass.slope.bottom.left ||
-                slots == Glass.slope.bottom.right)
+            Set(ref id_Plane, Tiles[ts.tp.loop.x_Left._1,  y, depth_Plane].id);
+            Set(ref id_Slope, Tiles[ts.tp.loop.x_Left._1,  y, depth_Slope].id);
+            if (id_Plane == Id ||
+                id_Slope == Glass.slope.top.left ||
+                id_Slope == Glass.slope.bottom.left ||
+                id_Slope == Glass.slope.bottom.right)
             {
                 True(ref ts.tp.term_2[ts.tp.x_Left, ts.tp.y_Bottom]);
             }
 
-            Set(ref tiles, Tiles[        X, y, plane].id);
-            Set(ref slots, Tiles[        X, y, slope].id);
-            if (tiles == Id ||
-                slots == Glass.slope.bottom.left ||
-                slots == Glass.slope.bottom.right)
+            Set(ref id_Plane, Tiles[        X, y, depth_Plane].id);
+            Set(ref id_Slope, Tiles[        X, y, depth_Slope].id);
+            if (id_Plane == Id ||
+                id_Slope == Glass.slope.bottom.left ||
+                id_Slope == Glass.slope.bottom.right)
             {
                 True(ref ts.tp.term_2[ts.tp.x_Middle, ts.tp.y_Bottom]);
             }
 
-            Set(ref tiles, Tiles[ts.tp.loop.x_Right._1, y, plane].id);
-            Set(ref slots, Tiles[ts.tp.loop.x_Right._1, y, slope].id);
-            if (tiles == Id ||
-                slots == Glass.slope.top.right ||
-                slots == Glass.slope.bottom.left ||
-                slots == Glass.slope.bottom.right)
+            Set(ref id_Plane, Tiles[ts.tp.loop.x_Right._1, y, depth_Plane].id);
+            Set(ref id_Slope, Tiles[ts.tp.loop.x_Right._1, y, depth_Slope].id);
+            if (id_Plane == Id ||
+                id_Slope == Glass.slope.top.right ||
+                id_Slope == Glass.slope.bottom.left ||
+                id_Slope == Glass.slope.bottom.right)
             {
                 True(ref ts.tp.term_2[ts.tp.x_Right, ts.tp.y_Bottom]);
             }
@@ -347,20 +347,20 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
 
         // The middle row needs no bounds check because it is the tile's own Y; horizontal indices
         // come from the loop, which is assumed to handle the world's X edges.
-        Set(ref tiles, Tiles[ts.tp.loop.x_Left._1,  Y, plane].id);
-        Set(ref slots, Tiles[ts.tp.loop.x_Left._1,  Y, slope].id);
-        if (tiles == Id ||
-            slots == Glass.slope.top.left ||
-            slots == Glass.slope.bottom.left)
+        Set(ref id_Plane, Tiles[ts.tp.loop.x_Left._1,  Y, depth_Plane].id);
+        Set(ref id_Slope, Tiles[ts.tp.loop.x_Left._1,  Y, depth_Slope].id);
+        if (id_Plane == Id ||
+            id_Slope == Glass.slope.top.left ||
+            id_Slope == Glass.slope.bottom.left)
         {
             True(ref ts.tp.term_2[ts.tp.x_Left, ts.tp.y_Middle]);
         }
 
-        Set(ref tiles, Tiles[ts.tp.loop.x_Right._1, Y, plane].id);
-        Set(ref slots, Tiles[ts.tp.loop.x_Right._1, Y, slope].id);
-        if (tiles == Id ||
-            slots == Glass.slope.top.right ||
-            slots == Glass.slope.bottom.right)
+        Set(ref id_Plane, Tiles[ts.tp.loop.x_Right._1, Y, depth_Plane].id);
+        Set(ref id_Slope, Tiles[ts.tp.loop.x_Right._1, Y, depth_Slope].id);
+        if (id_Plane == Id ||
+            id_Slope == Glass.slope.top.right ||
+            id_Slope == Glass.slope.bottom.right)
         {
             True(ref ts.tp.term_2[ts.tp.x_Right, ts.tp.y_Middle]);
         }
@@ -448,19 +448,19 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
     /// </summary>
     private void Glass__Border__Slope__Top_Left__Check(Tile__Manager.Tile[,,] Tiles, int X, int Y, int Id, _Tile.Id.Home.Window.Glass_ Glass)
     {
-        int plane = _Tile.tiles[Glass.plane].depth;
-        int slope = _Tile.tiles[Glass.slope.top.right].depth;
-        int tiles = 0;
-        int slots = 0;
+        int depth_Plane = _Tile.tiles[Glass.plane].depth;
+        int depth_Slope = _Tile.tiles[Glass.slope.top.right].depth;
+        int id_Plane = 0;
+        int id_Slope = 0;
 
         // The loop supplies the right-hand X, which the plane and slope reads below index with.
         ts.Check_Same_Right_Loop(X, Id);
 
-        Set(ref tiles, Tiles[ts.tp.loop.x_Right._1, Y, plane].id);
-        Set(ref slots, Tiles[ts.tp.loop.x_Right._1, Y, slope].id);
-        if (tiles == Glass.plane ||
-            slots == Glass.slope.top.right ||
-            slots == Glass.slope.bottom.right)
+        Set(ref id_Plane, Tiles[ts.tp.loop.x_Right._1, Y, depth_Plane].id);
+        Set(ref id_Slope, Tiles[ts.tp.loop.x_Right._1, Y, depth_Slope].id);
+        if (id_Plane == Glass.plane ||
+            id_Slope == Glass.slope.top.right ||
+            id_Slope == Glass.slope.bottom.right)
         {
             True(ref ts.tp.term[ts.tp.x_Right]);
         }
@@ -470,11 +470,11 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
         int y_Bottom = ts.Y__Bottom(Y, Id);
         if (mag.tile.Inside__World__Y(y_Bottom))
         {
-            Set(ref tiles, Tiles[X, y_Bottom, plane].id);
-            Set(ref slots, Tiles[X, y_Bottom, slope].id);
-            if (tiles == Glass.plane ||
-                slots == Glass.slope.bottom.left ||
-                slots == Glass.slope.bottom.right)
+            Set(ref id_Plane, Tiles[X, y_Bottom, depth_Plane].id);
+            Set(ref id_Slope, Tiles[X, y_Bottom, depth_Slope].id);
+            if (id_Plane == Glass.plane ||
+                id_Slope == Glass.slope.bottom.left ||
+                id_Slope == Glass.slope.bottom.right)
             {
                 True(ref ts.tp.term[ts.tp.y_Bottom]);
             }
@@ -524,18 +524,18 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
     }
     private void Glass__Border__Slope__Top_Right__Check(Tile__Manager.Tile[,,] Tiles, int X, int Y, int Id, _Tile.Id.Home.Window.Glass_ Glass)
     {
-        int plane = _Tile.tiles[Glass.plane].depth;
-        int slope = _Tile.tiles[Glass.slope.top.left].depth;
-        int tiles = 0;
-        int slots = 0;
+        int depth_Plane = _Tile.tiles[Glass.plane].depth;
+        int depth_Slope = _Tile.tiles[Glass.slope.top.left].depth;
+        int id_Plane = 0;
+        int id_Slope = 0;
 
         ts.Check_Same_Left_Loop(X, Id);
 
-        Set(ref tiles, Tiles[ts.tp.loop.x_Left._1,  Y, plane].id);
-        Set(ref slots, Tiles[ts.tp.loop.x_Left._1,  Y, slope].id);
-        if (tiles == Glass.plane ||
-            slots == Glass.slope.top.left ||
-            slots == Glass.slope.bottom.left)
+        Set(ref id_Plane, Tiles[ts.tp.loop.x_Left._1,  Y, depth_Plane].id);
+        Set(ref id_Slope, Tiles[ts.tp.loop.x_Left._1,  Y, depth_Slope].id);
+        if (id_Plane == Glass.plane ||
+            id_Slope == Glass.slope.top.left ||
+            id_Slope == Glass.slope.bottom.left)
         {
             True(ref ts.tp.term[ts.tp.x_Left]);
         }
@@ -543,11 +543,11 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
         int y_Bottom = ts.Y__Bottom(Y, Id);
         if (mag.tile.Inside__World__Y(y_Bottom))
         {
-            Set(ref tiles, Tiles[X, y_Bottom, plane].id);
-            Set(ref slots, Tiles[X, y_Bottom, slope].id);
-            if (tiles == Glass.plane ||
-                slots == Glass.slope.bottom.left ||
-                slots == Glass.slope.bottom.right)
+            Set(ref id_Plane, Tiles[X, y_Bottom, depth_Plane].id);
+            Set(ref id_Slope, Tiles[X, y_Bottom, depth_Slope].id);
+            if (id_Plane == Glass.plane ||
+                id_Slope == Glass.slope.bottom.left ||
+                id_Slope == Glass.slope.bottom.right)
             {
                 True(ref ts.tp.term[ts.tp.y_Bottom]);
             }
@@ -598,21 +598,21 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
     }
     private void Glass__Border__Slope__Bottom_Left__Check(Tile__Manager.Tile[,,] Tiles, int X, int Y, int Id, _Tile.Id.Home.Window.Glass_ Glass)
     {
-        int plane = _Tile.tiles[Glass.plane].depth;
-        int slope = _Tile.tiles[Glass.slope.top.left].depth;
-        int tiles = 0;
-        int slots = 0;
+        int depth_Plane = _Tile.tiles[Glass.plane].depth;
+        int depth_Slope = _Tile.tiles[Glass.slope.top.left].depth;
+        int id_Plane = 0;
+        int id_Slope = 0;
 
         // Checks above first; the y_Top flag set here also decides the platform collider
         // afterwards.
         int y_Top = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y_Top))
         {
-            Set(ref tiles, Tiles[X, y_Top, plane].id);
-            Set(ref slots, Tiles[X, y_Top, slope].id);
-            if (tiles == Glass.plane ||
-                slots == Glass.slope.top.left ||
-                slots == Glass.slope.top.right)
+            Set(ref id_Plane, Tiles[X, y_Top, depth_Plane].id);
+            Set(ref id_Slope, Tiles[X, y_Top, depth_Slope].id);
+            if (id_Plane == Glass.plane ||
+                id_Slope == Glass.slope.top.left ||
+                id_Slope == Glass.slope.top.right)
             {
                 True(ref ts.tp.term[ts.tp.y_Top]);
             }
@@ -620,11 +620,11 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
 
         ts.Check_Same_Right_Loop(X, Id);
 
-        Set(ref tiles, Tiles[ts.tp.loop.x_Right._1, Y, plane].id);
-        Set(ref slots, Tiles[ts.tp.loop.x_Right._1, Y, slope].id);
-        if (tiles == Glass.plane ||
-            slots == Glass.slope.top.right ||
-            slots == Glass.slope.bottom.right)
+        Set(ref id_Plane, Tiles[ts.tp.loop.x_Right._1, Y, depth_Plane].id);
+        Set(ref id_Slope, Tiles[ts.tp.loop.x_Right._1, Y, depth_Slope].id);
+        if (id_Plane == Glass.plane ||
+            id_Slope == Glass.slope.top.right ||
+            id_Slope == Glass.slope.bottom.right)
         {
             True(ref ts.tp.term[ts.tp.x_Right]);
         }
@@ -675,19 +675,19 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
     }
     private void Glass__Border__Slope__Bottom_Right__Check(Tile__Manager.Tile[,,] Tiles, int X, int Y, int Id, _Tile.Id.Home.Window.Glass_ Glass)
     {
-        int plane = _Tile.tiles[Glass.plane].depth;
-        int slope = _Tile.tiles[Glass.slope.top.left].depth;
-        int tiles = 0;
-        int slots = 0;
+        int depth_Plane = _Tile.tiles[Glass.plane].depth;
+        int depth_Slope = _Tile.tiles[Glass.slope.top.left].depth;
+        int id_Plane = 0;
+        int id_Slope = 0;
 
         int y_Top = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y_Top))
         {
-            Set(ref tiles, Tiles[X, y_Top, plane].id);
-            Set(ref slots, Tiles[X, y_Top, slope].id);
-            if (tiles == Glass.plane ||
-                slots == Glass.slope.top.left ||
-                slots == Glass.slope.top.right)
+            Set(ref id_Plane, Tiles[X, y_Top, depth_Plane].id);
+            Set(ref id_Slope, Tiles[X, y_Top, depth_Slope].id);
+            if (id_Plane == Glass.plane ||
+                id_Slope == Glass.slope.top.left ||
+                id_Slope == Glass.slope.top.right)
             {
                 True(ref ts.tp.term[ts.tp.y_Top]);
             }
@@ -695,11 +695,11 @@ public partial class Tile_Sprite__Home__Window : MyBehaviour
 
         ts.Check_Same_Left_Loop(X, Id);
 
-        Set(ref tiles, Tiles[ts.tp.loop.x_Left._1, Y, plane].id);
-        Set(ref slots, Tiles[ts.tp.loop.x_Left._1, Y, slope].id);
-        if (tiles == Glass.plane ||
-            slots == Glass.slope.top.left ||
-            slots == Glass.slope.bottom.left)
+        Set(ref id_Plane, Tiles[ts.tp.loop.x_Left._1, Y, depth_Plane].id);
+        Set(ref id_Slope, Tiles[ts.tp.loop.x_Left._1, Y, depth_Slope].id);
+        if (id_Plane == Glass.plane ||
+            id_Slope == Glass.slope.top.left ||
+            id_Slope == Glass.slope.bottom.left)
         {
             True(ref ts.tp.term[ts.tp.x_Left]);
         }
