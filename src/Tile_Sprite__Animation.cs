@@ -399,8 +399,8 @@ public class Tile_Sprite__Animation : MyBehaviour {
     public void Check(Tile__Manager.Tile[,,] Tiles, int Id, int X, int Y, int I, int J, ref bool[] Is_Sound) {
         // The toggle state is read at the tile's own depth layer, not at the layer of the kind it
         // joins.
-        int a = _Tile.tiles[Id].depth;
-        int state = Tiles[X, Y, a].toggle.state;
+        int Depth = _Tile.tiles[Id].depth;
+        int state = Tiles[X, Y, Depth].toggle.state;
         if (ts._nature_Element.Term__Water(Id)) {
             Add(X, Y, I, J, _id.water);
         }

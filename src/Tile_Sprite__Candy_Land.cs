@@ -98,19 +98,19 @@ public class Tile_Sprite__Candy_Land : MyBehaviour {
         // here, because it also feeds the bread check.
         ts.Check_Same_Horizontal(Tiles, Depth, X, Y, Id);
         ts.Check_Same_Top(Tiles, Depth, X, Y, Id);
-        int __Y = ts.Y__Bottom(Y, Id);
+        int Y_Bottom = ts.Y__Bottom(Y, Id);
         // Below the world edge nothing is read, so bottom stays unmatched and Is__Bread stays
         // false. The tile then draws as if it had an open bottom edge.
-        if (mag.tile.Inside__World__Y(__Y)) {
+        if (mag.tile.Inside__World__Y(Y_Bottom)) {
             // This match is by exact id, so cream of a different colour below counts as an open
             // edge.
-            if (Tiles[X, __Y, Depth].id == Id) {
+            if (Tiles[X, Y_Bottom, Depth].id == Id) {
                 True(ref ts.tp.term[ts.tp.y_Bottom]);
             }
-            int __Tile__ = Tiles[X, __Y, Depth].id;
+            int Id_Bottom = Tiles[X, Y_Bottom, Depth].id;
             // Any bread colour counts here, not just a matching one, so cream on top of
             // differently coloured bread still gets the bread join.
-            if (Term__Cake__Bread(__Tile__)) {
+            if (Term__Cake__Bread(Id_Bottom)) {
                 True(ref Is__Bread);
             }
         }
@@ -147,8 +147,8 @@ public class Tile_Sprite__Candy_Land : MyBehaviour {
             else if (!ts.tp.term[ts.tp.y_Top] && ts.tp.term[ts.tp.y_Bottom] && ts.tp.term[ts.tp.x_Left] && !ts.tp.term[ts.tp.x_Right]) {
                 ts._String_Add(str_Top + str_Left);
                 // Flips the first layer horizontally to turn the left corner into the right one.
-                // The scale change is made on the object itself, so it presumably has to be reset
-                // before the tile is reused; that reset is not done here.
+                // The scale change is made on the object itself; Tile_Reset rewrites objs[0]'s scale
+                // on every redraw.
                 ScaleMultiplyX(ts.tp.objs[0], -1.0f);
             }
             else if (ts.tp.term[ts.tp.y_Top] && !ts.tp.term[ts.tp.y_Bottom] && !ts.tp.term[ts.tp.x_Left] && ts.tp.term[ts.tp.x_Right]) {
@@ -218,38 +218,38 @@ public class Tile_Sprite__Candy_Land : MyBehaviour {
         ts.Horizontal__Loop__Tile(X, Id);
 
         //Top__//
-        int __Y = ts.Y__Top(Y, Id);
+        int y = ts.Y__Top(Y, Id);
         // The row above is read only if it is inside the world. When it is not, all three top
         // flags stay false and the tile draws a top edge.
-        if (mag.tile.Inside__World__Y(__Y)) {
-            if (Tiles[ts.tp.loop.x_Left._1, __Y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
+        if (mag.tile.Inside__World__Y(y)) {
+            if (Tiles[ts.tp.loop.x_Left._1, y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
                 True(ref ts.tp.term_2[ts.tp.x_Left, ts.tp.y_Top]);
             }
-            if (Tiles[X, __Y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
+            if (Tiles[X, y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
                 True(ref ts.tp.term_2[ts.tp.x_Middle, ts.tp.y_Top]);
             }
-            if (Tiles[ts.tp.loop.x_Right._1, __Y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
+            if (Tiles[ts.tp.loop.x_Right._1, y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
                 True(ref ts.tp.term_2[ts.tp.x_Right, ts.tp.y_Top]);
             }
 
             // Cream is checked only straight above, not on the diagonals.
-            int __Tile__ = Tiles[X, __Y, Depth].id;
-            if (__Tile__.Inside_Equal(_Tile.id.candy_Land.cake.cream.white, _Tile.id.candy_Land.cake.cream.green_A)) {
+            int Id_Top = Tiles[X, y, Depth].id;
+            if (Id_Top.Inside_Equal(_Tile.id.candy_Land.cake.cream.white, _Tile.id.candy_Land.cake.cream.green_A)) {
                 True(ref Is__Cream);
             }
         }
 
         //Bottom__//
-        __Y = ts.Y__Bottom(Y, Id);
+        y = ts.Y__Bottom(Y, Id);
         // The row below is read under the same bounds rule as the row above.
-        if (mag.tile.Inside__World__Y(__Y)) {
-            if (Tiles[ts.tp.loop.x_Left._1, __Y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
+        if (mag.tile.Inside__World__Y(y)) {
+            if (Tiles[ts.tp.loop.x_Left._1, y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
                 True(ref ts.tp.term_2[ts.tp.x_Left, ts.tp.y_Bottom]);
             }
-            if (Tiles[X, __Y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
+            if (Tiles[X, y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
                 True(ref ts.tp.term_2[ts.tp.x_Middle, ts.tp.y_Bottom]);
             }
-            if (Tiles[ts.tp.loop.x_Right._1, __Y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
+            if (Tiles[ts.tp.loop.x_Right._1, y, Depth].id.Inside_Equal(_Tile.id.candy_Land.cake.bread.orange_B, _Tile.id.candy_Land.cake.bread.pink_A)) {
                 True(ref ts.tp.term_2[ts.tp.x_Right, ts.tp.y_Bottom]);
             }
         }

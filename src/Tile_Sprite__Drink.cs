@@ -146,8 +146,8 @@ public class Tile_Sprite__Drink : MyBehaviour
         {
             // Slot callers pass X = Y = 0 and Step = 1, so an inventory icon takes its frame from
             // those fixed values and not from any position on the map.
-            int nature_Animation_Type = ts._nature_Object.Flower__Step(X, Y, Step);
-            ts._Sprite_Refresh(nature_Animation_Type, i);
+            int Sprite__Step = ts._nature_Object.Flower__Step(X, Y, Step);
+            ts._Sprite_Refresh(Sprite__Step, i);
         }
         else ts._Sprite_Refresh(0, i);
     }

@@ -1217,12 +1217,12 @@ public class Tile_Sprite__Factory : MyBehaviour
     /// If the left and right flags equal the two given values, adds the suffixes to sprites 0 and 1
     /// and returns true; otherwise changes nothing.
     /// </summary>
-    private bool Term__Wheel__Tank__Set__Left_Right(bool Bool_1, bool Bool_2, string String_1, string String_2)
-    {   if (ts.tp.term[ts.tp.x_Left] == Bool_1 && ts.tp.term[ts.tp.x_Right] == Bool_2)
+    private bool Term__Wheel__Tank__Set__Left_Right(bool Is_Left, bool Is_Right, string String_Left, string String_Right)
+    {   if (ts.tp.term[ts.tp.x_Left] == Is_Left && ts.tp.term[ts.tp.x_Right] == Is_Right)
         {   int _Index = 0;
-            ts._String_Add(  String_1, _Index);
+            ts._String_Add(  String_Left, _Index);
             _Index ++;
-            ts._String_Add(  String_2, _Index);
+            ts._String_Add(  String_Right, _Index);
             _Index ++;
             return true;
         }
@@ -1254,8 +1254,8 @@ public class Tile_Sprite__Factory : MyBehaviour
         Wheel__Tank__Small__Toggle(X, Y, Depth,             Tiles[X, Y, Depth].toggle.state);
     }
     /// <summary>
-    /// State 1 moves objects right and state 2 moves them left. Other states leave the flags as
-    /// they are.
+    /// State 1 moves objects right and state 2 moves them left. State 0 clears the flags; higher
+    /// states leave them as they are.
     /// </summary>
     private void Wheel__Tank__Small__Toggle(int X, int Y, int Depth, int Toggle_State)
     {   if      (Toggle_State == 0) Falses(ref mag.tile.tiles[X, Y, Depth].interacts);

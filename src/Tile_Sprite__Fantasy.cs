@@ -141,8 +141,8 @@ public class Tile_Sprite__Fantasy : MyBehaviour {
 		// sprite itself.
 		ts._Sprite_Color (_Palette.white, i);
 		i++;
-		// Layer 1 takes two colours. Judging by the two-colour calls, one tints the main area and
-		// one the trim. Red and orange B are listed for both metals. Every other colour exists
+		// Layers 1 and 2, back and front, take one colour each.
+		// Red and orange B are listed for both metals. Every other colour exists
 		// only as silver, so those are compared against silver ids alone.
 		if(Id == _Tile.id.fantasy.treasure_Box.silver.brown_B) {
 			ts._Sprite_Color (_Palette._brown.b._2_75, _Palette._brown.b._1, i);
@@ -1696,8 +1696,7 @@ public class Tile_Sprite__Fantasy : MyBehaviour {
 	/// </summary>
 	void Flag__Standard__Collider_ (int X, int Y, int Depth, int Id, int Collider) {
 		for(int J = 0; J < _Tile.tiles[Id].size.width; J++) {
-			int x = X + J;
-			mag.tile.Collider__Set (x, Y, Depth, Collider);
+			mag.tile.Collider__Set (X + J, Y, Depth, Collider);
 		}
 	}
 

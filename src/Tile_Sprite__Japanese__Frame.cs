@@ -235,7 +235,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     void Brick_Base__Plane__Check(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int Id, int Id_Plane, int Id_Slope_Left, int Id_Slope_Right, int Id_Stair_Left, int Id_Stair_Right)
     {
         int id1 = 0;
-        int id2 = 0;
+        int Depth_Slope = 0;
         int id3 = 0;
 
         // The upward check is skipped entirely at the world's vertical edge, so the top flag stays
@@ -249,8 +249,8 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
                 True(ref ts.tp.term[ts.tp.y_Top]);
             }
 
-            Set(ref id2, _Tile.tiles[Id_Slope_Left].depth);
-            Set(ref id3, Tiles[X, y, id2].id);
+            Set(ref Depth_Slope, _Tile.tiles[Id_Slope_Left].depth);
+            Set(ref id3, Tiles[X, y, Depth_Slope].id);
             if (id3 == Id_Slope_Left || id3 == Id_Slope_Right || id3 == Id_Stair_Left || id3 == Id_Stair_Right)
             {
                 True(ref ts.tp.term[ts.tp.y_Top]);
@@ -265,8 +265,8 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
 
         // A left neighbour joins only if it is a plane or a slope or stair facing left. A
         // right-facing slope beside it leaves the edge open.
-        Set(ref id2, _Tile.tiles[Id_Slope_Left].depth);
-        Set(ref id3, Tiles[ts.tp.loop.x_Left._1, Y, id2].id);
+        Set(ref Depth_Slope, _Tile.tiles[Id_Slope_Left].depth);
+        Set(ref id3, Tiles[ts.tp.loop.x_Left._1, Y, Depth_Slope].id);
         if (id1 == Id_Plane || id3 == Id_Slope_Left || id3 == Id_Stair_Left)
         {
             True(ref ts.tp.term[ts.tp.x_Left]);
@@ -274,9 +274,9 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
 
         Set(ref id1, Tiles[ts.tp.loop.x_Right._1, Y, Depth].id);
 
-        // id2 still holds the slope depth from the left check, so the right side is read at the
+        // Depth_Slope still holds the slope depth from the left check, so the right side is read at the
         // same layer.
-        Set(ref id3, Tiles[ts.tp.loop.x_Right._1, Y, id2].id);
+        Set(ref id3, Tiles[ts.tp.loop.x_Right._1, Y, Depth_Slope].id);
         if (id1 == Id_Plane || id3 == Id_Slope_Right || id3 == Id_Stair_Right)
         {
             True(ref ts.tp.term[ts.tp.x_Right]);
@@ -1227,8 +1227,8 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         int y = ts.Y__Bottom(Y, Id_Plane);
         if (mag.tile.Inside__World__Y(y))
         {
-            int id_Depth = _Tile.tiles[Id_Plane].depth;
-            if (Tiles[X, y, id_Depth].id == Id_Plane)
+            int depth_Plane = _Tile.tiles[Id_Plane].depth;
+            if (Tiles[X, y, depth_Plane].id == Id_Plane)
             {
                 True(ref ts.tp.term[ts.tp.y_Bottom]);
             }
@@ -1322,17 +1322,17 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         int y = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y))
         {
-            int id_Depth = _Tile.tiles[Id_Plane].depth;
+            int depth_Plane = _Tile.tiles[Id_Plane].depth;
             // Reads the neighbour on this row at the plane's depth before looking above it.
             // Without a plane beside it, the slope stays uncovered.
-            int id_Loop = Tiles[ts.tp.loop.x_Right._1, Y, id_Depth].id;
+            int id_Loop = Tiles[ts.tp.loop.x_Right._1, Y, depth_Plane].id;
 
             if (id_Loop == Id_Plane)
             {
-                id_Loop = Tiles[ts.tp.loop.x_Right._1, y, id_Depth].id;
+                id_Loop = Tiles[ts.tp.loop.x_Right._1, y, depth_Plane].id;
 
-                int id_Depth_2 = _Tile.tiles[Id_Slope_Right].depth;
-                int id_2 = Tiles[ts.tp.loop.x_Right._1, y, id_Depth_2].id;
+                int depth_Slope = _Tile.tiles[Id_Slope_Right].depth;
+                int id_2 = Tiles[ts.tp.loop.x_Right._1, y, depth_Slope].id;
 
                 if (id_Loop == Id_Plane || id_2 == Id || id_2 == Id_Slope_Right)
                 {
@@ -1387,15 +1387,15 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         int y = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y))
         {
-            int id_Depth = _Tile.tiles[Id_Plane].depth;
-            int id_Loop = Tiles[ts.tp.loop.x_Left._1, Y, id_Depth].id;
+            int depth_Plane = _Tile.tiles[Id_Plane].depth;
+            int id_Loop = Tiles[ts.tp.loop.x_Left._1, Y, depth_Plane].id;
 
             if (id_Loop == Id_Plane)
             {
-                id_Loop = Tiles[ts.tp.loop.x_Left._1, y, id_Depth].id;
+                id_Loop = Tiles[ts.tp.loop.x_Left._1, y, depth_Plane].id;
 
-                int id_Depth_2 = _Tile.tiles[Id_Slope_Left].depth;
-                int id_2 = Tiles[ts.tp.loop.x_Left._1, y, id_Depth_2].id;
+                int depth_Slope = _Tile.tiles[Id_Slope_Left].depth;
+                int id_2 = Tiles[ts.tp.loop.x_Left._1, y, depth_Slope].id;
 
                 if (id_Loop == Id_Plane || id_2 == Id || id_2 == Id_Slope_Left)
                 {
@@ -1687,7 +1687,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         // Sprite_Multi_Depth runs before the suffixes, so it sees the base name only.
         ts.Sprite_Multi_Depth(2);
 
-        bool term = true;
+        bool is_Top_Open = true;
         if (!ts.tp.term[ts.tp.y_Top] && !ts.tp.term[ts.tp.y_Bottom])
         {
             ts._Strings_Add(str_Single);
@@ -1695,7 +1695,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         else if (ts.tp.term[ts.tp.y_Top] && ts.tp.term[ts.tp.y_Bottom])
         {
             ts._Strings_Add(str_Middle);
-            False(ref term);
+            False(ref is_Top_Open);
         }
         else if (!ts.tp.term[ts.tp.y_Top] && ts.tp.term[ts.tp.y_Bottom])
         {
@@ -1704,12 +1704,12 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         else if (ts.tp.term[ts.tp.y_Top] && !ts.tp.term[ts.tp.y_Bottom])
         {
             ts._Strings_Add(str_Bottom);
-            False(ref term);
+            False(ref is_Top_Open);
         }
 
-        // term false means a piece sits above this one, which is the only case where a slope
+        // is_Top_Open false means a piece sits above this one, which is the only case where a slope
         // corner can join here.
-        if (!term)
+        if (!is_Top_Open)
         {
             if (ts.tp.term[ts.tp.slope_Left])
             {
@@ -2503,7 +2503,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     /// </summary>
     public void Jinja__Stone_Light__Slot(int Id)
     {
-        Jinja__Stone_Light__Set(Id, 1, 1);
+        Jinja__Stone_Light__Set(Id, on, 1);
     }
 
     /// <summary>
@@ -2527,7 +2527,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
             Sprite_Refresh(ref ts.tp.sprites[3], ts.tp.sprite_Names[3], Animation_Step);
         }
 
-        // Off uses the same stone colours as step 2. When on, step 1 is slightly darker, so the
+        // Off uses the same stone colours as step 2. When on, step 1 is slightly lighter, so the
         // stone flickers with the flame.
         if (Toggle_State == off)
         {
@@ -2545,15 +2545,15 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         if (Toggle_State == on)
         {
             // Fire colouring starts at piece 2, the fire back.
-            int tp_N_Id = 2;
+            int sprite_Index = 2;
 
             if (Id == _Tile.id.japanese.frame.jinja.stone_Light.grey.orange)
             {
-                ts._nature_Element.Fire__Color(Animation_Step, ts._nature_Element._fire.id.yellow, tp_N_Id);
+                ts._nature_Element.Fire__Color(Animation_Step, ts._nature_Element._fire.id.yellow, sprite_Index);
             }
             else if (Id == _Tile.id.japanese.frame.jinja.stone_Light.grey.blue)
             {
-                ts._nature_Element.Fire__Color(Animation_Step, ts._nature_Element._fire.id.blue, tp_N_Id);
+                ts._nature_Element.Fire__Color(Animation_Step, ts._nature_Element._fire.id.blue, sprite_Index);
             }
         }
     }
@@ -3195,7 +3195,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     /// <summary>
     /// Either piece of set 1 joins sideways, so top and bottom rows share one horizontal check.
     /// </summary>
-    void Festival_Platform__1__Top__Check__Horizontal(Tile__Manager.Tile[,,] Tiles,
+    void Festival_Platform__1__Check__Horizontal(Tile__Manager.Tile[,,] Tiles,
             int Depth, int X, int Y, int Id)
     {
         ts.Horizontal__Loop__Tile(X, Id);
@@ -3237,7 +3237,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     void Festival_Platform__1__Top__Check(Tile__Manager.Tile[,,] Tiles,
             int Depth, int X, int Y, int Id)
     {
-        Festival_Platform__1__Top__Check__Horizontal(Tiles, Depth, X, Y, Id);
+        Festival_Platform__1__Check__Horizontal(Tiles, Depth, X, Y, Id);
 
         int y = ts.Y__Bottom(Y, Id);
         if (mag.tile.Inside__World__Y(y))
@@ -3279,7 +3279,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     void Festival_Platform__1__Bottom__Check(Tile__Manager.Tile[,,] Tiles,
             int Depth, int X, int Y, int Id)
     {
-        Festival_Platform__1__Top__Check__Horizontal(Tiles, Depth, X, Y, Id);
+        Festival_Platform__1__Check__Horizontal(Tiles, Depth, X, Y, Id);
 
         int y = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y))
@@ -3315,7 +3315,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     /// <summary>
     /// Same rules as set 1, for set 2; the two sets never join each other.
     /// </summary>
-    void Festival_Platform__2__Top__Check__Horizontal(Tile__Manager.Tile[,,] Tiles,
+    void Festival_Platform__2__Check__Horizontal(Tile__Manager.Tile[,,] Tiles,
             int Depth, int X, int Y, int Id)
     {
         ts.Horizontal__Loop__Tile(X, Id);
@@ -3354,7 +3354,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     void Festival_Platform__2__Top__Check(Tile__Manager.Tile[,,] Tiles,
             int Depth, int X, int Y, int Id)
     {
-        Festival_Platform__2__Top__Check__Horizontal(Tiles, Depth, X, Y, Id);
+        Festival_Platform__2__Check__Horizontal(Tiles, Depth, X, Y, Id);
 
         int y = ts.Y__Bottom(Y, Id);
         if (mag.tile.Inside__World__Y(y))
@@ -3392,7 +3392,7 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
     void Festival_Platform__2__Bottom__Check(Tile__Manager.Tile[,,] Tiles,
             int Depth, int X, int Y, int Id)
     {
-        Festival_Platform__2__Top__Check__Horizontal(Tiles, Depth, X, Y, Id);
+        Festival_Platform__2__Check__Horizontal(Tiles, Depth, X, Y, Id);
 
         int y = ts.Y__Top(Y, Id);
         if (mag.tile.Inside__World__Y(y))

@@ -679,7 +679,7 @@ public class Tile_Sprite__Japanese__Object : MyBehaviour
         int Animation_Step = 1
     ) {
         // Three sprites: 0 candle, 1 candle flame, 2 body, the last carrying the colour or
-        // red-white suffix. Index 1 is the one whose name gets the suffix.
+        // red-white suffix. Every name from index 1 on gets the suffix.
         ts.Tile_Reset_Multi(Id, 3, _lantern.sprite_Name + str_Standard, true);
         // 台
         int sprite_Index = 1;
@@ -698,7 +698,7 @@ public class Tile_Sprite__Japanese__Object : MyBehaviour
         }
         else {
             // While lit, the candle alternates between its two colour sets on every animation
-            // step: odd steps give 1, the brighter set, and even steps give 0, the dimmer set.
+            // step: odd steps give 1, the darker set, and even steps give 0, the lighter set.
             // When unlit it is fixed on set 1.
             Lantern__Standard__Color(Id, Animation_Step % 2);
         }
@@ -1498,16 +1498,15 @@ public class Tile_Sprite__Japanese__Object : MyBehaviour
         ts.Same__Container(4);
         // 状態
         int sprite_Index = 0;
-        // Four neighbour flags are packed into tp.term at indices 0..3. Note the naming crossover:
-        // the tiles to the right are recorded in the _Left slots and those to the left in the
-        // _Right slots, and the head/body/tail choice below relies on that mapping.
-        int _Left_1  = sprite_Index;
-        sprite_Index += 1;
-        int _Left_2     = sprite_Index;
-        sprite_Index += 1;
+        // Four neighbour flags are packed into tp.term at indices 0..3: the tiles to the right are
+        // recorded in the _Right slots and those to the left in the _Left slots.
         int _Right_1  = sprite_Index;
         sprite_Index += 1;
         int _Right_2     = sprite_Index;
+        sprite_Index += 1;
+        int _Left_1  = sprite_Index;
+        sprite_Index += 1;
+        int _Left_2     = sprite_Index;
         sprite_Index += 1;
         // Loops the horizontal neighbour columns so carp chains continue across the map's wrapping
         // edge; both the first and second neighbour on each side are read.
@@ -1517,30 +1516,30 @@ public class Tile_Sprite__Japanese__Object : MyBehaviour
         // left carp only left ones, so two facing carp side by side stay separate heads.
         if (Term__Flag_Carp__Carp__Right(Id) == true) {
             if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Right._1, Y, Depth].id) == true) {
-                True(ref ts.tp.term[_Left_1]);
-            }
-            if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Right._2, Y, Depth].id) == true) {
-                True(ref ts.tp.term[_Left_2]);
-            }
-            if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Left._1, Y, Depth].id) == true) {
                 True(ref ts.tp.term[_Right_1]);
             }
-            if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Left._2, Y, Depth].id) == true) {
+            if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Right._2, Y, Depth].id) == true) {
                 True(ref ts.tp.term[_Right_2]);
+            }
+            if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Left._1, Y, Depth].id) == true) {
+                True(ref ts.tp.term[_Left_1]);
+            }
+            if (Term__Flag_Carp__Carp__Right(Tiles[ts.tp.loop.x_Left._2, Y, Depth].id) == true) {
+                True(ref ts.tp.term[_Left_2]);
             }
         }
         else if (Term__Flag_Carp__Carp__Left(Id) == true) {
             if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Right._1, Y, Depth].id) == true) {
-                True(ref ts.tp.term[_Left_1]);
-            }
-            if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Right._2, Y, Depth].id) == true) {
-                True(ref ts.tp.term[_Left_2]);
-            }
-            if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Left._1, Y, Depth].id) == true) {
                 True(ref ts.tp.term[_Right_1]);
             }
-            if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Left._2, Y, Depth].id) == true) {
+            if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Right._2, Y, Depth].id) == true) {
                 True(ref ts.tp.term[_Right_2]);
+            }
+            if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Left._1, Y, Depth].id) == true) {
+                True(ref ts.tp.term[_Left_1]);
+            }
+            if (Term__Flag_Carp__Carp__Left(Tiles[ts.tp.loop.x_Left._2, Y, Depth].id) == true) {
+                True(ref ts.tp.term[_Left_2]);
             }
         }
         ts.Tile_Reset_Multi(Id, 1, _flag_Carp.sprite_Name.carp, false);
@@ -1572,43 +1571,16 @@ public class Tile_Sprite__Japanese__Object : MyBehaviour
         // 形態
         if (Term__Flag_Carp__Carp__Right(Id) == true) {
             // For a right carp, no neighbour on either side gives a lone head; a neighbour only on
-            // the _Left side gives a head joined to its body; neighbours on both sides give a
-            // body, which is Start when the second slot on the _Right side is empty and Middle
-            // otherwise; a neighbour only on the _Right side gives the tail.
-            if (ts.tp.term[_Right_1] == false && ts.tp.term[_Left_1] == false) {
-                ts._String_Add(str_Head + str_Single, 0);
-                Flag_Carp__Carp__Right__Head();
-            }
-            else if (ts.tp.term[_Right_1] == false && ts.tp.term[_Left_1] == true) {
-                ts._String_Add(str_Head + str_Joint, 0);
-                Flag_Carp__Carp__Right__Head();
-            }
-            else if (ts.tp.term[_Right_1] == true && ts.tp.term[_Left_1] == true) {
-                ts._String_Add(str_Body, 0);
-                if (ts.tp.term[_Right_2] == false) {
-                    ts._String_Add(str_Start, 0);
-                }
-                else {
-                    ts._String_Add(str_Middle, 0);
-                }
-                ts._Sprite_Refresh(ts.animation.types[ts.animation._id.cup_Hot].step, 0);
-            }
-            else if (ts.tp.term[_Right_1] == true && ts.tp.term[_Left_1] == false) {
-                ts._String_Add(str_Tail, 0);
-                ts._Sprite_Refresh(ts.animation.types[ts.animation._id.cup_Hot].step, 0);
-            }
-        }
-        else if (Term__Flag_Carp__Carp__Left(Id) == true) {
-            // A left carp is mirrored horizontally and reads the same four flags with the sides
-            // swapped, so head, body and tail come out in mirror order.
-            ScaleSetX(ts.tp.objs[0], -1f);
+            // the _Right side gives a head joined to its body; neighbours on both sides give a
+            // body, which is Start when the second slot on the _Left side is empty and Middle
+            // otherwise; a neighbour only on the _Left side gives the tail.
             if (ts.tp.term[_Left_1] == false && ts.tp.term[_Right_1] == false) {
                 ts._String_Add(str_Head + str_Single, 0);
-                Flag_Carp__Carp__Left__Head();
+                Flag_Carp__Carp__Right__Head();
             }
             else if (ts.tp.term[_Left_1] == false && ts.tp.term[_Right_1] == true) {
                 ts._String_Add(str_Head + str_Joint, 0);
-                Flag_Carp__Carp__Left__Head();
+                Flag_Carp__Carp__Right__Head();
             }
             else if (ts.tp.term[_Left_1] == true && ts.tp.term[_Right_1] == true) {
                 ts._String_Add(str_Body, 0);
@@ -1618,9 +1590,36 @@ public class Tile_Sprite__Japanese__Object : MyBehaviour
                 else {
                     ts._String_Add(str_Middle, 0);
                 }
-                Flag_Carp__Carp__Left__Body();
+                ts._Sprite_Refresh(ts.animation.types[ts.animation._id.cup_Hot].step, 0);
             }
             else if (ts.tp.term[_Left_1] == true && ts.tp.term[_Right_1] == false) {
+                ts._String_Add(str_Tail, 0);
+                ts._Sprite_Refresh(ts.animation.types[ts.animation._id.cup_Hot].step, 0);
+            }
+        }
+        else if (Term__Flag_Carp__Carp__Left(Id) == true) {
+            // A left carp is mirrored horizontally and reads the same four flags with the sides
+            // swapped, so head, body and tail come out in mirror order.
+            ScaleSetX(ts.tp.objs[0], -1f);
+            if (ts.tp.term[_Right_1] == false && ts.tp.term[_Left_1] == false) {
+                ts._String_Add(str_Head + str_Single, 0);
+                Flag_Carp__Carp__Left__Head();
+            }
+            else if (ts.tp.term[_Right_1] == false && ts.tp.term[_Left_1] == true) {
+                ts._String_Add(str_Head + str_Joint, 0);
+                Flag_Carp__Carp__Left__Head();
+            }
+            else if (ts.tp.term[_Right_1] == true && ts.tp.term[_Left_1] == true) {
+                ts._String_Add(str_Body, 0);
+                if (ts.tp.term[_Right_2] == false) {
+                    ts._String_Add(str_Start, 0);
+                }
+                else {
+                    ts._String_Add(str_Middle, 0);
+                }
+                Flag_Carp__Carp__Left__Body();
+            }
+            else if (ts.tp.term[_Right_1] == true && ts.tp.term[_Left_1] == false) {
                 ts._String_Add(str_Tail, 0);
                 Flag_Carp__Carp__Left__Body();
             }

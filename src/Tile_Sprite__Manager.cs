@@ -76,21 +76,21 @@ public class Tile_Sprite__Manager : MyBehaviour {
 		// Shadow
 		public int shadow_Depth;
 
+		public float shadow_Float;
+
+		// Loop
 		/// <summary>
 		/// Holds wrapped world column numbers for horizontal neighbours. Values have already passed
 		/// through Loop against the world width.
 		/// </summary>
-		public float shadow_Float;
-
-		// Loop
 		public Loop loop = new Loop (); public class Loop {
+
+			public int x;
 
 			/// <summary>
 			/// _1 holds the neighbour one tile width away, set by the Check_Same_*_Loop methods. _2
 			/// holds the column two cells away, set by Horizontal__Loop__2.
 			/// </summary>
-			public int x;
-
 			public X_Left x_Left = new X_Left (); public class X_Left {
 
 				public int _1, _2;

@@ -587,7 +587,7 @@ public class Tile_Sprite__Nature__Animal : MyBehaviour
 
     public void Crab(int Id)
     {
-        // The crab uses the same three-layer layout as the sparrow: body back, body front, then
+        // The crab uses the same three-layer layout as the fish: body back, body front, then
         // eyes on layer 2.
         ts.Tile_Reset_Multi(Id, 3, _crab.sprite_Name, false);
 

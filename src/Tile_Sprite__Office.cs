@@ -151,8 +151,8 @@ public class Tile_Sprite__Office : MyBehaviour {
             return false;
     }
     /// <summary>
-    /// Builds a three-sprite chair: the first sprite is always coloured dark grey, the second gets
-    /// the colour pair of the chair's colour.
+    /// Builds a three-sprite chair: the first sprite is always coloured dark grey, the second and
+    /// third get the colour pair of the chair's colour.
     /// </summary>
     public void Chair(int Id) {
         ts.Tile_Reset_Multi(Id, 3, _chair.sprite_Name);
@@ -172,7 +172,7 @@ public class Tile_Sprite__Office : MyBehaviour {
         // coloured part.
         Zero(ref i);
         ts._Sprite_Color(_Palette._grey._85,                                    i);    i++;
-        // A chair id that fails every colour check keeps the second sprite uncoloured.
+        // A chair id that fails every colour check keeps the second and third sprites uncoloured.
         if      (Term__Chair__Color__Grey(   Id)) ts._Sprite_Color(_Palette._grey.    _55,     _Palette._grey.     _45,    i);
         else if (Term__Chair__Color__Red(    Id)) ts._Sprite_Color(_Palette._red.       _2_5,    _Palette._red.      _2,     i);
         else if (Term__Chair__Color__Orange_B(Id))ts._Sprite_Color(_Palette._orange.  b._2_75,     _Palette._orange. b._2,    i);
@@ -219,7 +219,7 @@ public class Tile_Sprite__Office : MyBehaviour {
     /// Two sprites per tube; only sprite 1 gets a colour suffix, and when switched off it always
     /// takes the white suffix, so off tubes look the same whatever their colour.
     /// </summary>
-    void Light_Tube__Set(int Id, int Step = 1) {
+    void Light_Tube__Set(int Id, int Step = on) {
         ts.Tile_Reset_Multi(Id, 2, _light_Tube.sprite_Name, true);
         
         int s = 1;
@@ -240,27 +240,27 @@ public class Tile_Sprite__Office : MyBehaviour {
     /// Depth_1 and Depth_2 are sprite indices: closed blinds pass 0 then 1, open blinds pass 1 then
     /// 0, so the two colours land on swapped sprites in the two states.
     /// </summary>
-    void Term__Blinds__Color(int Id, int Depth_1, int Depth_2) {
+    void Blinds__Color(int Id, int Depth_1, int Depth_2) {
         // An id that matches no colour here leaves both sprites uncoloured.
-        if      (Term__Blinds__Color__White(      Id)) Term__Blinds__Color__Set(_Palette._grey.    _30,    _Palette.white,          Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Grey(       Id)) Term__Blinds__Color__Set(_Palette._grey.    _50,    _Palette._grey.    _25,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Brown_B_Light( Id))  Term__Blinds__Color__Set(_Palette._brown. b._2,     _Palette._brown.   b._1,    Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Brown_B_Middle(Id))  Term__Blinds__Color__Set(_Palette._brown. b._2_75 , _Palette._brown.   b._1_75,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Brown_B_Dark(  Id))  Term__Blinds__Color__Set(_Palette._brown. b._3_75 , _Palette._brown.   b._2_75,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Red(        Id)) Term__Blinds__Color__Set(_Palette._red.       _2_5,   _Palette._red.       _2,     Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Orange_A(   Id)) Term__Blinds__Color__Set(_Palette._orange.  a._2_75 , _Palette._orange.  a._2,    Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Orange_B(   Id)) Term__Blinds__Color__Set(_Palette._orange.  b._3    , _Palette._orange.  b._2,    Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Yellow(     Id)) Term__Blinds__Color__Set(_Palette._yellow.    _3    , _Palette._yellow.    _0_5,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Green_A(    Id)) Term__Blinds__Color__Set(_Palette._green.   a._3    , _Palette._green.   a._2,    Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Green_B(    Id)) Term__Blinds__Color__Set(_Palette._green.   b._2_75 , _Palette._green.   b._2_25,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Greenblue(  Id)) Term__Blinds__Color__Set(_Palette._greenblue.   _2    , _Palette._greenblue.   _1_5,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Blue_A(     Id)) Term__Blinds__Color__Set(_Palette._blue.    a._1_5  , _Palette._blue.    a._1  ,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Blue_B(     Id)) Term__Blinds__Color__Set(_Palette._blue.    b._2    , _Palette._blue.    b._1_25, Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Purple_A(   Id)) Term__Blinds__Color__Set(_Palette._purple.  a._1_25 , _Palette._purple.  a._0_75, Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Pink_A(     Id)) Term__Blinds__Color__Set(_Palette._pink.    a._1_75 , _Palette._pink.    a._1  ,  Depth_1, Depth_2);
-        else if (Term__Blinds__Color__Black(      Id)) Term__Blinds__Color__Set(_Palette._grey.    _85,    _Palette._grey.    _75,  Depth_1, Depth_2);
+        if      (Term__Blinds__Color__White(      Id)) Blinds__Color__Set(_Palette._grey.    _30,    _Palette.white,          Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Grey(       Id)) Blinds__Color__Set(_Palette._grey.    _50,    _Palette._grey.    _25,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Brown_B_Light( Id))  Blinds__Color__Set(_Palette._brown. b._2,     _Palette._brown.   b._1,    Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Brown_B_Middle(Id))  Blinds__Color__Set(_Palette._brown. b._2_75 , _Palette._brown.   b._1_75,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Brown_B_Dark(  Id))  Blinds__Color__Set(_Palette._brown. b._3_75 , _Palette._brown.   b._2_75,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Red(        Id)) Blinds__Color__Set(_Palette._red.       _2_5,   _Palette._red.       _2,     Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Orange_A(   Id)) Blinds__Color__Set(_Palette._orange.  a._2_75 , _Palette._orange.  a._2,    Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Orange_B(   Id)) Blinds__Color__Set(_Palette._orange.  b._3    , _Palette._orange.  b._2,    Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Yellow(     Id)) Blinds__Color__Set(_Palette._yellow.    _3    , _Palette._yellow.    _0_5,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Green_A(    Id)) Blinds__Color__Set(_Palette._green.   a._3    , _Palette._green.   a._2,    Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Green_B(    Id)) Blinds__Color__Set(_Palette._green.   b._2_75 , _Palette._green.   b._2_25,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Greenblue(  Id)) Blinds__Color__Set(_Palette._greenblue.   _2    , _Palette._greenblue.   _1_5,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Blue_A(     Id)) Blinds__Color__Set(_Palette._blue.    a._1_5  , _Palette._blue.    a._1  ,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Blue_B(     Id)) Blinds__Color__Set(_Palette._blue.    b._2    , _Palette._blue.    b._1_25, Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Purple_A(   Id)) Blinds__Color__Set(_Palette._purple.  a._1_25 , _Palette._purple.  a._0_75, Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Pink_A(     Id)) Blinds__Color__Set(_Palette._pink.    a._1_75 , _Palette._pink.    a._1  ,  Depth_1, Depth_2);
+        else if (Term__Blinds__Color__Black(      Id)) Blinds__Color__Set(_Palette._grey.    _85,    _Palette._grey.    _75,  Depth_1, Depth_2);
     }
-    void Term__Blinds__Color__Set(Color Color_1, Color Color_2, int Depth_1, int Depth_2) {
+    void Blinds__Color__Set(Color Color_1, Color Color_2, int Depth_1, int Depth_2) {
         Sprite_Color(ref ts.tp.sprites[Depth_1], Color_1);
         Sprite_Color(ref ts.tp.sprites[Depth_2], Color_2);
     }
@@ -376,7 +376,7 @@ public class Tile_Sprite__Office : MyBehaviour {
         ts._Sprites_Refresh();
         // Colour is applied after the refresh, since the refresh reassigns the sprites being
         // coloured.
-        Term__Blinds__Color(Id, 0, 1);
+        Blinds__Color(Id, 0, 1);
     }
 
     public bool Term__Blinds__Open(int Id) {
@@ -416,9 +416,9 @@ public class Tile_Sprite__Office : MyBehaviour {
         ts.name.Direction_Vertical(  ref ts.tp.sprite_Names[s]);
         
         ts._Sprites_Refresh();
-        // Indices are swapped relative to closed blinds so the first colour of the pair still
+        // Indices are swapped relative to closed blinds so the second colour of the pair still
         // lands on the joined piece.
-        Term__Blinds__Color(Id, 1, 0);
+        Blinds__Color(Id, 1, 0);
     }
 
     public class _Water_Bucket {

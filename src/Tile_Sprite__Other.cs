@@ -124,8 +124,8 @@ public class Tile_Sprite__Other : MyBehaviour
             // For state 2 the step runs backwards from step_Max. Example: step_Max 8 and current
             // step 3 gives 8 - (3 - 1) = 6, so the roller plays in reverse while keeping the same
             // phase.
-            int a = ts.animation.barber_Roller.step_Max - (ts.animation.types[ts.animation._id.barber_Roller].step - 1);
-            Set(ref ts.tp.step, a);
+            int Step__Reverse = ts.animation.barber_Roller.step_Max - (ts.animation.types[ts.animation._id.barber_Roller].step - 1);
+            Set(ref ts.tp.step, Step__Reverse);
         }
 
         Barber_Roller_Set(Id, ts.tp.step);

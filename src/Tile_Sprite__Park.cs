@@ -175,9 +175,7 @@ public class Tile_Sprite__Park : MyBehaviour {
 			ts.Sprite_Multi_Horizontal(Id , 2 , sprite , 0);
 
 
-			// Bench IDs that are not listed here, such as the plank white variants, keep the
-			// colours Sprite_Multi_Horizontal set. The C variants swap the frame and seat shades
-			// compared with B.
+			// The C variants swap the frame and seat shades compared with B.
 			if(Id == _Tile.id.park.bench.standard.a.brown_B_Light)
 				ts._Sprite_Color(_Palette._brown.b._2_75 , _Palette._brown.b._1_75 , 0);
 
@@ -314,24 +312,24 @@ public class Tile_Sprite__Park : MyBehaviour {
 			Active(ref Tiles[X , Y , Depth].effect , ts.effect.Term__Light__Tile_Effect(Y));
 
 			// The toggle state selects between the lit and unlit palette. A slot preview always
-			// passes 1, which shows the lit look unless 1 equals off.
+			// passes on, which shows the lit look.
 			Lamp__Set(Id , Tiles[X , Y , Depth].toggle.state);
 		}
 
 		public void Lamp__Slot(int Id){
 
-			Lamp__Set(Id , 1);
+			Lamp__Set(Id , on);
 		}
 
 
-		void Lamp__Set(int Id , int Step = 1){
+		void Lamp__Set(int Id , int Toggle_State = on){
 
 			ts.Sprite_Multi(Id , 3 , _lamp.sprite_Name , 0);
 
 
 			// Layer 0 is the post and layer 1 is the lamp head. The post is darker when the lamp
 			// is off.
-			if(Step == off)
+			if(Toggle_State == off)
 				ts._Sprite_Color(_Palette._grey._85 , 0);
 
 			else
@@ -339,7 +337,7 @@ public class Tile_Sprite__Park : MyBehaviour {
 
 
 
-			if(Step == off){
+			if(Toggle_State == off){
 
 				if(Term__Lamp__White(Id))
 					ts._Sprite_Color(_Palette._grey._30 , _Palette._grey._50 , 1);
@@ -393,9 +391,9 @@ public class Tile_Sprite__Park : MyBehaviour {
 
 			// The lower-neighbour flag is set here only when the tile below is a swing. It relies
 			// on the earlier vertical slot call to have cleared it first.
-			int yy = ts.Y__Bottom(Y , Id);
-			if(mag.tile.Inside__World__Y(yy))
-				if(Term__Swing(Tiles[X , yy , Depth].id))
+			int Y_Bottom = ts.Y__Bottom(Y , Id);
+			if(mag.tile.Inside__World__Y(Y_Bottom))
+				if(Term__Swing(Tiles[X , Y_Bottom , Depth].id))
 					True(ref ts.tp.term[ts.tp.y_Bottom]);
 
 
@@ -451,34 +449,32 @@ public class Tile_Sprite__Park : MyBehaviour {
 				ts._String_Add(str_Bottom , modify_0);
 
 
-				int modify_1 = 0;
+				int Rope_Step = 0;
 
 				// Steps 0 to 17 form one sway cycle, with steps 0 and 9 at the rest position. The
 				// rope sprite variant goes from 1 at rest up to 5 at the widest swing, mirrored
 				// around steps 4 and 5 and around steps 13 and 14.
 				if(Step == 0 || Step == 9)
-					Set(ref modify_1 , 1);
+					Set(ref Rope_Step , 1);
 
 				else if(Step == 1 || Step == 8 || Step == 10 || Step == 17)
-					Set(ref modify_1 , 2);
+					Set(ref Rope_Step , 2);
 
 				else if(Step == 2 || Step == 7 || Step == 11 || Step == 16)
-					Set(ref modify_1 , 3);
+					Set(ref Rope_Step , 3);
 
 				else if(Step == 3 || Step == 6 || Step == 12 || Step == 15)
-					Set(ref modify_1 , 4);
+					Set(ref Rope_Step , 4);
 
 				else if(Step == 4 || Step == 5 || Step == 13 || Step == 14)
-					Set(ref modify_1 , 5);
+					Set(ref Rope_Step , 5);
 
 
 				// Refreshing the rope advances modify_0 to 1, so the suffix, offset and colour
 				// that follow apply to the seat piece.
-				ts._Sprite_Refresh(modify_1 , modify_0);	modify_0++;
+				ts._Sprite_Refresh(Rope_Step , modify_0);	modify_0++;
 
 
-
-				int sign = 0;
 
 				// Steps 2 to 7 lean back and steps 11 to 16 lean forward. Suffix 2 is used only at
 				// the extremes, and the remaining steps use the middle seat.
@@ -500,7 +496,7 @@ public class Tile_Sprite__Park : MyBehaviour {
 
 				// The seat piece always refreshes with frame 0. Only its name suffix and position
 				// change with the step.
-				ts._Sprite_Refresh(sign , modify_0);
+				ts._Sprite_Refresh(0 , modify_0);
 
 
 
@@ -787,7 +783,7 @@ public class Tile_Sprite__Park : MyBehaviour {
 			// sprite with no rotation applied.
 			One(ref ts.tp.step);
 
-			if(Tiles[X , Y , Depth].toggle.state == 1)
+			if(Tiles[X , Y , Depth].toggle.state == on)
 			{
 				// The shared pinwheel animation step cycles through three sprite frames. A
 				// remainder of 0 maps to frame 3, so steps 1, 2, 3 give frames 1, 2, 3 and step 4

@@ -135,8 +135,8 @@ public class Tile_Sprite__Restaurant : MyBehaviour
 
 	public void Menu_Outdoor(int Id)
 	{
-		// Two layers with the direction flag on, so left and right ids share one sprite set and
-		// differ only by facing.
+		// Two layers with the depth flag on, so layer 0 gets the Back suffix and layer 1 the
+		// Front suffix.
 		ts.Tile_Reset_Multi(Id, 2, _menu_Outdoor.sprite_Name, true);
 		int i = 1;
 

@@ -181,23 +181,23 @@ public void _Set(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int I, i
     private void Table__Set(int Id) {
         ts.Tile_Reset_Multi(Id, 3, _table.sprite_Name, false);
 
-        int child_Count = 0;
-        if     ( Term__Table__Type__A(Id) ) { ts._Strings_Add(str_A, child_Count); }
-        else if( Term__Table__Type__B(Id) ) { ts._Strings_Add(str_B, child_Count); }
+        int i = 0;
+        if     ( Term__Table__Type__A(Id) ) { ts._Strings_Add(str_A, i); }
+        else if( Term__Table__Type__B(Id) ) { ts._Strings_Add(str_B, i); }
         // Every child already got its A or B suffix above, so the part names are applied again
         // from child 0; this second pass is what gives every child the bottom, top-back and
         // top-front names in turn.
-        Zero(ref child_Count);
-        ts._String_Add(str_Bottom, child_Count);  child_Count++;
-        ts._String_Add(str_Top + str_Back, child_Count);  child_Count++;
-        ts._String_Add(str_Top + str_Front, child_Count);  child_Count++;
+        Zero(ref i);
+        ts._String_Add(str_Bottom, i);  i++;
+        ts._String_Add(str_Top + str_Back, i);  i++;
+        ts._String_Add(str_Top + str_Front, i);  i++;
         if ( Term__Table__Type__A(Id) ) {
-            // Type A tables restart at child 1 and overwrite the suffix of children 1 and 2 with
-            // the single variant; only type B tables take their suffix from the horizontal
-            // direction of the neighbours.
-            One(ref child_Count);
-            ts._String_Add(str_Single, child_Count);  child_Count++;
-            ts._String_Add(str_Single, child_Count);  child_Count++;
+            // Type A tables restart at child 1 and append the single variant to children 1 and 2;
+            // only type B tables take their suffix from the horizontal direction of the
+            // neighbours.
+            One(ref i);
+            ts._String_Add(str_Single, i);  i++;
+            ts._String_Add(str_Single, i);  i++;
         }
         else { ts.name.Directions_Horizontal(); }
 
@@ -208,21 +208,21 @@ public void _Set(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int I, i
         // Colouring starts at child 1, so child 0, the bottom, keeps its uncoloured sprite. Each
         // colour branch passes two palette shades, e.g. the brown table uses the 2.75 and 1.75
         // steps of brown B.
-        One(ref child_Count);
+        One(ref i);
         if ( Term__Table__Color__Brown_B(Id) ) {
-            ts._Sprite_Color(_Palette._brown.b._2_75, _Palette._brown.b._1_75, child_Count);
+            ts._Sprite_Color(_Palette._brown.b._2_75, _Palette._brown.b._1_75, i);
         }
         else if ( Term__Table__Color__Orange_B(Id) ) {
-            ts._Sprite_Color(_Palette._orange.b._3, _Palette._orange.b._2, child_Count);
+            ts._Sprite_Color(_Palette._orange.b._3, _Palette._orange.b._2, i);
         }
         else if ( Term__Table__Color__Green_A(Id) ) {
-            ts._Sprite_Color(_Palette._green.a._3, _Palette._green.a._2, child_Count);
+            ts._Sprite_Color(_Palette._green.a._3, _Palette._green.a._2, i);
         }
         else if ( Term__Table__Color__Blue_A(Id) ) {
-            ts._Sprite_Color(_Palette._blue.a._2, _Palette._blue.a._1, child_Count);
+            ts._Sprite_Color(_Palette._blue.a._2, _Palette._blue.a._1, i);
         }
         else if ( Term__Table__Color__Pink_B(Id) ) {
-            ts._Sprite_Color(_Palette._pink.b._1_75, _Palette._pink.b._0_75, child_Count);
+            ts._Sprite_Color(_Palette._pink.b._1_75, _Palette._pink.b._0_75, i);
         }
 
     }
@@ -311,36 +311,36 @@ public void _Set(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int I, i
     public void Chair(int Id) {
         ts.Tile_Reset_Multi(Id, 3, _chair.sprite_Name, false);
 
-        int child_Count = 0;
-        if      ( Term__Chair__Direction__Right(Id) ) { ts._Strings_Add(str_Right, child_Count); }
-        else if ( Term__Chair__Direction__Left(Id) ) { ts._Strings_Add(str_Left, child_Count); }
-        else if ( Term__Chair__Direction__Front(Id) ) { ts._Strings_Add(str_Front, child_Count); }
+        int i = 0;
+        if      ( Term__Chair__Direction__Right(Id) ) { ts._Strings_Add(str_Right, i); }
+        else if ( Term__Chair__Direction__Left(Id) ) { ts._Strings_Add(str_Left, i); }
+        else if ( Term__Chair__Direction__Front(Id) ) { ts._Strings_Add(str_Front, i); }
         // The direction suffix is added with the plural call before these per-child suffixes, so
         // every child gets right, left or front first and then its own part name.
-        ts._String_Add(str_Back, child_Count);  child_Count++;
-        ts._String_Add(str_Front + str_Back, child_Count);  child_Count++;
-        ts._String_Add(str_Front + str_Front, child_Count);  child_Count++;
+        ts._String_Add(str_Back, i);  i++;
+        ts._String_Add(str_Front + str_Back, i);  i++;
+        ts._String_Add(str_Front + str_Front, i);  i++;
 
         ts._Sprites_Refresh(0);
 
         // Child 0 is always tinted white and the wood colour goes on child 1; reordering these
         // calls would tint the wrong child.
-        Zero(ref child_Count);
-        ts._Sprite_Color(_Palette.white, child_Count);  child_Count++;
+        Zero(ref i);
+        ts._Sprite_Color(_Palette.white, i);  i++;
         if ( Term__Chair__Color__Brown_B(Id) ) {
-            ts._Sprite_Color(_Palette._brown.b._2_75, _Palette._brown.b._1_75, child_Count);
+            ts._Sprite_Color(_Palette._brown.b._2_75, _Palette._brown.b._1_75, i);
         }
         else if ( Term__Chair__Color__Orange_B(Id) ) {
-            ts._Sprite_Color(_Palette._orange.b._3, _Palette._orange.b._2, child_Count);
+            ts._Sprite_Color(_Palette._orange.b._3, _Palette._orange.b._2, i);
         }
         else if ( Term__Chair__Color__Green_A(Id) ) {
-            ts._Sprite_Color(_Palette._green.a._3, _Palette._green.a._2, child_Count);
+            ts._Sprite_Color(_Palette._green.a._3, _Palette._green.a._2, i);
         }
         else if ( Term__Chair__Color__Blue_A(Id) ) {
-            ts._Sprite_Color(_Palette._blue.a._1_75, _Palette._blue.a._1, child_Count);
+            ts._Sprite_Color(_Palette._blue.a._1_75, _Palette._blue.a._1, i);
         }
         else if ( Term__Chair__Color__Pink_B(Id) ) {
-            ts._Sprite_Color(_Palette._pink.b._2, _Palette._pink.b._1, child_Count);
+            ts._Sprite_Color(_Palette._pink.b._2, _Palette._pink.b._1, i);
         }
 
     }
@@ -429,44 +429,44 @@ public void _Set(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int I, i
     public void Compass(int Id) {
         ts.Tile_Reset_Multi( Id, 4, _compass.sprite_Name.root, false );
 
-        int child_Count =0;
-        ts._String_Add(_compass.sprite_Name.surface, child_Count);  child_Count++;
-        ts._String_Add(_compass.sprite_Name.border, child_Count);  child_Count++;
-        ts._String_Add(_compass.sprite_Name.hand, child_Count);  child_Count++;
-        ts._String_Add(_compass.sprite_Name.middle_Circle, child_Count);  child_Count++;
+        int i =0;
+        ts._String_Add(_compass.sprite_Name.surface, i);  i++;
+        ts._String_Add(_compass.sprite_Name.border, i);  i++;
+        ts._String_Add(_compass.sprite_Name.hand, i);  i++;
+        ts._String_Add(_compass.sprite_Name.middle_Circle, i);  i++;
 
         // After the four part names, child 0 (the surface) gets no colour suffix; children 1, 2
         // and 3 take the border colour, the hand colour and the middle circle colour in that
         // order.
-        One(ref child_Count);
-        if( Id == _Tile.id.school.compass.white ) {         ts._String_Add(str_White, child_Count); }
-        else if( Id == _Tile.id.school.compass.grey ) {     ts._String_Add(str_Grey, child_Count); }
-        else if( Id == _Tile.id.school.compass.black ) {    ts._String_Add(str_Black, child_Count); }
-        else if( Id == _Tile.id.school.compass.brown_B ) {  ts._String_Add(str_Brown +str_B, child_Count); }
-        else if( Id == _Tile.id.school.compass.yellow ) {   ts._String_Add(str_Yellow, child_Count); }
-        else if( Id == _Tile.id.school.compass.red ) {      ts._String_Add(str_Red, child_Count); }
-        else if( Id == _Tile.id.school.compass.blue_A ) {   ts._String_Add(str_Blue + str_A, child_Count); }
-        else if( Id == _Tile.id.school.compass.pink ) {     ts._String_Add(str_Pink, child_Count); }
+        One(ref i);
+        if( Id == _Tile.id.school.compass.white ) {         ts._String_Add(str_White, i); }
+        else if( Id == _Tile.id.school.compass.grey ) {     ts._String_Add(str_Grey, i); }
+        else if( Id == _Tile.id.school.compass.black ) {    ts._String_Add(str_Black, i); }
+        else if( Id == _Tile.id.school.compass.brown_B ) {  ts._String_Add(str_Brown +str_B, i); }
+        else if( Id == _Tile.id.school.compass.yellow ) {   ts._String_Add(str_Yellow, i); }
+        else if( Id == _Tile.id.school.compass.red ) {      ts._String_Add(str_Red, i); }
+        else if( Id == _Tile.id.school.compass.blue_A ) {   ts._String_Add(str_Blue + str_A, i); }
+        else if( Id == _Tile.id.school.compass.pink ) {     ts._String_Add(str_Pink, i); }
         // The counter moves on even when no id matches, so the hand suffix always lands on child 2
         // and the circle suffix on child 3.
-        child_Count++;
+        i++;
 
-        if( Term__Compass__Hand__Red_White(Id) ) { ts._String_Add(str_Red + str_White, child_Count); }
-        else if( Term__Compass__Hand__Red_Blue(Id) ) { ts._String_Add(str_Red + str_Blue, child_Count); }
-        else if( Term__Compass__Hand__Red_Black(Id) ) { ts._String_Add(str_Red + str_Black, child_Count); }
-        else if( Term__Compass__Hand__Red_Yellow(Id) ) { ts._String_Add(str_Red + str_Yellow, child_Count); }
-        else if( Term__Compass__Hand__Pink(Id) ) { ts._String_Add(str_Pink, child_Count); }
-        child_Count++;
+        if( Term__Compass__Hand__Red_White(Id) ) { ts._String_Add(str_Red + str_White, i); }
+        else if( Term__Compass__Hand__Red_Blue(Id) ) { ts._String_Add(str_Red + str_Blue, i); }
+        else if( Term__Compass__Hand__Red_Black(Id) ) { ts._String_Add(str_Red + str_Black, i); }
+        else if( Term__Compass__Hand__Red_Yellow(Id) ) { ts._String_Add(str_Red + str_Yellow, i); }
+        else if( Term__Compass__Hand__Pink(Id) ) { ts._String_Add(str_Pink, i); }
+        i++;
 
-        if( Term__Compass__Middle_Circle__White(Id) ) { ts._String_Add(str_White, child_Count); }
-        else if( Term__Compass__Middle_Circle__Yellow(Id) ) { ts._String_Add(str_Yellow, child_Count); }
+        if( Term__Compass__Middle_Circle__White(Id) ) { ts._String_Add(str_White, i); }
+        else if( Term__Compass__Middle_Circle__Yellow(Id) ) { ts._String_Add(str_Yellow, i); }
 
         ts._Sprites_Refresh(0);
 
         // Every child from 1 on is reset to white, then only child 0, the surface, gets a tint
         // chosen by id.
-        One(ref child_Count);
-        ts._Sprites_Color(_Palette.white, child_Count, 0);
+        One(ref i);
+        ts._Sprites_Color(_Palette.white, i, 0);
 
         if( Id == _Tile.id.school.compass.white) { ts._Sprite_Color(_Palette._blue.a._2, 0); }
         else if( Id == _Tile.id.school.compass.black) { ts._Sprite_Color(_Palette._grey._95, 0); }
@@ -505,34 +505,34 @@ public void _Set(Tile__Manager.Tile[,,] Tiles, int Depth, int X, int Y, int I, i
         // part, which always shows frame 0.
         ts.Tile_Reset_Multi( Id, 2, _inertia_Ball.sprite_Name, true );
 
-        int child_Count =0;
+        int i =0;
         if(Toggle_State == 0) {
             // The static suffix is added only when the toggle is 0; with any other state child 0
             // keeps its plain name and shows the given animation step.
             ts._String_Add(str_Static, 0);
-            ts._Sprite_Refresh(0, child_Count);
+            ts._Sprite_Refresh(0, i);
         }
-        else { ts._Sprite_Refresh(Animation_Step, child_Count); }
-        child_Count++;
-        ts._Sprite_Refresh(0, child_Count);
+        else { ts._Sprite_Refresh(Animation_Step, i); }
+        i++;
+        ts._Sprite_Refresh(0, i);
 
         // Only child 1 gets a colour here; an id in the ball range that matches none of these
         // branches keeps whatever colour the reset left.
-        if( Id == _Tile.id.school.inertia_Ball.brown_B_Light ) {            ts._Sprite_Color(_Palette._brown.b._2, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.brown_B ) {             ts._Sprite_Color(_Palette._brown.b._3, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.brown_B_Dark ) {        ts._Sprite_Color(_Palette._brown.b._4, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.black ) {               ts._Sprite_Color(_Palette._grey._95, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.white ) {               ts._Sprite_Color(_Palette._grey._15, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.red ) {                 ts._Sprite_Color(_Palette._red._2, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.orange_A ) {            ts._Sprite_Color(_Palette._orange.a._2, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.orange_B ) {            ts._Sprite_Color(_Palette._orange.b._2, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.green_A ) {             ts._Sprite_Color(_Palette._green.a._2, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.green_B ) {             ts._Sprite_Color(_Palette._green.b._2, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.greenblue ) {           ts._Sprite_Color(_Palette._greenblue._1, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.blue_A ) {              ts._Sprite_Color(_Palette._blue.a._1, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.blue_B ) {              ts._Sprite_Color(_Palette._blue.b._1, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.purple_B ) {            ts._Sprite_Color(_Palette._purple.b._1, child_Count); }
-        else if( Id == _Tile.id.school.inertia_Ball.pink_A ) {              ts._Sprite_Color(_Palette._pink.a._1, child_Count); }
+        if( Id == _Tile.id.school.inertia_Ball.brown_B_Light ) {            ts._Sprite_Color(_Palette._brown.b._2, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.brown_B ) {             ts._Sprite_Color(_Palette._brown.b._3, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.brown_B_Dark ) {        ts._Sprite_Color(_Palette._brown.b._4, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.black ) {               ts._Sprite_Color(_Palette._grey._95, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.white ) {               ts._Sprite_Color(_Palette._grey._15, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.red ) {                 ts._Sprite_Color(_Palette._red._2, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.orange_A ) {            ts._Sprite_Color(_Palette._orange.a._2, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.orange_B ) {            ts._Sprite_Color(_Palette._orange.b._2, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.green_A ) {             ts._Sprite_Color(_Palette._green.a._2, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.green_B ) {             ts._Sprite_Color(_Palette._green.b._2, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.greenblue ) {           ts._Sprite_Color(_Palette._greenblue._1, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.blue_A ) {              ts._Sprite_Color(_Palette._blue.a._1, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.blue_B ) {              ts._Sprite_Color(_Palette._blue.b._1, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.purple_B ) {            ts._Sprite_Color(_Palette._purple.b._1, i); }
+        else if( Id == _Tile.id.school.inertia_Ball.pink_A ) {              ts._Sprite_Color(_Palette._pink.a._1, i); }
     }
 
 

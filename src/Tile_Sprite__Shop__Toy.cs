@@ -161,7 +161,7 @@ public class Tile_Sprite__Shop__Toy : MyBehaviour
     public void Whistle(int Id)
     {
         ts.Sprite_Multi(Id, 2, _whistle.sprite_Name, 0);
-        // The body gets the same dark grey for every colour, so only layer 1 tells the colours
+        // The body gets the same light grey for every colour, so only layer 1 tells the colours
         // apart.
         ts._Sprite_Color(_Palette._grey._15, 0);
         int i = 1;

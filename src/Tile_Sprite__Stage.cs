@@ -229,17 +229,17 @@ public class Tile_Sprite__Stage:MyBehaviour {
             ts._String_Add(str_Color,a);
         }
         a++;
-        int b=Step%2;
+        int Step_Parity=Step%2;
         // Hit states alternate on Step parity. Hi-hats flip between two frames, crash and ride
         // show their hit frame on even steps and fall back to static on odd ones, and snare and
-        // floor always use a single frame. For example, Step 7 gives b=1: a hi-hat state gets
-        // str_3+str_2 and a crash state gets str_Static. In C#, a negative odd Step gives b=-1,
-        // which also takes the odd branch.
+        // floor always use a single frame. For example, Step 7 gives Step_Parity=1: a hi-hat state
+        // gets str_3+str_2 and a crash state gets str_Static. In C#, a negative odd Step gives
+        // Step_Parity=-1, which also takes the odd branch.
         if(State_Id==mag.tile.__state.id._null) {
             ts._String_Add(str_Static,a);
         }
         else if(State_Id==mag.tile.__state.id.drum_Kit.hi_Hats) {
-            if(b==0) {
+            if(Step_Parity==0) {
                 ts._String_Add(str_3+str_1,a);
             }
             else {
@@ -247,7 +247,7 @@ public class Tile_Sprite__Stage:MyBehaviour {
             }
         }
         else if(State_Id==mag.tile.__state.id.drum_Kit.crash) {
-            if(b==0) {
+            if(Step_Parity==0) {
                 ts._String_Add(str_1,a);
             }
             else {
@@ -261,7 +261,7 @@ public class Tile_Sprite__Stage:MyBehaviour {
             ts._String_Add(str_5,a);
         }
         else if(State_Id==mag.tile.__state.id.drum_Kit.ride) {
-            if(b==0) {
+            if(Step_Parity==0) {
                 ts._String_Add(str_2,a);
             }
             else {

@@ -481,9 +481,8 @@ public class Tile_Sprite__Street : MyBehaviour
 
         ts._Sprites_Refresh(0);
 
-        // The post colour is applied without an index, while the lamp colours below target index
-        // 2. That suggests the index-less call colours the post layers, but this can't be
-        // confirmed here.
+        // The post colour is applied without an index, so the pair goes to sprites 0 and 1 (Start
+        // defaults to 0), the post back and front. The lamp colours below start at index 2.
         if (Term__Light__Post__Black(Id) == true)
         {
             ts._Sprite_Color(_Palette._grey._90, _Palette._grey._75);

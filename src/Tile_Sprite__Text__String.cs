@@ -241,8 +241,8 @@ public class Tile_Sprite__Text__String : MyBehaviour
             else if (Term__Size__2(Id)){ value += _string.outline.size.offset * 2;}
             else if (Term__Size__3(Id)){ value += _string.outline.size.offset * 1;}
 
-            float a = _string.outline.size.standard + value;
-            Label.effectDistance = new Vector2(a, a);
+            float distance = _string.outline.size.standard + value;
+            Label.effectDistance = new Vector2(distance, distance);
         }
     }
     public void _Color__Main(ref UILabel Label, int Id)

@@ -62,7 +62,7 @@ public class Tile_Sprite__Tourist_Train : MyBehaviour
 	public void Init()
 	{
 		// Assigns the sixteen track shapes consecutive indices in the order listed, starting from
-		// the value after -1 (single gets 0 if Order increments before assigning). These indices
+		// the value after -1 (single gets 0, as Order increments before assigning). These indices
 		// are stored as the tile's toggle state, so reordering these lines changes what saved
 		// track states mean.
 		int order = -1;				Order(ref order, ref _tourist_Train.track.single);

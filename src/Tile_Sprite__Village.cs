@@ -300,13 +300,13 @@ public class Tile_Sprite__Village : MyBehaviour
             // neighbours. It must run before either column is read below.
             ts.Horizontal__Loop__Tile(X, Id);
 
-            int a = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
+            int Id_Side = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
 
             // A middle or left piece of the same colour continues the run. Tops and bottoms both
             // count, so a top row can join a bottom row.
-            if (a == Id_Middle_Top || a == Id_Middle_Bottom || a == Id_Left_Top || a == Id_Left_Bottom)
+            if (Id_Side == Id_Middle_Top || Id_Side == Id_Middle_Bottom || Id_Side == Id_Left_Top || Id_Side == Id_Left_Bottom)
                 True(ref ts.tp.term[ts.tp.x_Left]);
-            else if (Term__Brick__Standard__Right(a))
+            else if (Term__Brick__Standard__Right(Id_Side))
             {
                 True(ref ts.tp.term[ts.tp.x_Left]);
                 True(ref ts.tp.term[ts.tp.joint_Left]);
@@ -314,13 +314,13 @@ public class Tile_Sprite__Village : MyBehaviour
 
             // The variable is reused for the right neighbour, so the left result must be fully
             // used before this line.
-            Set(ref a, Tiles[ts.tp.loop.x_Right._1, Y, Depth].id);
+            Set(ref Id_Side, Tiles[ts.tp.loop.x_Right._1, Y, Depth].id);
 
             // Mirror of the left side. A same-colour middle or right piece continues the run, and
             // the left end of any standard brick connects as a joint.
-            if (a == Id_Middle_Top || a == Id_Middle_Bottom || a == Id_Right_Top || a == Id_Right_Bottom)
+            if (Id_Side == Id_Middle_Top || Id_Side == Id_Middle_Bottom || Id_Side == Id_Right_Top || Id_Side == Id_Right_Bottom)
                 True(ref ts.tp.term[ts.tp.x_Right]);
-            else if (Term__Brick__Standard__Left(a))
+            else if (Term__Brick__Standard__Left(Id_Side))
             {
                 True(ref ts.tp.term[ts.tp.x_Right]);
                 True(ref ts.tp.term[ts.tp.joint_Right]);
@@ -341,8 +341,8 @@ public class Tile_Sprite__Village : MyBehaviour
             // is set: only a same-colour middle or right piece connects.
             ts.Check_Same_Right_Loop(X, Id);
 
-            int a = Tiles[ts.tp.loop.x_Right._1, Y, Depth].id;
-            if (a == Id_Middle_Top || a == Id_Middle_Bottom || a == Id_Right_Top || a == Id_Right_Bottom)
+            int Id_Right = Tiles[ts.tp.loop.x_Right._1, Y, Depth].id;
+            if (Id_Right == Id_Middle_Top || Id_Right == Id_Middle_Bottom || Id_Right == Id_Right_Top || Id_Right == Id_Right_Bottom)
                 True(ref ts.tp.term[ts.tp.x_Right]);
 
             return true;
@@ -358,8 +358,8 @@ public class Tile_Sprite__Village : MyBehaviour
         {
             ts.Check_Same_Left_Loop(X, Id);
 
-            int a = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
-            if (a == Id_Middle_Top || a == Id_Middle_Bottom || a == Id_Left_Top || a == Id_Left_Bottom)
+            int Id_Left = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
+            if (Id_Left == Id_Middle_Top || Id_Left == Id_Middle_Bottom || Id_Left == Id_Left_Top || Id_Left == Id_Left_Bottom)
                 True(ref ts.tp.term[ts.tp.x_Left]);
 
             return true;
@@ -568,12 +568,12 @@ public class Tile_Sprite__Village : MyBehaviour
         {
             // The row index above this tile comes from ts, not from Y + 1, so the world's Y
             // direction is handled there.
-            int a = ts.Y__Top(Y, Id);
-            if (mag.tile.Inside__World__Y(a))
+            int Y__Top = ts.Y__Top(Y, Id);
+            if (mag.tile.Inside__World__Y(Y__Top))
             {
                 // Only the top piece of the same colour and position counts. A different colour
                 // above still leaves a platform.
-                if (Tiles[X, a, Depth].id == Id_Top)
+                if (Tiles[X, Y__Top, Depth].id == Id_Top)
                     mag.tile.Collider__Set(X, Y, Depth, mag.tile._collider.empty);
                 else
                     mag.tile.Collider__Set(X, Y, Depth, mag.tile._collider.platform);
@@ -891,15 +891,15 @@ public class Tile_Sprite__Village : MyBehaviour
 
             // The depth of the castle middle tile of this colour. Standard neighbours are looked
             // up on that layer, not on the one being drawn.
-            int a = _Tile.tiles[Id_Middle].depth;
+            int Depth_Middle = _Tile.tiles[Id_Middle].depth;
 
-            int b = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
-            int c = Tiles[ts.tp.loop.x_Left._1, Y, a].id;
+            int Id_Side = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
+            int Id_Side__Standard = Tiles[ts.tp.loop.x_Left._1, Y, Depth_Middle].id;
             // A same-colour castle middle or left piece continues the run. Castle right ends and
             // standard right ends on the other layer join as a joint.
-            if (b == Id_Middle || b == Id_Left)
+            if (Id_Side == Id_Middle || Id_Side == Id_Left)
                 True(ref ts.tp.term[ts.tp.x_Left]);
-            else if (Term__Brick__Castle__Right(b) || Term__Brick__Standard__Right(c))
+            else if (Term__Brick__Castle__Right(Id_Side) || Term__Brick__Standard__Right(Id_Side__Standard))
             {
                 True(ref ts.tp.term[ts.tp.x_Left]);
                 True(ref ts.tp.term[ts.tp.joint_Left]);
@@ -907,13 +907,13 @@ public class Tile_Sprite__Village : MyBehaviour
 
             // Both variables are reused for the right side, so the left result must be used up
             // before this point.
-            Set(ref b, Tiles[ts.tp.loop.x_Right._1, Y, Depth].id);
-            Set(ref c, Tiles[ts.tp.loop.x_Right._1, Y, a].id);
+            Set(ref Id_Side, Tiles[ts.tp.loop.x_Right._1, Y, Depth].id);
+            Set(ref Id_Side__Standard, Tiles[ts.tp.loop.x_Right._1, Y, Depth_Middle].id);
             // Mirror for the right side. A same-colour middle or right piece continues the run,
             // and a castle left or standard left end joins as a joint.
-            if (b == Id_Middle || b == Id_Right)
+            if (Id_Side == Id_Middle || Id_Side == Id_Right)
                 True(ref ts.tp.term[ts.tp.x_Right]);
-            else if (Term__Brick__Castle__Left(b) || Term__Brick__Standard__Left(c))
+            else if (Term__Brick__Castle__Left(Id_Side) || Term__Brick__Standard__Left(Id_Side__Standard))
             {
                 True(ref ts.tp.term[ts.tp.x_Right]);
                 True(ref ts.tp.term[ts.tp.joint_Right]);

@@ -351,7 +351,7 @@ public class Tile_Sprite__Workshop : MyBehaviour
         }
         else if (Term__Case__Color__Grey(Id))
         {
-            // Grey cases use a lighter pair (70/50) than grey ladders (60/40).
+            // Grey cases use a darker pair (70/50) than grey ladders (60/40).
             ts._Sprite_Color(_Palette._grey._70, _Palette._grey._50, 0);
         }
     }
@@ -491,7 +491,7 @@ public class Tile_Sprite__Workshop : MyBehaviour
         }
         else if (Id == _Tile.id.workshop.gasoline_Drum.white)
         {
-            // White is the only variant whose second colour is lighter than the first.
+            // Like every variant, the second colour is the lighter one.
             ts._Sprite_Color(_Palette._grey._30, _Palette.white, 0);
         }
     }
