@@ -67,7 +67,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                 Order (ref order, ref _Dressing._id.body.common.worker.cape_Overalls.orange);
                 // This is recorded right after the group's first Order, so start equals that first
                 // outfit's id (0 by the count above).
-                Set (ref _Dressing.slot_Types [_Dressing._type.body] [(int) _Dressing.body_Slot_Type.common].start, order);
+                Set (ref _Dressing.slot_Types [_Dressing._type.body] [_Dressing.body_Slot_Type.common].start, order);
                 Order (ref order, ref _Dressing._id.body.common.worker.cape_Overalls.red);
                 Order (ref order, ref _Dressing._id.body.common.worker.cape_Overalls.blue);
                 Order (ref order, ref _Dressing._id.body.common.worker.cape_Overalls.green);
@@ -142,14 +142,14 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                 Order (ref order, ref _Dressing._id.body.common.skeleton);
                 // This is recorded after the group's last Order, so end is inclusive. It is the
                 // last shared id (72 by the count), and the male start follows it directly.
-                Set (ref _Dressing.slot_Types [_Dressing._type.body] [(int) _Dressing.body_Slot_Type.common].end, order);
+                Set (ref _Dressing.slot_Types [_Dressing._type.body] [_Dressing.body_Slot_Type.common].end, order);
 
                 // The first male outfit has to stay right after the shared block for the three
                 // ranges to remain back to back.
                 Order (ref order, ref _Dressing._id.body.male.casual.common.shirt._short.trousers.red__Red);
                 // Same pattern as the shared group: start takes the id of the line just above (73
                 // by the count).
-                Set (ref _Dressing.slot_Types [_Dressing._type.body] [(int) _Dressing.body_Slot_Type.male].start, order);
+                Set (ref _Dressing.slot_Types [_Dressing._type.body] [_Dressing.body_Slot_Type.male].start, order);
                 Order (ref order, ref _Dressing._id.body.male.casual.common.shirt._short.trousers.red__Blue);
                 Order (ref order, ref _Dressing._id.body.male.casual.common.shirt._short.trousers.orange__Orange);
                 Order (ref order, ref _Dressing._id.body.male.casual.common.shirt._short.trousers.orange__Blue);
@@ -263,11 +263,11 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                 Order (ref order, ref _Dressing._id.body.male.japanese.robe_Cover_Belt_Dress_Middle.black__Red);
                 Order (ref order, ref _Dressing._id.body.male.japanese.robe_Cover_Belt_Dress_Middle.black__Brown_A);
                 // Inclusive end of the male range (185 by the count).
-                Set (ref _Dressing.slot_Types [_Dressing._type.body] [(int) _Dressing.body_Slot_Type.male].end, order);
+                Set (ref _Dressing.slot_Types [_Dressing._type.body] [_Dressing.body_Slot_Type.male].end, order);
 
                 Order (ref order, ref _Dressing._id.body.female.casual.dress._short.red);
                 // The female start takes the id of the line just above (186 by the count).
-                Set (ref _Dressing.slot_Types [_Dressing._type.body] [(int) _Dressing.body_Slot_Type.female].start, order);
+                Set (ref _Dressing.slot_Types [_Dressing._type.body] [_Dressing.body_Slot_Type.female].start, order);
                 Order (ref order, ref _Dressing._id.body.female.casual.dress._short.blue_A);
                 Order (ref order, ref _Dressing._id.body.female.casual.dress._short.blue_B);
                 Order (ref order, ref _Dressing._id.body.female.casual.dress._short.green_A);
@@ -438,7 +438,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                 Order (ref order, ref _Dressing._id.body.female.japanese.robe_Kimono_Belt_Bowknot_Long.white.pink_A);
                 // Inclusive end of the female range. It is also the last outfit id (354 by the
                 // count).
-                Set (ref _Dressing.slot_Types [_Dressing._type.body] [(int) _Dressing.body_Slot_Type.female].end, order);
+                Set (ref _Dressing.slot_Types [_Dressing._type.body] [_Dressing.body_Slot_Type.female].end, order);
 
                 // One more step past the last outfit turns the counter into the outfit total, 355
                 // by the count above. Init sizes the bodys array and the progress run from this
@@ -594,7 +594,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
             int id = db.progress;
             // The stop bound is fixed from the starting row and is not recalculated while rows are
             // handled.
-            for (int i_2 = id + db._progress.per_Frame, i = id; i < i_2; i ++) {
+            for (int end = id + db._progress.per_Frame, i = id; i < end; i ++) {
                 Progress_ (i);
                 // Leaves early once Progress__Check_Length returns true, so a batch can end short
                 // of per_Frame rows.
@@ -744,9 +744,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                     _Dressing.bodys [Id].arm.left.uppers [i] = new _Dressing._Arms_ ();
                     _Dressing.bodys [Id].arm.left.lowers [i ++] = new _Dressing._Arms_ ();
                 }
-                // Right and left go through the same routine with their own columns. Skin colour
-                // is bound to the parameters named Hand_Back, and clothe colour to those named
-                // Hand_Front.
+                // Right and left go through the same routine with their own columns.
                 Progress__Arm (Id, ref _Dressing.bodys [Id].arm.right.uppers, _column.arm_Right.uppers, ref _Dressing.bodys [Id].arm.right.lowers, _column.arm_Right.lowers, ref _Dressing.bodys [Id].arm.right.sleeve, _column.arm_Right.sleeve, ref _Dressing.bodys [Id].hand.right.sprite, _column.hand_Right.sprite, ref _Dressing.bodys [Id].hand.right.skin.color_.enable, ref _Dressing.bodys [Id].hand.right.skin.color_.value, _column.hand_Right.skin.color_.enable, _column.hand_Right.skin.color_.value, ref _Dressing.bodys [Id].hand.right.clothe.color_.enable, ref _Dressing.bodys [Id].hand.right.clothe.color_.value, _column.hand_Right.clothe.color_.enable, _column.hand_Right.clothe.color_.value);
                 Progress__Arm (Id, ref _Dressing.bodys [Id].arm.left.uppers, _column.arm_Left.uppers, ref _Dressing.bodys [Id].arm.left.lowers, _column.arm_Left.lowers, ref _Dressing.bodys [Id].arm.left.sleeve, _column.arm_Left.sleeve, ref _Dressing.bodys [Id].hand.left.sprite, _column.hand_Left.sprite, ref _Dressing.bodys [Id].hand.left.skin.color_.enable, ref _Dressing.bodys [Id].hand.left.skin.color_.value, _column.hand_Left.skin.color_.enable, _column.hand_Left.skin.color_.value, ref _Dressing.bodys [Id].hand.left.clothe.color_.enable, ref _Dressing.bodys [Id].hand.left.clothe.color_.value, _column.hand_Left.clothe.color_.enable, _column.hand_Left.clothe.color_.value);
 
@@ -822,7 +820,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
             /// and target slots by _Image._depth, so front stays with front and back with back even
             /// if the two numberings differ.
             /// </summary>
-            void Progress__Arm (int Id, ref _Dressing._Arms_ [] Uppers, _Arm_ [] Column_Uppers, ref _Dressing._Arms_ [] Lowers, _Arm_ [] Column_Lowers, ref _Dressing._Arms_ Sleeve, _Arm_ Column_Sleeve, ref int Hand_Sprite, int Column_Hand_Sprite, ref bool Hand_Back_Is_Color, ref Color Hand_Back_Color, int Column_Hand_Back_Is_Color, int Column_Hand_Back_Color, ref bool Hand_Front_Is_Color, ref Color Hand_Front_Color, int Column_Hand_Front_Is_Color, int Column_Hand_Front_Color) {
+            void Progress__Arm (int Id, ref _Dressing._Arms_ [] Uppers, _Arm_ [] Column_Uppers, ref _Dressing._Arms_ [] Lowers, _Arm_ [] Column_Lowers, ref _Dressing._Arms_ Sleeve, _Arm_ Column_Sleeve, ref int Hand_Sprite, int Column_Hand_Sprite, ref bool Hand_Skin_Is_Color, ref Color Hand_Skin_Color, int Column_Hand_Skin_Is_Color, int Column_Hand_Skin_Color, ref bool Hand_Clothe_Is_Color, ref Color Hand_Clothe_Color, int Column_Hand_Clothe_Is_Color, int Column_Hand_Clothe_Color) {
                 Progress__Arm_ (Id, ref Uppers [_Image._depth.front], Column_Uppers [_arm_Depth.front]);
                 Progress__Arm_ (Id, ref Uppers [_Image._depth.back], Column_Uppers [_arm_Depth.back]);
                 Progress__Arm_ (Id, ref Lowers [_Image._depth.front], Column_Lowers [_arm_Depth.front]);
@@ -833,10 +831,9 @@ public class Init__Db__Dressing__Body : MyBehaviour {
                 if (db.db [Id] [Column_Hand_Sprite] == "Standard") Set (ref Hand_Sprite, _Image.hand_Sprite.id.standard);
                 else if (db.db [Id] [Column_Hand_Sprite] == "Cover") Set (ref Hand_Sprite, _Image.hand_Sprite.id.cover);
                 else if (db.db [Id] [Column_Hand_Sprite] == "Kimono") Set (ref Hand_Sprite, _Image.hand_Sprite.id.kimono);
-                // Skin colour arrives through these parameters, as the calls in Progress_ bind
-                // them.
-                db.Enable_Color_Set (ref Hand_Back_Is_Color, ref Hand_Back_Color, Id, Column_Hand_Back_Is_Color, Column_Hand_Back_Color);
-                db.Enable_Color_Set (ref Hand_Front_Is_Color, ref Hand_Front_Color, Id, Column_Hand_Front_Is_Color, Column_Hand_Front_Color);
+                // Skin colour, then clothe colour.
+                db.Enable_Color_Set (ref Hand_Skin_Is_Color, ref Hand_Skin_Color, Id, Column_Hand_Skin_Is_Color, Column_Hand_Skin_Color);
+                db.Enable_Color_Set (ref Hand_Clothe_Is_Color, ref Hand_Clothe_Color, Id, Column_Hand_Clothe_Is_Color, Column_Hand_Clothe_Color);
             }
 
             /// <summary>

@@ -188,7 +188,7 @@ public class Init__Db__Dressing__Handheld:MyBehaviour
 		Order( ref i,	ref _column.	action_Start		);
 		// Moves past the per-action columns: action_Start names the first, and this adds
 		// action.number minus one so the next Order lands right after the last. With 25 actions
-		// starting at column 20, pivot.x becomes column 45. Adding or removing an action in
+		// starting at column 21, pivot.x becomes column 46. Adding or removing an action in
 		// Action_ shifts every later column, so the table's layout must change with it.
 		i +=		_Dressing._handheld._action.number -1;
 		Order( ref i,	ref _column.	pivot.x				);
@@ -204,7 +204,7 @@ public class Init__Db__Dressing__Handheld:MyBehaviour
 		public void Progress()
 		{
 		int i	= db.				progress;
-		for( int id=i+db.	_progress.		per_Frame; i<id; i++ )
+		for( int end=i+db.	_progress.		per_Frame; i<end; i++ )
 			{
 			Progress_( i );	if( db.Progress__Check_Length() )
 				break;

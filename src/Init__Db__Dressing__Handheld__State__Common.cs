@@ -143,7 +143,7 @@ public class Init__Db__Dressing__Handheld__State__Common : MyBehaviour
         // Each call handles up to per_Frame rows from the current progress, so loading is spread
         // over several calls.
         int start = db.progress;
-        for (int i = start + db._progress.per_Frame, Id = start; Id < i; Id++)
+        for (int end = start + db._progress.per_Frame, Id = start; Id < end; Id++)
         {
             Progress_(Id);
             // This stops as soon as the progress check reports the end, so the last batch may be

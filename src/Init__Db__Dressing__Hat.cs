@@ -629,9 +629,9 @@ public class Init__Db__Dressing__Hat : MyBehaviour {
         // Handles at most per_Frame rows per call, beginning at db.progress. With progress 40 and
         // per_Frame 5 it tries rows 40 to 44. It stops early when Progress__Check_Length reports
         // true, so the last batch can be shorter.
-        for (int i = progress + db._progress.per_Frame, i_2 = progress; i_2 < i; i_2++) {
+        for (int end = progress + db._progress.per_Frame, i = progress; i < end; i++) {
 
-            Progress_ (i_2);
+            Progress_ (i);
 
             if (db.Progress__Check_Length ()) {
                 break;
@@ -672,7 +672,7 @@ public class Init__Db__Dressing__Hat : MyBehaviour {
         Set (ref _Dressing._commons[_Dressing._type.hat][Id].data_Name, db.db [Id] [_column.data_Name]);
         db.Price_Set (db.db [Id] [_column.price], ref _Dressing._commons[_Dressing._type.hat][Id].price);
 
-        // Any text other than the five names below falls back to the standard atlas, including an
+        // Any text other than the six names below falls back to the standard atlas, including an
         // empty cell.
         if (db.db [Id] [_column.altas] == "Standard") {
             Set (ref _Dressing.hats[Id].altas, _Dressing._hat.altas.standard);

@@ -347,10 +347,10 @@ public class Init__Db__Dressing__Head : MyBehaviour
     /// </summary>
     public void Progress()
     {
-        int _progress__Int, _progress__Range;
-        _progress__Int = db.progress;
-        _progress__Range = _progress__Int + db._progress.per_Frame;
-        for (int i = _progress__Int; i < _progress__Range; i++)
+        int start, end;
+        start = db.progress;
+        end = start + db._progress.per_Frame;
+        for (int i = start; i < end; i++)
         {
             Progress_(i);
 

@@ -57,10 +57,10 @@ public class Init__Db__Tile : MyBehaviour {
 	}
 
 	public void Progress () {
-		int i = db.progress;
-		int n = i + db._progress.per_Frame__Tile;
-		for (int I = i; I < n; I++) {
-			Progress_(I);
+		int start = db.progress;
+		int end = start + db._progress.per_Frame__Tile;
+		for (int i = start; i < end; i++) {
+			Progress_(i);
 			if (db.Progress__Check_Length()) { break; }
 		}
 	}

@@ -14,8 +14,8 @@ public class Init__Db__Tile__Id__Nature : MyBehaviour {
 	/// </summary>
 	public Init__Db__Tile__Id _id;
 	/// <summary>
-	/// i comes in already advanced past whatever was numbered before this method and leaves
-	/// pointing past the last hidden village tile. The caller's next category continues from there.
+	/// i comes in holding the last number given before this method and leaves holding the
+	/// last hidden village tile's number. The caller's next category continues from there.
 	/// </summary>
 	public void _Order (ref int i) {
 

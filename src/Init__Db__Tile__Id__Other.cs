@@ -13,8 +13,8 @@ public class Init__Db__Tile__Id__Other : MyBehaviour {
 	/// Walks every placeable tile in one fixed sequence, passing the same running counter through
 	/// each Order call, so a tile's position depends on everything ordered before it. Inserting,
 	/// removing or moving a single Order call shifts every later position and every later category
-	/// boundary recorded by Set. The caller's counter comes back advanced past the last text string
-	/// tile.
+	/// boundary recorded by Set. The caller's counter comes back holding the last text string
+	/// tile's id.
 	/// </summary>
 	public void _Order (ref int i) {
         // The frame category's slot.start is recorded right after its first tile has been ordered.
