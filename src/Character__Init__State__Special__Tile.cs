@@ -14,8 +14,7 @@ public Character__Init__State__Special__Tile__Sit_Side sit_Side;
 public Character__Init__State__Special__Tile__Sit_Front sit_Front;
 public Character__Init__State__Special__Tile__Kneel kneel;
 /// <summary>
-/// The sit and kneel helpers are initialised first because their Idle and Action methods are called
-/// on defecate states further down.
+/// The sit and kneel helpers are initialised first.
 /// </summary>
 public void Init ()
 { sit_Side.Init ();

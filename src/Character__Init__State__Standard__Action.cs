@@ -688,8 +688,8 @@ public class Character__Init__State__Standard__Action : MyBehaviour {
     }
     /// <summary>
     /// Public, with pivot and handheld id supplied by the caller so one routine covers both arms.
-    /// Depth is set after Handheld__State here, while other actions set it before; keep this order
-    /// unless you have confirmed that Handheld__State leaves depth untouched.
+    /// Depth is set after Handheld__State here, while other actions set it before; either order
+    /// works, as Handheld__State leaves depth untouched.
     /// </summary>
     public void Japanese_Reign_Title(int State ,int Image_State , int Handheld_Pivot , int Handheld_State){
         init.Image(State,Image_State);

@@ -250,8 +250,8 @@ public class Character__Sprite__Handheld : MyBehaviour {
             _String_Add(ref Image, str_Standard, I);
         }
 
-        // All parts start white, then parts 1 and 2 are tinted. An unlisted id keeps white on
-        // every part.
+        // Part 0 is set white, then parts 1 and 2 are tinted. An unlisted id leaves parts 1 and 2
+        // with their previous colour.
         _Sprite_Color(ref Image, _Palette.white);
 
         Set(ref I, 1);
@@ -298,7 +298,7 @@ public class Character__Sprite__Handheld : MyBehaviour {
     }
 
     /// <summary>
-    /// Tints the flower part by the step_1 colour; any other id keeps its parts white.
+    /// Tints the flower part by the step_1 colour; for any other id it keeps its previous colour.
     /// </summary>
     private void Flower__Step_1(ref Player__Image Image, int Id) {
         Sprite__Init(ref Image, Id, 2, _flower.sprite_Name.step_1, true);
@@ -692,8 +692,7 @@ public class Character__Sprite__Handheld : MyBehaviour {
         else if (mag.dressing.handheld.term.Broom__Color(Id)) {
             Sprite__Init(ref Image, Id, 4, _broom.sprite_Name._color + str_Sweep);
 
-            // Offsets objects 4 and 5 while only four parts are shown. They are hidden now, but
-            // this keeps their offset ready if a later six-part standing draw turns them on.
+            // Offsets objects 4 and 5 while only four parts are shown. They are hidden now.
             int I = 4;
 
             PosSetY(Image.handheld_Objs[I], _broom._color.standard.sprite_Position_Offset_Y); I++;
@@ -864,20 +863,20 @@ public class Character__Sprite__Handheld : MyBehaviour {
         } else if (mag.dressing.handheld.term.Broom__Color(Id)) {
             // The reset of objects 4 and 5 comes before Sprite__Init hides them, so the standing
             // offset is gone if they return.
-            int _O_ = 4;
+            int I = 4;
 
-            PosZero(Image.handheld_Objs[_O_]); _O_++;
-            PosZero(Image.handheld_Objs[_O_]); _O_++;
+            PosZero(Image.handheld_Objs[I]); I++;
+            PosZero(Image.handheld_Objs[I]); I++;
 
             Sprite__Init(ref Image, Id, 4, _broom.sprite_Name._color + str_Fly);
 
-            _O_ = 0;
+            I = 0;
 
-            _String_Add(ref Image, str_Back + str_Back, _O_); _O_++;
-            _String_Add(ref Image, str_Back + str_Front, _O_); _O_++;
+            _String_Add(ref Image, str_Back + str_Back, I); I++;
+            _String_Add(ref Image, str_Back + str_Front, I); I++;
 
-            _String_Add(ref Image, str_Front + str_Back, _O_); _O_++;
-            _String_Add(ref Image, str_Front + str_Front, _O_); _O_++;
+            _String_Add(ref Image, str_Front + str_Back, I); I++;
+            _String_Add(ref Image, str_Front + str_Front, I); I++;
 
             if (Id == _Dressing._id.handheld.broom._color.red) {
                 Broom__Fly__Move__Side__Color__Color_Common(

@@ -1201,28 +1201,28 @@ public class Character__Sprite__Part : MyBehaviour
     /// This returns an empty tail for any direction other than standard, side or front, so the name
     /// becomes just the root.
     /// </summary>
-    string Eyes_Parts_Refresh__Sprite_Name(int Eyes_Parts_Id, int Depth, int Head_State, int Direction)
+    string Eyes_Parts_Refresh__Sprite_Name(int Eyes_Parts_Id, int Sprite, int Head_State, int Direction)
     {
         string _Sprite_Tail = string.Empty;
 
         if (Direction == _Dressing._face.direction.standard)
         {
-            if (Term__Eyes_Parts_Refresh__Sprite_Name__Standard_Up(Eyes_Parts_Id, Depth, Head_State))
+            if (Term__Eyes_Parts_Refresh__Sprite_Name__Standard_Up(Eyes_Parts_Id, Sprite, Head_State))
             {
-                Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Depth].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.standard_Up]);
+                Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Sprite].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.standard_Up]);
             }
             else//Standard
             {
-                Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Depth].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.standard]);
+                Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Sprite].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.standard]);
             }
         }
         else if (Direction == _Dressing._face.direction.side)
         {
-            Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Depth].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.side]);
+            Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Sprite].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.side]);
         }
         else if (Direction == _Dressing._face.direction.front)
         {
-            Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Depth].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.front]);
+            Set(ref _Sprite_Tail, _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Sprite].sprite_Names[_Dressing._face.eyes_Parts.sprite_Name.front]);
         }
 
         return _Sprite_Tail;
@@ -1231,9 +1231,9 @@ public class Character__Sprite__Part : MyBehaviour
     /// The raised variant is used only when the head is in the standard-up state and that sprite
     /// has a raised variant.
     /// </summary>
-    bool Term__Eyes_Parts_Refresh__Sprite_Name__Standard_Up(int Eyes_Parts_Id, int Depth, int Head_State)
+    bool Term__Eyes_Parts_Refresh__Sprite_Name__Standard_Up(int Eyes_Parts_Id, int Sprite, int Head_State)
     {
-        if (Head_State == mag.character.init.state._head.standard_Up && _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Depth].standard_Up == true) { return true; }
+        if (Head_State == mag.character.init.state._head.standard_Up && _Dressing.face_Eyes_Partss[Eyes_Parts_Id].sprites[Sprite].standard_Up == true) { return true; }
         else { return false; }
     }
 
@@ -1818,7 +1818,7 @@ public class Character__Sprite__Part : MyBehaviour
 
         Set(ref Image.head.sprite_Name.head.upper, str_Player + str_Head + str_Upper + str_Underline + _Dressing.heads[_Head_Id].sprite.head.sprite_Name + str_Side);
         Set(ref Image.head.sprite_Name.head.lower, str_Player + str_Head + str_Lower + str_Underline + _Dressing.heads[_Head_Id].sprite.head.sprite_Name + str_Side);
-        // The head mouth sprite name is written only here, and only side view shows it.
+        // Of the Head_* methods, only this one writes the head mouth sprite name, and only side view shows it.
         Set(ref Image.head.sprite_Name.head.mouth, str_Player + str_Head + str_Mouth + str_Underline + _Dressing.heads[_Head_Id].sprite.mouth.sprite_Name + str_Full);
 
         // The refresh reads sprite_Name.head, so the names above must be set first.
@@ -1830,13 +1830,13 @@ public class Character__Sprite__Part : MyBehaviour
 
         string _Tail_Up = string.Empty; string _Tail_Down = string.Empty;
         string _Tail_Middle = _Dressing.heads[_Head_Id].sprite.hair.back.sprite_Name;
-        string _Tail_Back_Root = str_Side;
+        string _Tail_Root = str_Side;
 
         sprite.Set__Hair__Name__Standard(ref _Tail_Up, ref _Tail_Down, state._hair.side, _Head_Id, _Hat_Id);
         sprite.Set__Hair__Image__Name(ref Image.head,
             _Head_Id,
             _Hat_Id,
-            _Tail_Up, _Tail_Back_Root, _Tail_Down, _Tail_Back_Root, _Tail_Middle, _Tail_Back_Root);
+            _Tail_Up, _Tail_Root, _Tail_Down, _Tail_Root, _Tail_Middle, _Tail_Root);
 
         Hair_Refresh(ref Image.head, Dressing_Id[_Dressing._type.head], Dressing_Id[_Dressing._type._color.hair]);
 

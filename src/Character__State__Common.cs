@@ -188,8 +188,8 @@ public class Character__State__Common : MyBehaviour
     public void Rock_Paper_Scissors__Ready_Sprite(ref Player__Image Image, int[] Image_State_Ready, int Step, int[] Dressing_Id, int Depth_Id)
     {
         // Step indexes Image_State_Ready and must be within its length.
-        int State = Image_State_Ready[Step];
-        mag.character.sprite.Set__Body(ref Image, State, Dressing_Id, false, Depth_Id);
+        int Image_Id = Image_State_Ready[Step];
+        mag.character.sprite.Set__Body(ref Image, Image_Id, Dressing_Id, false, Depth_Id);
     }
 
     public void Smell_Flower__Animation__Setup(Player__Image Image, ref float Timer, ref AnimationCurve Head_Angle)

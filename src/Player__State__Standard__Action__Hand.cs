@@ -246,24 +246,24 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
         {
             // These are filled in by Term__Pick__Handheld__Down and read only when it returns
             // true.
-            Vector2 Carry__Position__Small__Tile_World = Vector2.zero;
-            int Carry__Position__Small__Depth = 0;
-            int Carry__Vla__Id__Carry_Origin = 0;
+            Vector2 Position_Origin = Vector2.zero;
+            int Depth = 0;
+            int Down_Tile_Id = 0;
             bool Is_Exchange = false;
-            int From = 0;
-            if (standard.ground._static.Term__Pick__Handheld__Down(ref Carry__Position__Small__Tile_World, ref Carry__Position__Small__Depth,
-                                                                ref Carry__Vla__Id__Carry_Origin, ref Is_Exchange, ref From,
+            int Up_Tile_Id = 0;
+            if (standard.ground._static.Term__Pick__Handheld__Down(ref Position_Origin, ref Depth,
+                                                                ref Down_Tile_Id, ref Is_Exchange, ref Up_Tile_Id,
                                                                 Position, mag.character.state._id.action.up) == true)
             {
                 // Is_Exchange chooses a swap with the item already there over a plain put-down.
-                // From is needed only for the swap.
+                // Up_Tile_Id is needed only for the swap.
                 if (Is_Exchange == false)
                 {
-                    standard.ground._static.Pick__Handheld__Down_(Carry__Position__Small__Tile_World, Carry__Position__Small__Depth, Carry__Vla__Id__Carry_Origin);
+                    standard.ground._static.Pick__Handheld__Down_(Position_Origin, Depth, Down_Tile_Id);
                 }
                 else
                 {
-                    standard.ground._static.Pick__Handheld__Change_(Carry__Position__Small__Tile_World, Carry__Position__Small__Depth, Carry__Vla__Id__Carry_Origin, From);
+                    standard.ground._static.Pick__Handheld__Change_(Position_Origin, Depth, Down_Tile_Id, Up_Tile_Id);
                 }
 
                 // The pick sound plays only when a put-down or swap happened. A failed check stays
@@ -697,7 +697,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
     {
         if (Term_Timer(ref ply._sprite.timer, ply._sprite.time) == true)
         {
-            // Waits ply._sprite.time, not a slap constant, before returning to idle.
+            // Waits ply._sprite.time, set to _slap._time.end by Slap__End, before returning to idle.
             standard.ground._static.Idle(false);
         }
     }
@@ -851,8 +851,8 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
             ply.sound.Play_Send(_Sound._id.se.fart);
             common.Fart__Interact__Shy(mag.effect._id.fart.charge, Position, ply.phy.direction);
 
-            Vector2 Position__Tile__Up = mag.physics.Position_Offset_Tile(ply.phy, mag.character.state.standard.action._action.position.toggle.standard, -1);
-            common.Fart__Interact__Explode(Position__Tile__Up);
+            Vector2 Position__Tile__Back = mag.physics.Position_Offset_Tile(ply.phy, mag.character.state.standard.action._action.position.toggle.standard, -1);
+            common.Fart__Interact__Explode(Position__Tile__Back);
         }
     }
     public void Fart__Action__Update()

@@ -505,7 +505,7 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
     /// </summary>
     public bool Term__Pick__Handheld__Down__Change(int Tile_Id)
     {
-        // Tile_Id.
+        // Dressing_Id.
         int Dressing_Id = ply.dressing_Id[_Dressing._type.handheld];
 
         // Flower.
@@ -818,8 +818,8 @@ public partial class Player__State__Standard__Ground__Static : MyBehaviour
             ply.objects.cls._Sprites_Depth(_Sprite.depth.objects_Back);
 
             // Parent.
-            float C_P_X = MyExtension.Half(ply.phy.collider._size.width) - MyExtension.Half(ply.objects.cls.phy.collider._size.width);
-            Vector2 Objects_Position = mag.physics.Position_Offset(ply.phy, new Vector2(C_P_X, 0), 1, 1);
+            float Offset_X = MyExtension.Half(ply.phy.collider._size.width) - MyExtension.Half(ply.objects.cls.phy.collider._size.width);
+            Vector2 Objects_Position = mag.physics.Position_Offset(ply.phy, new Vector2(Offset_X, 0), 1, 1);
 
             mag.objects.Pick_Down(ply.objects.kind_Id, ply.objects.parent_Name, ply.objects.parent_Id, Objects_Position, ply.phy.direction);
 
