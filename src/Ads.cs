@@ -54,8 +54,7 @@ public class Ads : MyBehaviour
 
 
         // UnityAds
-        var test = Advertisement.IsReady();
-        if(test)
+        if(Advertisement.IsReady())
         Show__UnityAds();
         else
         Failed(mag.ui._candys.texts.not_Ready);

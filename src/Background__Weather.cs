@@ -526,18 +526,18 @@ public class Background__Weather : MyBehaviour {
 	/// <summary>
 	/// Sprite 1 faces right and 2 faces left. Speed 0 counts as left.
 	/// </summary>
-	private void Leaf__Sprite_Refresh(int id) {
+	private void Leaf__Sprite_Refresh(int layer) {
 		//スプライトの名前
 		int no = 0;
 		//右
-		if (_leaf._movements[id].speed.x > 0) {
+		if (_leaf._movements[layer].speed.x > 0) {
 			MyBehaviour.Set(ref no, 1);
 		}
 		//左
 		else {
 			MyBehaviour.Set(ref no, 2);
 		}
-		MyBehaviour.Sprite_Refresh(ref leaf.sprites[id], _leaf.sprite_Name, no);
+		MyBehaviour.Sprite_Refresh(ref leaf.sprites[layer], _leaf.sprite_Name, no);
 	}
 	private void Leaf__In() {
 		Enable__Array__In(ref _leaf.step, _step._in, ref _leaf.timer, ref _leaf.alpha_Anims, leaf.sprites, _leaf.alphas);
@@ -737,18 +737,18 @@ public class Background__Weather : MyBehaviour {
 		Destroy(sakura);
 		Destroy(sakura_Obj);
 	}
-	private void Sakura__Sprite_Refresh(int id) {
+	private void Sakura__Sprite_Refresh(int layer) {
 		//スプライトの名前
 		int no = 0;
 		//右
-		if (_sakura._movements[id].speed.x > 0) {
+		if (_sakura._movements[layer].speed.x > 0) {
 			MyBehaviour.Set(ref no, 1);
 		}
 		//左
 		else {
 			MyBehaviour.Set(ref no, 2);
 		}
-		MyBehaviour.Sprite_Refresh(ref sakura.sprites[id], _sakura.sprite_Name, no);
+		MyBehaviour.Sprite_Refresh(ref sakura.sprites[layer], _sakura.sprite_Name, no);
 	}
 	private void Sakura__In() {
 		Enable__Array__In(ref _sakura.step, _step._in, ref _sakura.timer, ref _sakura.alpha_Anims, sakura.sprites, _sakura.alphas);
@@ -987,7 +987,7 @@ public class Background__Weather : MyBehaviour {
 				MyBehaviour.Sprites_Refresh(ref glow.sprites, _glow.sprite_Name, _glow.sprite.step);
 			}
 			//画面に光を出す
-			Effect__Update(mag.effect._id.background.glow, _glow.effect._time.min, _glow.effect._time.max, -1);
+			Effect__Update(mag.effect._id.background.glow, _glow.effect._time.min, _glow.effect._time.max, MyBehaviour.negative);
 		}
 	}
 	public Vector2 Glow__Update__Position(ref int Step, ref float Speed_X, float Speed_X_Accelerate, float Speed_X_Limit, float Speed_Y, Vector2 Position) {
@@ -1259,15 +1259,15 @@ public class Background__Weather : MyBehaviour {
 	private void Position_Refresh_(Background__Weather__Prefabs class_, int[] lengths) {
 		if (class_ != null) {
 			//足場の長さのマスク
-			for (int id = 0; id < class_.pivots.Length; id += 1) {
+			for (int layer = 0; layer < class_.pivots.Length; layer += 1) {
 				//プレイヤーの位置、小数0の切り捨て
-				int ri_X = (int)mag.player.phy.position.tile.x % lengths[id];
-				int ri_Y = (int)mag.player.phy.position.tile.y % lengths[id];
+				int remainder_X = (int)mag.player.phy.position.tile.x % lengths[layer];
+				int remainder_Y = (int)mag.player.phy.position.tile.y % lengths[layer];
 				//0ピクセルの位置
-				int pixel_X = MyExtension.TPS(MyExtension.Opposite(ri_X));
-				int pixel_Y = MyExtension.TPS(MyExtension.Opposite(ri_Y));
+				int pixel_X = MyExtension.TPS(MyExtension.Opposite(remainder_X));
+				int pixel_Y = MyExtension.TPS(MyExtension.Opposite(remainder_Y));
 				//位置の更新
-				MyBehaviour.PosSet(class_.pivots[id], pixel_X, pixel_Y);
+				MyBehaviour.PosSet(class_.pivots[layer], pixel_X, pixel_Y);
 			}
 		}
 	}
@@ -1293,7 +1293,7 @@ public class Background__Weather : MyBehaviour {
 	/// positive is 1 to spawn above the view and fall, and -1 to spawn below and rise, as glow
 	/// does.
 	/// </summary>
-	private void Effect__Update(int effect_Id, float time_Min, float time_Max, int positive = 1) {
+	private void Effect__Update(int effect_Id, float time_Min, float time_Max, int positive = MyBehaviour.positive) {
 		if (Term__Effect() && Term_Timer(ref effect.timer, effect.time)) {
 			float orthographic_Size = mag.camera.cameras[mag.camera._id._default].orthographicSize;
 			float position_X = mag.player.phy.position.world.x + Random.Range(MyExtension.Opposite(_Screen.width), _Screen.width) * orthographic_Size;

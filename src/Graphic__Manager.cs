@@ -120,12 +120,12 @@ public class Graphic__Manager : MyBehaviour {
 
   // Keeps the tile position from before the update, so a change of tile can trigger the redraw and
   // the coordinate display.
-  Vector2 v_Pivot = mag.player.phy.position.tile;
+  Vector2 v_Tile_Prev = mag.player.phy.position.tile;
   Player_Tile_Position_Refresh();
 
   bool b_Update = false;
 
-  if (v_Pivot != mag.player.phy.position.tile)
+  if (v_Tile_Prev != mag.player.phy.position.tile)
   {
    True(ref b_Update);
 
@@ -136,7 +136,7 @@ public class Graphic__Manager : MyBehaviour {
       mag.camera.zoom.is_Refresh || mag.camera.Term_Is_Zoom_In() || mag.camera.zoom.is_Zoom_In_End)
   {
    // World tile under the display's bottom-left corner, with the player centred. For example,
-   // player tile x 100 and display width 40 give 80.
+   // player tile x 100 and display width 48 give 76.
    int i_World_Bottom_Left_X = (int)(mag.player.phy.position.tile.x - mag.tile.display_Size.width / 2);
    int i_World_Bottom_Left_Y = (int)(mag.player.phy.position.tile.y - mag.tile.display_Size.height / 2);
 
@@ -147,7 +147,7 @@ public class Graphic__Manager : MyBehaviour {
 
    // While a non-basic zoom is being refreshed, the target zoom size decides the visible area
    // instead of the camera's current orthographic size.
-   if (mag.camera.zoom.is_Refresh && mag.camera.zoom.state != (int)_Camera_.zoom.state.basic)
+   if (mag.camera.zoom.is_Refresh && mag.camera.zoom.state != _Camera_.zoom.state.basic)
    {
     f_Screen_Width = _Screen.width * mag.camera.zoom.size;
     f_Screen_Height = _Screen.height * mag.camera.zoom.size;
@@ -158,12 +158,12 @@ public class Graphic__Manager : MyBehaviour {
     f_Screen_Height = _Screen.height * mag.camera.cameras[mag.camera._id._default].orthographicSize;
    }
    // Negative half-extent in tiles, plus the offset margin. For example, a 640-wide view with
-   // 32-pixel tiles gives -(10 + 4) = -14.
+   // 16-pixel tiles gives -(20 + 4) = -24.
    Vector2 v_Display_Bottom_Left = new Vector2(MyExtension.Opposite(Mathf.CeilToInt(MyExtension.Half(f_Screen_Width) / _Tile.pixel_Size) + tile.offset),
                                                       MyExtension.Opposite(Mathf.CeilToInt(MyExtension.Half(f_Screen_Height) / _Tile.pixel_Size) + tile.offset));
    Vector2 v_Display_Half_Size = new Vector2(mag.tile.display_Size.width / 2, mag.tile.display_Size.height / 2);
 
-   // The visible range is centred in the display grid. Half width 20 and -14 give columns 6 to 34.
+   // The visible range is centred in the display grid. Half width 24 and -24 give columns 0 to 48.
    tile.display.bottom_Left = v_Display_Half_Size + v_Display_Bottom_Left;
    tile.display.top_Right = v_Display_Half_Size - v_Display_Bottom_Left;
 

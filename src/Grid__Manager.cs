@@ -63,9 +63,6 @@ public class Grid__Manager : MyBehaviour {
  }
  private void Init_Instantiate_Horizontal()
  {
-  // This starting offset is computed but not used for placement. Lines are placed from 0 upward.
-  int i = (int)MyExtension.Opposite(MyExtension.Half(mag.tile.display_Size.height));
-
   for (int j = 0; j < mag.tile.display_Size.height; j ++)
   {
    horizontal_Objs.Add(Instantiate(prefab));
@@ -105,8 +102,6 @@ public class Grid__Manager : MyBehaviour {
  }
  private void Init_Instantiate_Vertical()
  {
-  int i = (int)MyExtension.Opposite(MyExtension.Half(mag.tile.display_Size.width));
-
   for (int j = 0; j < mag.tile.display_Size.width; j ++)
   {
    vertical_Objs.Add(Instantiate(prefab));

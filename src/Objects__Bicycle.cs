@@ -242,21 +242,21 @@ public class Objects__Bicycle : MyBehaviour {
 	void Sprite__Init__Color() {
 		Sprite_Color(ref om.sprites[__sprite.id.wheel_Net], _Palette.white, __sprite.wheel_Net_Alpha);
 
-		int idC = om.kind_Id;	
+		int kind_Id = om.kind_Id;	
 		// The first style whose id matches applies its colours and stops the chain; an unmatched
 		// id leaves the frame, tyre and fittings with their existing colours while the wheel net
 		// is still tinted.
-		if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.red, 		_Palette.red, _Palette._red._4, _Palette._grey._85, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.orange_B, 	_Palette._orange.b._3, _Palette._orange.b._3_5, _Palette._grey._85, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.blue_B, 	_Palette._blue.b._3, _Palette._blue.b._4, _Palette._grey._85, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.yellow, 	_Palette._yellow._3, _Palette._yellow._3_5, _Palette._grey._85, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.green_Light, _Palette._green.light, _Palette._green.b._3, _Palette._grey._85, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.blue_Light, _Palette._blue.light, _Palette._blue.a._3, _Palette._grey._85, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.purple_B, 	_Palette._purple.b._2, _Palette._purple.b._2_5, _Palette._purple.b._2_5, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.pink_A, 	_Palette._pink.a._2, _Palette._pink.a._2_5, _Palette._pink.a._1, _Palette._purple.b._2)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.white, 		_Palette._grey._15, _Palette._grey._50, _Palette.white, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.golden, 	_Palette._yellow._3, _Palette._orange.b._3, _Palette._orange.b._2, _Palette._grey._85)) {}
-		else if (Term__Sprite__Init__Color(idC, _Objects.id._object.bicycle.black, 		_Palette._grey._80, _Palette._grey._90, _Palette._grey._85, _Palette._grey._85)) {}
+		if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.red, 		_Palette.red, _Palette._red._4, _Palette._grey._85, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.orange_B, 	_Palette._orange.b._3, _Palette._orange.b._3_5, _Palette._grey._85, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.blue_B, 	_Palette._blue.b._3, _Palette._blue.b._4, _Palette._grey._85, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.yellow, 	_Palette._yellow._3, _Palette._yellow._3_5, _Palette._grey._85, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.green_Light, _Palette._green.light, _Palette._green.b._3, _Palette._grey._85, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.blue_Light, _Palette._blue.light, _Palette._blue.a._3, _Palette._grey._85, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.purple_B, 	_Palette._purple.b._2, _Palette._purple.b._2_5, _Palette._purple.b._2_5, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.pink_A, 	_Palette._pink.a._2, _Palette._pink.a._2_5, _Palette._pink.a._1, _Palette._purple.b._2)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.white, 		_Palette._grey._15, _Palette._grey._50, _Palette.white, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.golden, 	_Palette._yellow._3, _Palette._orange.b._3, _Palette._orange.b._2, _Palette._grey._85)) {}
+		else if (Term__Sprite__Init__Color(kind_Id, _Objects.id._object.bicycle.black, 		_Palette._grey._80, _Palette._grey._90, _Palette._grey._85, _Palette._grey._85)) {}
 	}
 	/// <summary>
 	/// Returns true only when the ids match, after applying the four colours, so the caller's

@@ -54,8 +54,8 @@ public class Objects__Manager : MyBehaviour {
 	/// </summary>
 	public Objects__Main Add (int Kind, Vector2 Position, int Direction, int Object) {
 		GameObject Obj = null;
-		bool Ball = _Objects.objects[Kind].type == _Objects.id._type.gacha_Ball;
-		ObjInstantiate(ref Obj, Ball ? gacha_Ball_Prefab : bicycle_Prefab, root, Ball ? "Gacha_Ball" : "Bicycle");
+		bool Is_Ball = _Objects.objects[Kind].type == _Objects.id._type.gacha_Ball;
+		ObjInstantiate(ref Obj, Is_Ball ? gacha_Ball_Prefab : bicycle_Prefab, root, Is_Ball ? "Gacha_Ball" : "Bicycle");
 		Objects__Main Main = Obj.GetComponent<Objects__Main>();
 		objects.Add(Main);
 		if (Object >= object_Id) { Set(ref object_Id, Object + 1); }

@@ -91,19 +91,19 @@ public class UI__Gameplay__Instrument : MyBehaviour
             // Each Order call gets the same counter, so the call order decides the value each
             // field receives. Reordering these lines changes which stored step means lower, middle
             // or upper.
-            int ten_Thousand = -1;
-            Order(ref ten_Thousand, ref _tone._step.lower);
-            Order(ref ten_Thousand, ref _tone._step.middle);
-            Order(ref ten_Thousand, ref _tone._step.upper);
+            int number = -1;
+            Order(ref number, ref _tone._step.lower);
+            Order(ref number, ref _tone._step.middle);
+            Order(ref number, ref _tone._step.upper);
         }
         void    Init__Input__Timing()
         {
             // The same counter pattern as the tone steps, so the order of these calls fixes the
             // timing values.
-            int ten_Thousand = -1;
-            Order(ref ten_Thousand, ref _input.timing.prev);
-            Order(ref ten_Thousand, ref _input.timing.now);
-            Order(ref ten_Thousand, ref _input.timing.number);
+            int number = -1;
+            Order(ref number, ref _input.timing.prev);
+            Order(ref number, ref _input.timing.now);
+            Order(ref number, ref _input.timing.number);
         }
 
     public void     Update_()
@@ -315,10 +315,10 @@ public class UI__Gameplay__Instrument : MyBehaviour
     }
         void    Shadow__Init__Step()
         {
-            int hundred = -1;
-            Order(ref hundred, ref _shadow._step.stay);
-            Order(ref hundred, ref _shadow._step._in);
-            Order(ref hundred, ref _shadow._step._out);
+            int number = -1;
+            Order(ref number, ref _shadow._step.stay);
+            Order(ref number, ref _shadow._step._in);
+            Order(ref number, ref _shadow._step._out);
             // The step is reset to stay here, so Shadow__Update does nothing until a fade is
             // requested.
             Set(ref _shadow.step, _shadow._step.stay);

@@ -352,57 +352,57 @@ public class UI__Item_Slot__Handheld : MyBehaviour {
 	private void Umberlla__Close (ref UI__Dressing_Slot__Handheld Cls, int Id) {
 		Sprite_Init_Refresh (ref Cls, 3, _umberlla.sprite_Name.close, true);
 		int i = 0;
-		// b, c and d are layers 0, 1 and 2.
-		int b = i;
+		// Layer_Cover, Layer_Band and Layer_Handle are layers 0, 1 and 2.
+		int Layer_Cover = i;
 		i++;
-		int c = i;
+		int Layer_Band = i;
 		i++;
-		int d = i;
+		int Layer_Handle = i;
 		i++;
 		// Layers 0, 1 and 2 go to the same colouring routine as the home-entrance umbrella tile,
 		// together with that tile's colour id. A held umbrella is therefore coloured by the same
 		// rules as the tile.
-		if (Id == _Dressing._id.handheld.umberlla.close.red) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.red);
-		else if (Id == _Dressing._id.handheld.umberlla.close.orange_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.orange_A);
-		else if (Id == _Dressing._id.handheld.umberlla.close.orange_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.orange_B);
-		else if (Id == _Dressing._id.handheld.umberlla.close.yellow) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.yellow);
-		else if (Id == _Dressing._id.handheld.umberlla.close.green_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.green_A);
-		else if (Id == _Dressing._id.handheld.umberlla.close.green_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.green_B);
-		else if (Id == _Dressing._id.handheld.umberlla.close.greenblue) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.greenblue);
-		else if (Id == _Dressing._id.handheld.umberlla.close.blue_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.blue_A);
-		else if (Id == _Dressing._id.handheld.umberlla.close.blue_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.blue_B);
-		else if (Id == _Dressing._id.handheld.umberlla.close.purple_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.purple_B);
-		else if (Id == _Dressing._id.handheld.umberlla.close.pink_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.pink_A);
-		else if (Id == _Dressing._id.handheld.umberlla.close.brown_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.brown_A);
-		else if (Id == _Dressing._id.handheld.umberlla.close.brown_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.brown_B);
-		else if (Id == _Dressing._id.handheld.umberlla.close.black) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.black);
-		else if (Id == _Dressing._id.handheld.umberlla.close.white) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.white);
+		if (Id == _Dressing._id.handheld.umberlla.close.red) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.red);
+		else if (Id == _Dressing._id.handheld.umberlla.close.orange_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.orange_A);
+		else if (Id == _Dressing._id.handheld.umberlla.close.orange_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.orange_B);
+		else if (Id == _Dressing._id.handheld.umberlla.close.yellow) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.yellow);
+		else if (Id == _Dressing._id.handheld.umberlla.close.green_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.green_A);
+		else if (Id == _Dressing._id.handheld.umberlla.close.green_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.green_B);
+		else if (Id == _Dressing._id.handheld.umberlla.close.greenblue) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.greenblue);
+		else if (Id == _Dressing._id.handheld.umberlla.close.blue_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.blue_A);
+		else if (Id == _Dressing._id.handheld.umberlla.close.blue_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.blue_B);
+		else if (Id == _Dressing._id.handheld.umberlla.close.purple_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.purple_B);
+		else if (Id == _Dressing._id.handheld.umberlla.close.pink_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.pink_A);
+		else if (Id == _Dressing._id.handheld.umberlla.close.brown_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.brown_A);
+		else if (Id == _Dressing._id.handheld.umberlla.close.brown_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.brown_B);
+		else if (Id == _Dressing._id.handheld.umberlla.close.black) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.black);
+		else if (Id == _Dressing._id.handheld.umberlla.close.white) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.white);
 	}
 
 	private void Umberlla__Open (ref UI__Dressing_Slot__Handheld Cls, int Id) {
 		Sprite_Init_Refresh (ref Cls, 3, _umberlla.sprite_Name.open, true);
 		int i = 0;
-		int b = i;
+		int Layer_Cover = i;
 		i++;
-		int c = i;
+		int Layer_Band = i;
 		i++;
-		int d = i;
+		int Layer_Handle = i;
 		i++;
-		if (Id == _Dressing._id.handheld.umberlla.open.red) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.red);
-		else if (Id == _Dressing._id.handheld.umberlla.open.orange_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.orange_A);
-		else if (Id == _Dressing._id.handheld.umberlla.open.orange_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.orange_B);
-		else if (Id == _Dressing._id.handheld.umberlla.open.yellow) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.yellow);
-		else if (Id == _Dressing._id.handheld.umberlla.open.green_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.green_A);
-		else if (Id == _Dressing._id.handheld.umberlla.open.green_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.green_B);
-		else if (Id == _Dressing._id.handheld.umberlla.open.greenblue) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.greenblue);
-		else if (Id == _Dressing._id.handheld.umberlla.open.blue_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.blue_A);
-		else if (Id == _Dressing._id.handheld.umberlla.open.blue_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.blue_B);
-		else if (Id == _Dressing._id.handheld.umberlla.open.purple_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.purple_B);
-		else if (Id == _Dressing._id.handheld.umberlla.open.pink_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.pink_A);
-		else if (Id == _Dressing._id.handheld.umberlla.open.brown_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.brown_A);
-		else if (Id == _Dressing._id.handheld.umberlla.open.brown_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.brown_B);
-		else if (Id == _Dressing._id.handheld.umberlla.open.black) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.black);
-		else if (Id == _Dressing._id.handheld.umberlla.open.white) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [b], ref Cls.sprites [c], ref Cls.sprites [d], mag.tile_Sprite._home_Entrance._umberlla.id.white);
+		if (Id == _Dressing._id.handheld.umberlla.open.red) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.red);
+		else if (Id == _Dressing._id.handheld.umberlla.open.orange_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.orange_A);
+		else if (Id == _Dressing._id.handheld.umberlla.open.orange_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.orange_B);
+		else if (Id == _Dressing._id.handheld.umberlla.open.yellow) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.yellow);
+		else if (Id == _Dressing._id.handheld.umberlla.open.green_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.green_A);
+		else if (Id == _Dressing._id.handheld.umberlla.open.green_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.green_B);
+		else if (Id == _Dressing._id.handheld.umberlla.open.greenblue) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.greenblue);
+		else if (Id == _Dressing._id.handheld.umberlla.open.blue_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.blue_A);
+		else if (Id == _Dressing._id.handheld.umberlla.open.blue_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.blue_B);
+		else if (Id == _Dressing._id.handheld.umberlla.open.purple_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.purple_B);
+		else if (Id == _Dressing._id.handheld.umberlla.open.pink_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.pink_A);
+		else if (Id == _Dressing._id.handheld.umberlla.open.brown_A) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.brown_A);
+		else if (Id == _Dressing._id.handheld.umberlla.open.brown_B) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.brown_B);
+		else if (Id == _Dressing._id.handheld.umberlla.open.black) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.black);
+		else if (Id == _Dressing._id.handheld.umberlla.open.white) mag.tile_Sprite._home_Entrance.Umberlla__Color_ (ref Cls.sprites [Layer_Cover], ref Cls.sprites [Layer_Band], ref Cls.sprites [Layer_Handle], mag.tile_Sprite._home_Entrance._umberlla.id.white);
 	}
 	private void Watering_Can (ref UI__Dressing_Slot__Handheld Cls, int Id) {
 		Sprite_Init_Refresh (ref Cls, 3, _watering_Can.sprite_Name, true);
@@ -436,7 +436,7 @@ public class UI__Item_Slot__Handheld : MyBehaviour {
 		else if (Id == _Dressing._id.handheld.whistle.black) _Sprite_Color (ref Cls, _Palette._grey._70, i);
 	}
 	private void Trumpet (ref UI__Dressing_Slot__Handheld Cls, int Id) {
-		// No name and no depth flag are passed here. This call only enables five objects and gives
+		// No name and no depth flag are passed here. This call enables five objects and gives
 		// sprite_Names a length of five for Set_Size. The real sprites are loaded one by one
 		// below. The trumpet names already begin with "Dressing_Slot_", so they go straight to
 		// Sprite_Refresh and skip slot_Name_Root.

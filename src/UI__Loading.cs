@@ -182,22 +182,22 @@ public class UI__Loading : MyBehaviour {
 	/// background colour at the bottom.
 	/// </summary>
 	void Init__Depth () {
-		int a = _Sprite.depth.loading;
-		Sprite_Depth(ref bg_Color_Sprite, a);
-		a++;
-		Sprites_Depth(ref bg__Horizontal__Sprites, a);
-		Sprite_Depth(ref circle_Sprite, a);
-		Sprites_Depth(ref flower_Sprites, a);
-		a++;
-		Label_Depth(ref percentage_Label, a);
-		Sprites_Depth(ref wood__Middle__Back__Sprites, a);
-		a++;
-		Labels_Depth(ref text_Labels, a);
-		Sprites_Depth(ref wood__Middle__Front__Sprites, a);
-		a++;
-		Sprites_Depth(ref wood__Horizontal__Sprites, a);
-		a++;
-		Sprites_Depth(ref shadow_Sprite, a);
+		int Depth = _Sprite.depth.loading;
+		Sprite_Depth(ref bg_Color_Sprite, Depth);
+		Depth++;
+		Sprites_Depth(ref bg__Horizontal__Sprites, Depth);
+		Sprite_Depth(ref circle_Sprite, Depth);
+		Sprites_Depth(ref flower_Sprites, Depth);
+		Depth++;
+		Label_Depth(ref percentage_Label, Depth);
+		Sprites_Depth(ref wood__Middle__Back__Sprites, Depth);
+		Depth++;
+		Labels_Depth(ref text_Labels, Depth);
+		Sprites_Depth(ref wood__Middle__Front__Sprites, Depth);
+		Depth++;
+		Sprites_Depth(ref wood__Horizontal__Sprites, Depth);
+		Depth++;
+		Sprites_Depth(ref shadow_Sprite, Depth);
 	}
 	public void Style (int Style) { 
 		True(root);
@@ -297,21 +297,21 @@ public class UI__Loading : MyBehaviour {
 	public void Flower__Refresh () {
 		// The flower range is split into one more band than there are flowers, so with 4 flowers
 		// each band is 20 and the last flower completes at 80, before max.
-		float a = (float)_flower.max / (float)(flower_Objs.Length + 1);
+		float Band = (float)_flower.max / (float)(flower_Objs.Length + 1);
 		// Each band is quartered to pick partial sprite frames; with a band of 20, frames 1..3
 		// appear at +5, +10 and +15 into that flower's band.
-		float b = a / 4f;
+		float Band_Quarter = Band / 4f;
 		//
 		for (int o=0 ; o< flower_Objs.Length; o++) {
 			// A flower whose whole band is reached shows the final frame; otherwise the inner loop
 			// keeps the highest partial frame reached, and a flower below its first quarter is
 			// left as it was.
-			if (_flower.progress >= a * (o + 1)) {
+			if (_flower.progress >= Band * (o + 1)) {
 				True(flower_Objs[o]);
 				Sprite_Refresh(ref flower_Sprites[o], sprite_Names.flower, sprite_Steps.flower);
 			} else {
 				for (int i=1; i< sprite_Steps.flower; i++) {
-					if (_flower.progress >= (a * o + b * i)) {
+					if (_flower.progress >= (Band * o + Band_Quarter * i)) {
 						True(flower_Objs[o]);
 						Sprite_Refresh(ref flower_Sprites[o], sprite_Names.flower, i);
 					}

@@ -182,8 +182,8 @@ public Texts texts = new Texts();
 		PosSetsY(anchor_Bottom_Objs, _Screen._anchor.height_Half.Opposite());
 		// The control moves by the difference between the anchor height and the standard height
 		// times the negated offset rate; a taller screen shifts it down when the rate is positive.
-		float a = (_Screen._anchor.height - _Screen._height.standard) * (gameplay.control.position_Y.offset_Rate.Opposite());
-		PosSetY(gameplay_Control, gameplay.control.position_Y.standard + a);
+		float Offset_Y = (_Screen._anchor.height - _Screen._height.standard) * (gameplay.control.position_Y.offset_Rate.Opposite());
+		PosSetY(gameplay_Control, gameplay.control.position_Y.standard + Offset_Y);
 		PosSetsX(anchor_Left_Objs, _Screen._anchor.width_Half.Opposite());
 		PosSetsX(anchor_Right_Objs, _Screen._anchor.width_Half);
 		item_Slot.Init();
@@ -267,24 +267,24 @@ public Texts texts = new Texts();
 			// darkens to black and backward clears it.
 			Sprite_Alpha_Add(ref fade_Sprite, MyExtension.TiMe(fade.speed) * fade.direction);
 			//
-			bool a = false;
+			bool Is_End = false;
 			if (fade.direction == forward) {
 				if (fade_Sprite.alpha >= 1f) {
 					Sprite_Alpha(ref fade_Sprite, 1f);
 					False(ref fade.is_Active);
-					True(ref a);
+					True(ref Is_End);
 				}
 			} else
 			if (fade.direction == backward) {
 				if (fade_Sprite.alpha <= 0f) {
 					Sprite_Alpha(ref fade_Sprite, 0f);
 					False(ref fade.is_Active);
-					True(ref a);
+					True(ref Is_End);
 				}
 			}
 			// Completion actions run once, on the frame the fade reaches its end, because
 			// is_Active is cleared just before.
-			if (a) {
+			if (Is_End) {
 				if (fade.state == fade.states.tutorial) {
 					True(ref Global.tutorial.is_Review);
 					Global.Application_Load_Level(Global._application_Level.main);
@@ -365,9 +365,9 @@ public Texts texts = new Texts();
 	public void Note_Update () {
 		if (_note.is_Active) {
 			if (_note.step == 0) {
-				float a = note_Root.ScaleX() + _note.scale_Speed.TiMe();
-				if (a < 1f) {
-					ScaleSet(note_Root, a);
+				float Scale = note_Root.ScaleX() + _note.scale_Speed.TiMe();
+				if (Scale < 1f) {
+					ScaleSet(note_Root, Scale);
 				} else {
 					ScaleSet(note_Root, 1f);
 					_note.step++;
@@ -379,7 +379,7 @@ public Texts texts = new Texts();
 				Term_Timer_Step(ref _note.step, ref _note.timer, _note.time, true);
 			} else {
 				// The background fades at alpha times speed while the text fades at speed alone,
-				// so the text reaches zero first; the note hides when the background does.
+				// so both reach zero together; the note hides when the background does.
 				Sprite_Alpha(ref note_Sprite, note_Sprite.alpha - _note.alpha.TiMe() * _note.alpha_Speed);
 				Note_Text_Alpha(note_Text_Labels[0].alpha - _note.alpha_Speed.TiMe());
 				if (note_Sprite.alpha <= 0f) {
@@ -454,8 +454,8 @@ public Texts texts = new Texts();
 	public void Debug (string Text) {
 		True(debug_Root);
 		// New debug lines are put above the older text.
-		string a = Text + str_Newline;
-		a += debug_Label.text;
-		Label_Text(ref debug_Label, a);
+		string Text_New = Text + str_Newline;
+		Text_New += debug_Label.text;
+		Label_Text(ref debug_Label, Text_New);
 	}
 }
