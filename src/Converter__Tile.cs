@@ -17,7 +17,7 @@ public class Converter__Tile : MyBehaviour {
 	/// value, Id_2 becomes Id_1. It returns true only when a swap happened, so callers can stop at
 	/// the first matching pair. An id that matches neither side is left unchanged.
 	/// </summary>
-	bool Term__Change__Direction(ref int Id,int Id_1,int Id_2,int Direction=1)
+	bool Term__Change__Direction(ref int Id,int Id_1,int Id_2,int Direction=positive)
 	{
 		if(Direction==positive)
 		{
@@ -50,7 +50,7 @@ public class Converter__Tile : MyBehaviour {
 	/// Tries the closed curtain pairs of sizes _2, _3 and _4 for one colour, in that order. The ||
 	/// stops at the first size that swaps.
 	/// </summary>
-	bool Term__Change__Direction__Curtain(ref int Id,_Tile.Id.Home.Curtain._Curtain_Color Color_,_Tile.Id.Home.Curtain._Hide_Color Hide_Color_,int Direction=1)
+	bool Term__Change__Direction__Curtain(ref int Id,_Tile.Id.Home.Curtain._Curtain_Color Color_,_Tile.Id.Home.Curtain._Hide_Color Hide_Color_,int Direction=positive)
 	{
 		if(
 			Term__Change__Direction(ref Id, Color_._2.close.left, Hide_Color_._2.close.right, Direction)
@@ -68,7 +68,7 @@ public class Converter__Tile : MyBehaviour {
 	/// Tries every umbrella colour pair between the two umbrella sets. Only the colours listed here
 	/// flip, and the || stops at the first match.
 	/// </summary>
-	bool Term__Change__Direction__Umberlla(ref int Id,_Tile.Id.Home.Entrance.Umberlla_ Umberlla_1,_Tile.Id.Home.Entrance.Umberlla_ Umberlla_2,int Direction=1)
+	bool Term__Change__Direction__Umberlla(ref int Id,_Tile.Id.Home.Entrance.Umberlla_ Umberlla_1,_Tile.Id.Home.Entrance.Umberlla_ Umberlla_2,int Direction=positive)
 	{
 		if(
 			Term__Change__Direction(ref Id, Umberlla_1.red, Umberlla_2.red, Direction)
@@ -110,7 +110,7 @@ public class Converter__Tile : MyBehaviour {
 	/// Tries every mailbox colour pair between the two mailbox sets. Only the colours listed here
 	/// flip, and the || stops at the first match.
 	/// </summary>
-	bool Term__Change__Direction__Mailbox(ref int Id,_Tile.Id.Home.Garden.Mailbox_ Mailbox_1,_Tile.Id.Home.Garden.Mailbox_ Mailbox_2,int Direction=1)
+	bool Term__Change__Direction__Mailbox(ref int Id,_Tile.Id.Home.Garden.Mailbox_ Mailbox_1,_Tile.Id.Home.Garden.Mailbox_ Mailbox_2,int Direction=positive)
 	{
 		if(
 			Term__Change__Direction(ref Id, Mailbox_1.red, Mailbox_2.red, Direction)
@@ -720,7 +720,7 @@ public class Converter__Tile : MyBehaviour {
 	/// If Tile_Id is not one of the seven chair colours tested, neither ref is touched, so the
 	/// caller's starting values stand.
 	/// </summary>
-	public void Sit__Change_Direction__Right(ref bool Is_Change,ref int Target,int Tile_Id)//Tile Change 方向 Right(完成)
+	public void Sit__Change_Direction__Right(ref bool Is_Change,ref int Target,int Tile_Id)//Tile Change 方向 Right
 	{
 		if(mag.tile_Sprite._office.Term__Chair__Color__Grey(Tile_Id))
 		{
@@ -755,7 +755,7 @@ public class Converter__Tile : MyBehaviour {
 	/// Same colour tests as the right case, but it picks the hide left-form chair. If no colour
 	/// matches, both refs stay untouched.
 	/// </summary>
-	public void Sit__Change_Direction__Left(ref bool Is_Change,ref int Target,int Tile_Id)//Tile Change 方向 Left(完成)
+	public void Sit__Change_Direction__Left(ref bool Is_Change,ref int Target,int Tile_Id)//Tile Change 方向 Left
 	{
 		if(mag.tile_Sprite._office.Term__Chair__Color__Grey(Tile_Id))
 		{
@@ -790,7 +790,7 @@ public class Converter__Tile : MyBehaviour {
 	/// Same colour tests, but it picks the front-form chair. If no colour matches, both refs stay
 	/// untouched.
 	/// </summary>
-	public void Sit__Change_Direction__Front(ref bool Is_Change,ref int Target,int Tile_Id)//Tile Change 方向 front(完成)
+	public void Sit__Change_Direction__Front(ref bool Is_Change,ref int Target,int Tile_Id)//Tile Change 方向 front
 	{
 		if(mag.tile_Sprite._office.Term__Chair__Color__Grey(Tile_Id))
 		{
@@ -836,7 +836,7 @@ public class Converter__Tile : MyBehaviour {
 	/// must treat -1 as no change, not as a tile id. The tile kinds are tested in this order, and
 	/// only the first matching kind is handled.
 	/// </summary>
-	public int Watering__Change(int Tile_Id)//灑水改變(完成)
+	public int Watering__Change(int Tile_Id)//灑水改變
 	{
 		int Target=-1;
 
@@ -1145,7 +1145,7 @@ public class Converter__Tile : MyBehaviour {
 	/// fire turns into. If Tile_Id is not in this set, Target is left as it was, which lets the
 	/// caller try several sets in a row.
 	/// </summary>
-	void Watering__Change__Fire(ref int Target,int Tile_Id,_Tile.Id.Nature.Element.Fire_ Fire,int End)//灑水改變(完成)
+	void Watering__Change__Fire(ref int Target,int Tile_Id,_Tile.Id.Nature.Element.Fire_ Fire,int End)//灑水改變
 	{	
 		if(Tile_Id==Fire.large)
 		{
@@ -1165,7 +1165,7 @@ public class Converter__Tile : MyBehaviour {
 	/// Grows one flower step inside a given flower set: step_1 to step_2, then step_2 to single.
 	/// Only yellow, white, red, green and blue are covered. Any other id leaves Target unchanged.
 	/// </summary>
-	void Watering__Change__Flowers(ref int Target,int Tile_Id,_Tile.Id.Nature.Object.Flowers_ Flowers)//灑水改變(完成)
+	void Watering__Change__Flowers(ref int Target,int Tile_Id,_Tile.Id.Nature.Object.Flowers_ Flowers)//灑水改變
 	{	
 		if(Tile_Id==Flowers.step_1.yellow)
 		{

@@ -207,13 +207,8 @@ public class Data__Unlock : MyBehaviour
 			{
 				// Any scarecrow Id unlocks the right-facing tile and the hidden left-facing tile;
 				// there are no colour variants.
-				var link_2 = _Tile.id.village.scarecrow;
-
-				Tile( link_2.right, false );
-
-				var link_1 = _Tile.id.village.hide.scarecrow;
-
-				Tile( link_1.left, false );
+				Tile( _Tile.id.village.scarecrow.right, false );
+				Tile( _Tile.id.village.hide.scarecrow.left, false );
 			}
 		}
 
@@ -883,32 +878,27 @@ public class Data__Unlock : MyBehaviour
 				else
 				if( Id == _Tile.id.home.entrance.umberlla.rack.frame.grey )
 				{
-					var link = _Tile.id.home.entrance.hide.umberlla.rack.frame._grey.umberlla;
-					Tile__Link__Combine__Umberlla( link );
+					Tile__Link__Combine__Umberlla( _Tile.id.home.entrance.hide.umberlla.rack.frame._grey.umberlla );
 				}
 				else
 				if( Id == _Tile.id.home.entrance.umberlla.rack.frame.brown_B_Light )
 				{
-					var link = _Tile.id.home.entrance.hide.umberlla.rack.frame._brown_B_Light.umberlla;
-					Tile__Link__Combine__Umberlla( link );
+					Tile__Link__Combine__Umberlla( _Tile.id.home.entrance.hide.umberlla.rack.frame._brown_B_Light.umberlla );
 				}
 				else
 				if( Id == _Tile.id.home.entrance.umberlla.rack.frame.brown_B_Dark )
 				{
-					var link = _Tile.id.home.entrance.hide.umberlla.rack.frame._brown_B_Dark.umberlla;
-					Tile__Link__Combine__Umberlla( link );
+					Tile__Link__Combine__Umberlla( _Tile.id.home.entrance.hide.umberlla.rack.frame._brown_B_Dark.umberlla );
 				}
 				else
 				if( Id == _Tile.id.home.entrance.umberlla.rack.bucket.grey_Black )
 				{
-					var link = _Tile.id.home.entrance.hide.umberlla.rack.bucket._grey_Black.umberlla;
-					Tile__Link__Combine__Umberlla( link );
+					Tile__Link__Combine__Umberlla( _Tile.id.home.entrance.hide.umberlla.rack.bucket._grey_Black.umberlla );
 				}
 				else
 				if( Id == _Tile.id.home.entrance.umberlla.rack.bucket.black_Yellow )
 				{
-					var link = _Tile.id.home.entrance.hide.umberlla.rack.bucket._black_Yellow.umberlla;
-					Tile__Link__Combine__Umberlla( link );
+					Tile__Link__Combine__Umberlla( _Tile.id.home.entrance.hide.umberlla.rack.bucket._black_Yellow.umberlla );
 				}
 			}
 		}
@@ -1053,46 +1043,39 @@ public class Data__Unlock : MyBehaviour
 				else
 				if( fun.Term__Potting__Pot__Red( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.red;
 					// The other pot colours keep every flower in one hide group, so one call
 					// unlocks all single, step_2, step_1 and rose variants.
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.red );
 				}
 				else
 				if( fun.Term__Potting__Pot__Orange_B( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.orange_B;
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.orange_B );
 				}
 				else
 				if( fun.Term__Potting__Pot__Green_A( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.green_A;
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.green_A );
 				}
 				else
 				if( fun.Term__Potting__Pot__Blue_A( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.blue_A;
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.blue_A );
 				}
 				else
 				if( fun.Term__Potting__Pot__Purple_B( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.purple_B;
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.purple_B );
 				}
 				else
 				if( fun.Term__Potting__Pot__Pink_A( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.pink_A;
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.pink_A );
 				}
 				else
 				if( fun.Term__Potting__Pot__White( Id ) )
 				{
-					var f = _Tile.id.home.garden.hide.potting.white;
-					Tile__Link__Combine__Flowers( f );
+					Tile__Link__Combine__Flowers( _Tile.id.home.garden.hide.potting.white );
 				}
 			}
 			else
@@ -1101,46 +1084,39 @@ public class Data__Unlock : MyBehaviour
 			{
 				if( fun.Term__Watering_Can__Color__Red( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.red;
 					// A watering can colour unlocks its right tile, its hidden left tile and its
 					// handheld form.
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.red.left, _Dressing._id.handheld.watering_Can.red );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.red.right, _Tile.id.home.garden.hide.watering_Can.red.left, _Dressing._id.handheld.watering_Can.red );
 				}
 				else
 				if( fun.Term__Watering_Can__Color__Orange_A( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.orange_A;
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.orange_A.left, _Dressing._id.handheld.watering_Can.orange_A );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.orange_A.right, _Tile.id.home.garden.hide.watering_Can.orange_A.left, _Dressing._id.handheld.watering_Can.orange_A );
 				}
 				else
 				if( fun.Term__Watering_Can__Color__Yellow( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.yellow;
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.yellow.left, _Dressing._id.handheld.watering_Can.yellow );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.yellow.right, _Tile.id.home.garden.hide.watering_Can.yellow.left, _Dressing._id.handheld.watering_Can.yellow );
 				}
 				else
 				if( fun.Term__Watering_Can__Color__Green_A( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.green_A;
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.green_A.left, _Dressing._id.handheld.watering_Can.green_A );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.green_A.right, _Tile.id.home.garden.hide.watering_Can.green_A.left, _Dressing._id.handheld.watering_Can.green_A );
 				}
 				else
 				if( fun.Term__Watering_Can__Color__Blue_A( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.blue_A;
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.blue_A.left, _Dressing._id.handheld.watering_Can.blue_A );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.blue_A.right, _Tile.id.home.garden.hide.watering_Can.blue_A.left, _Dressing._id.handheld.watering_Can.blue_A );
 				}
 				else
 				if( fun.Term__Watering_Can__Color__Purple_B( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.purple_B;
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.purple_B.left, _Dressing._id.handheld.watering_Can.purple_B );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.purple_B.right, _Tile.id.home.garden.hide.watering_Can.purple_B.left, _Dressing._id.handheld.watering_Can.purple_B );
 				}
 				else
 				if( fun.Term__Watering_Can__Color__Pink_A( Id ) )
 				{
-					var t = _Tile.id.home.garden.watering_Can.pink_A;
-					Link__Tile_Direction__Handheld( t.right, _Tile.id.home.garden.hide.watering_Can.pink_A.left, _Dressing._id.handheld.watering_Can.pink_A );
+					Link__Tile_Direction__Handheld( _Tile.id.home.garden.watering_Can.pink_A.right, _Tile.id.home.garden.hide.watering_Can.pink_A.left, _Dressing._id.handheld.watering_Can.pink_A );
 				}
 			}
 		}
@@ -1802,7 +1778,7 @@ public class Data__Unlock : MyBehaviour
 
 	/// <summary>
 	/// Unlocks every flower variant held by a Flowers_ group: single, step_2, step_1 (five colours
-	/// each) and rose (four colours), seventeen tiles in all.
+	/// each) and rose (four colours), nineteen tiles in all.
 	/// </summary>
 	void Tile__Link__Combine__Flowers( _Tile.Id.Nature.Object.Flowers_ Flowers )
 	{
