@@ -276,7 +276,7 @@ public class Player__State__Standard__Interact : MyBehaviour {
 	/// </summary>
 	void Climb__Top () {
 		Vector2 Tile = mag.physics.Position_Offset_Tile(ply.phy, new Vector2(0f, 1f));
-		Set(ref ply.phy.position.world.y, (float)MyExtension.TPS((int)Tile.y));
+		Set(ref ply.phy.position.world.y, MyExtension.TPS((int)Tile.y));
 		int Side = ply.phy.direction;
 		for (int i = 0; i < 2; i++, Side = -Side) {
 			int X = (int)Tile.x + Side;
