@@ -193,6 +193,16 @@ public class Tile_Sprite__Candy_Land : MyBehaviour {
         // Refresh runs after the name is fully built, so every branch that returns normally ends
         // here.
         ts._Sprite_Refresh();
+        // Each cream id gets the lightest shade of the ice cream of its colour.
+        if (Id == _Tile.id.candy_Land.cake.cream.white) {
+            ts._Sprite_Color(_Palette.white);
+        } else if (Id == _Tile.id.candy_Land.cake.cream.brown_B) {
+            ts._Sprite_Color(_Palette._brown.b._1_75);
+        } else if (Id == _Tile.id.candy_Land.cake.cream.pink_B) {
+            ts._Sprite_Color(_Palette._pink.b._1);
+        } else if (Id == _Tile.id.candy_Land.cake.cream.green_A) {
+            ts._Sprite_Color(_Palette._green.a._2_5);
+        }
     }
 
     //Cake__Bread

@@ -207,12 +207,14 @@ public class Tile_Sprite__Home__Object : MyBehaviour
   if(Id == _Tile.id.home._object.clock.standard.circle.size_1.white.black
   || Id == _Tile.id.home._object.clock.standard.circle.size_2.white.black
   || Id == _Tile.id.home._object.clock.standard.square.size_1.white.black
+  || Id == _Tile.id.home._object.clock.standard.transparent.size_1.black
   || Id == _Tile.id.home._object.clock.standard.transparent.size_2.black) return true;
   return false;
  }
  public bool Term__Clock__Standard__Border__White(int Id)
  {
-  if(Id == _Tile.id.home._object.clock.standard.transparent.size_2.white) return true;
+  if(Id == _Tile.id.home._object.clock.standard.transparent.size_1.white
+  || Id == _Tile.id.home._object.clock.standard.transparent.size_2.white) return true;
   return false;
  }
  bool Term__Clock__Standard__Hand__White(int Id)

@@ -107,7 +107,7 @@ public class TileSpriteTests {
 	}
 
 	[Fact]
-	public void Kitchen_bathroom_entrance_playground_and_disc_tiles_keep_their_rules () {
+	public void Kitchen_bathroom_entrance_playground_clock_cake_and_disc_tiles_keep_their_rules () {
 		Host Host_ = Play.Start();
 		Manager mag = Play.Mag(Host_);
 		int X = mag.tile.world_Size.width / 2, H = mag.tile.world_Size.horizon;
@@ -118,6 +118,8 @@ public class TileSpriteTests {
 			_Tile.id.digital.disc.red, _Tile.id.empty,
 			_Tile.id.home.kitchen.cupboard_Top.single.red, _Tile.id.home.toilet.cupboard.single.red,
 			Hide.umberlla.rack.frame._grey.umberlla.blue_A, Hide.umberlla.close.left.blue_A,
+			_Tile.id.home._object.clock.standard.circle.size_1.white.red, _Tile.id.home._object.clock.standard.transparent.size_1.white,
+			_Tile.id.candy_Land.cake.cream.pink_B,
 		};
 		for (int k = 0; k < Row.Length; k++) {
 			if (Row[k] != _Tile.id.empty) { Put(mag, X - 6 + k, H, Row[k]); }
@@ -142,6 +144,12 @@ public class TileSpriteTests {
 		Assert.Equal(_Palette._blue.a._3, Cell__Sprite(mag, X + 3, H, -1, 1).color);
 		Assert.Equal(1f, Cell__Sprite(mag, X + 2, H).transform.localScale.x, 3);
 		Assert.Equal(-1f, Cell__Sprite(mag, X + 3, H).transform.localScale.x, 3);
+
+		// A transparent clock's border takes its own colour, not the last clock's; a cream its own shade.
+		Assert.Equal(_Palette.red, Cell__Sprite(mag, X + 4, H, -1, 1).color);
+		Assert.Equal(new[] { "Tile_Clock_1x_Board", "Tile_Clock_1x_Transparent_Border", "Tile_Clock_1x_Hand_Minute", "Tile_Clock_1x_Hand_Clock" }, Cell(mag, X + 5, H));
+		Assert.Equal(_Palette.white, Cell__Sprite(mag, X + 5, H, -1, 1).color);
+		Assert.Equal(_Palette._pink.b._1, Cell__Sprite(mag, X + 6, H).color);
 
 		// A disc stays still while off and spins a quarter turn a frame of the gear while on.
 		UISprite Disc = Cell__Sprite(mag, X - 2, H);
